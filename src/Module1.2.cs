@@ -1,0 +1,983 @@
+using System;
+using System.Diagnostics;
+using System.Runtime.CompilerServices;
+using System.Runtime.ConstrainedExecution;
+using System.Runtime.InteropServices;
+using System.Threading;
+
+internal partial class Module1 {
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool IsDllMainReasonSet() {
+    int num;
+    // The reason value 4294967295 (all bits set) marks "not yet recorded".
+    if (Module1.__native_dllmain_reason == 4294967295U) {
+      num = 0;
+    } else {
+      num = 1;
+    }
+    return (byte) num != 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool IsDllMainProcessAttach() {
+    return (byte) ((Module1.__native_dllmain_reason == 1U) ? 1 : 0) != 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool IsDllMainProcessDetach() {
+    return (byte) ((Module1.__native_dllmain_reason == 0U) ? 1 : 0) != 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool IsVcclritReasonSet() {
+    int num;
+    if (Module1.__native_vcclrit_reason == 4294967295U) {
+      num = 0;
+    } else {
+      num = 1;
+    }
+    return (byte) num != 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool IsNativeStateUnset() {
+    int num1;
+    if (Module1.__native_dllmain_reason == 4294967295U) {
+      num1 = 0;
+    } else {
+      num1 = 1;
+    }
+    if ((byte) num1 == (byte) 0)
+      return true;
+    int num2;
+    if (Module1.__native_vcclrit_reason == 4294967295U) {
+      num2 = 0;
+    } else {
+      num2 = 1;
+    }
+    if ((byte) num2 != (byte) 0)
+      return true;
+    int num3;
+    // True when a reason was recorded but it is neither process attach (1) nor process detach (0).
+    if ((byte) ((Module1.__native_dllmain_reason == 1U) ? 1 : 0) == (byte) 0 && (byte) ((Module1.__native_dllmain_reason == 0U) ? 1 : 0) == (byte) 0) {
+      num3 = 1;
+    } else {
+      num3 = 0;
+    }
+    return (byte) num3 != 0;
+  }
+
+  internal static unsafe int KeepAliveCallback(void* cookie) {
+    // Keeps a reference alive across the callback; the callback itself reports 0 as success.
+    GC.KeepAlive((object) int.MaxValue);
+    return 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool ShouldRunNativeStartup() {
+    int num;
+    // Start-up is needed when the first condition holds and ra is not yet set, or when the second
+    // holds, rc is not yet set and native start-up has not begun.
+    if (Module1.aeo() && !Module1.ra || Module1.aep() && !Module1.rc && Module1.__native_startup_state == __enative_startup_state.__uninitialized) {
+      num = 1;
+    } else {
+      num = 0;
+    }
+    return (byte) num != 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool IsStartupComplete() {
+    return Module1.rb;
+  }
+
+  internal static void ClearExitRequested() {
+    Module1.qs = 0;
+  }
+
+  internal static void ClearExitGuard() {
+    Module1.qi = 0;
+  }
+
+  internal static void ClearAppDomainFlag() {
+    Module1.qn = false;
+  }
+
+  internal static void ResetProgressV() {
+    Module1.qv = e.Progress.State.Uninitialized;
+  }
+
+  internal static void ResetProgressQ() {
+    Module1.qq = e.Progress.State.Uninitialized;
+  }
+
+  internal static void ResetProgressY() {
+    Module1.qy = e.Progress.State.Uninitialized;
+  }
+
+  internal static void ResetProgressL() {
+    Module1.ql = e.Progress.State.Uninitialized;
+  }
+
+  internal static unsafe void OnDefaultAppDomainLoadFailed(e.LanguageSupport* support) {
+    Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
+    Module1.aes();
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe void OnUnloadRegistrationFailed(e.LanguageSupport* support) {
+    Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during registration for the unload events.\n");
+    Module1.crl(new EventHandler(Module1.OnDomainUnload));
+  }
+
+  internal static void InvokeAppExitCallback() {
+    Module1._app_exit_callback();
+  }
+
+  internal static unsafe int ExitCallbackCleanup(void* cookie) {
+    Module1._exit_callback();
+    Module1.ra = false;
+    // The C runtime is shut down only if rl shows it was started here; afterwards the startup
+    // state is reset so a later load can start it again.
+    if (Module1.rl) {
+      Module1._cexit();
+      Module1.__native_startup_state = __enative_startup_state.__uninitialized;
+      Module1.rl = false;
+    }
+    Module1.rc = false;
+    return 0;
+  }
+
+  [PrePrepareMethod]
+  [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+  internal static void OnDomainUnload(object source, EventArgs arguments) {
+    // Runs only when exit was requested and only once: the exchange sets the guard to 1, so a
+    // second unload event returns without running the exit callbacks again.
+    if (Module1.qs == 0 || Interlocked.Exchange(ref Module1.qi, 1) != 0)
+      return;
+    // The counter is decremented before the callback so the last owner is known even if the
+    // callback throws; afj runs only when this call brought the count to zero.
+    bool flag = Interlocked.Decrement(ref Module1.rd) == 0;
+    Module1._app_exit_callback();
+    if (!flag)
+      return;
+    Module1.afj();
+  }
+
+  [DebuggerStepThrough]
+  [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+  internal static unsafe void HandleUnloadException(e.LanguageSupport* support, Exception innerException) {
+    try {
+      // Mirrors OnDomainUnload for the failure path: the count raised in TryInitializeNativeModule
+      // is dropped so a failed start-up does not leave the module counted as loaded.
+      bool flag = Interlocked.Decrement(ref Module1.rd) == 0;
+      Module1.InvokeAppExitCallback();
+      if (!flag)
+        return;
+      Module1.afj();
+    } catch (Exception ex1) {
+      // Exceptions from cleanup are passed to crk together with the start-up exception, so neither
+      // is lost.
+      Module1.crk(innerException, ex1);
+    } catch {
+      Module1.crk(innerException, (Exception) null);
+    }
+  }
+
+  [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
+  [DebuggerStepThrough]
+  internal static unsafe void TryInitializeNativeModule(e.LanguageSupport* support) {
+    bool flag = false;
+    RuntimeHelpers.PrepareConstrainedRegions();
+    try {
+      // The message is set first so that a failure anywhere below reports this text through
+      // GetNativeHandleMessage.
+      Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load.\n");
+      RuntimeHelpers.PrepareConstrainedRegions();
+      // The increment sits in a finally block of a constrained region so it cannot be cut off by a
+      // thread abort between the increment and setting the flag.
+      try {
+      } finally {
+        Interlocked.Increment(ref Module1.rd);
+        flag = true;
+      }
+      Module1.afg(support);
+    } catch (Exception ex1) {
+      // Cleanup runs only if the counter was actually raised; otherwise the decrement would
+      // unbalance the count.
+      if (flag)
+        Module1.HandleUnloadException(support, ex1);
+      Module1.cri(Module1.GetNativeHandleMessage((NativeHandle*) support), ex1);
+    } catch {
+      if (flag)
+        Module1.HandleUnloadException(support, (Exception) null);
+      Module1.cri(Module1.GetNativeHandleMessage((NativeHandle*) support), (Exception) null);
+    }
+  }
+
+  internal static unsafe e.LanguageSupport* PinNativeHandle(e.LanguageSupport* support) {
+    Module1.AllocNativeHandle((NativeHandle*) support);
+    return support;
+  }
+
+  internal static unsafe void ReleaseNativeHandle(e.LanguageSupport* support) {
+    Module1.FreeNativeHandle((NativeHandle*) support);
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe NativeHandle* AllocNativeHandle(NativeHandle* handle) {
+    IntPtr intPtr = (IntPtr) GCHandle.Alloc((object) null);
+    *(int*) handle = (int) intPtr.ToPointer();
+    return handle;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe void FreeNativeHandle(NativeHandle* handle) {
+    ((GCHandle) new IntPtr(*(int*) handle)).Free();
+    *(int*) handle = 0;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe NativeHandle* SetNativeHandleMessage(NativeHandle* handle, string t) {
+    GCHandle gcHandle = (GCHandle) new IntPtr(*(int*) handle);
+    gcHandle.Target = (object) t;
+    return handle;
+  }
+
+  internal static unsafe string GetNativeHandleMessage(NativeHandle* handle) {
+    return (string) ((GCHandle) new IntPtr(*(int*) handle)).Target;
+  }
+
+  [SpecialName]
+  internal static unsafe std._Container_base_aux* ContainerBaseAuxAssign(
+    std._Container_base_aux* container,
+    std._Container_base_aux* _Pcont)
+  {
+    return container;
+  }
+
+  internal static unsafe sbyte* GetLogicErrorWhat(std.logic_error* error) {
+    return Module1.crq((std.am*) ((IntPtr) error + 12));
+  }
+
+  internal static unsafe sbyte* GetRuntimeErrorWhat(std.runtime_error* error) {
+    return Module1.crq((std.am*) ((IntPtr) error + 12));
+  }
+
+  internal static unsafe void _AtModuleExit_m(delegate*<void> pf) {
+    if (Module1._atexit_m_appdomain(pf) != 0)
+      Module1.abort();
+  }
+
+  internal static unsafe std._Fac_node* InitFacNode(
+    std._Fac_node* node,
+    std._Fac_node* _Nextarg,
+    std.locale.facet* _Facptrarg)
+  {
+    *(int*) node = (int) _Nextarg;
+    *(int*) ((IntPtr) node + 4) = (int) _Facptrarg;
+    return node;
+  }
+
+  internal static unsafe void _Fac_tidy_m() {
+    int num = 0;
+    bool flag = false;
+    RuntimeHelpers.PrepareConstrainedRegions();
+    try {
+      // The counter taken by crs is only released if the finally block above completed, tracked by
+      // the flag.
+      RuntimeHelpers.PrepareConstrainedRegions();
+      try {
+      } finally {
+        Module1.crs(num);
+        flag = true;
+      }
+      // Pops nodes one at a time, reading the next pointer from the first field before the node is
+      // destroyed, so the list is never read after free.
+      while (Module1.ti != null) {
+        std._Fac_node* ti = Module1.ti;
+        Module1.ti = (std._Fac_node*) *(int*) Module1.ti;
+        Module1.DestroyFacNode(ti, 1U);
+      }
+    } finally {
+      if (flag)
+        Module1.crt(num);
+    }
+  }
+
+  internal static unsafe void* DestroyFacNode(std._Fac_node* node, uint flags) {
+    Module1.agm(node);
+    // Bit 0 of flags asks for the memory itself to be freed after destruction; without it only the
+    // contents are torn down.
+    if (((int) flags & 1) != 0)
+      Module1.delete((void*) node);
+    return (void*) node;
+  }
+
+  internal static unsafe void RegisterFacet(std.locale.facet* facet) {
+    // The tidy routine is registered only when the list is empty, so it is registered once per
+    // fill of the list rather than once per facet.
+    if (Module1.ti == null)
+      Module1._AtModuleExit_m(&_Fac_tidy_m);
+    // Each node is 8 bytes: a next pointer at offset 0 and the facet pointer at offset 4; the new
+    // node is pushed on the front of the list.
+    std._Fac_node* node = (std._Fac_node*) Module1.@new(8U);
+    bool constructed = false;
+    std._Fac_node* pointer;
+    try {
+      if (node != null) {
+        *(int*) node = (int) Module1.ti;
+        *(int*) ((IntPtr) node + 4) = (int) facet;
+        pointer = node;
+      } else
+        pointer = (std._Fac_node*) null;
+      constructed = true;
+    } finally {
+      // Frees the block only when construction did not finish, so an exception between allocation
+      // and linking does not leak it.
+      if (!constructed)
+        Module1.delete((void*) node);
+    }
+    Module1.ti = pointer;
+  }
+
+  [SpecialName]
+  internal static unsafe std.NativeHandle* FacNodeAssign(std.NativeHandle* node, std.NativeHandle* _Rhs) {
+    return node;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe ValueType GetPinnedValue() {
+    if (Module1.uy != null) {
+      IntPtr hglobal = new IntPtr((void*) Module1.uy);
+      return (ValueType) GCHandle.FromIntPtr(hglobal);
+    }
+    return (ValueType) null;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe void SetPinnedValue(object value) {
+    Module1.uy = null;
+    Module1.agt(value);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  [DebuggerStepThrough]
+  internal static bool HasPinnedValue() {
+    int num;
+    if (Module1.agu() == null) {
+      num = 0;
+    } else {
+      num = 1;
+    }
+    return (byte) num != 0;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe void AcquireLockScope() {
+    // The first scope creates the lock object and resets the count; nested scopes only raise the
+    // count.
+    if (!Module1.HasPinnedValue()) {
+      object obj = new object();
+      Module1.uy = null;
+      Module1.agt(obj);
+      Module1.uz = 0;
+    }
+    ++Module1.uz;
+  }
+
+  [DebuggerStepThrough]
+  internal static void ReleaseLockScope() {
+    --Module1.uz;
+    // The lock object is released only when the last scope is left; unbalanced calls drive the
+    // count below zero.
+    if (Module1.uz != 0)
+      return;
+    Module1.agv();
+  }
+
+  [DebuggerStepThrough]
+  internal static void LockPinned() {
+    Monitor.Enter(Module1.agu());
+  }
+
+  [DebuggerStepThrough]
+  internal static void UnlockPinned() {
+    Monitor.Exit(Module1.agu());
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  [DebuggerStepThrough]
+  internal static bool TryLockPinned() {
+    bool flag = false;
+    // Does nothing and returns false when no lock object exists, so callers must pair it with
+    // TryUnlockPinned using the returned flag.
+    if (Module1.HasPinnedValue()) {
+      Monitor.Enter(Module1.agu());
+      flag = true;
+    }
+    return flag;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  [DebuggerStepThrough]
+  internal static bool TryUnlockPinned() {
+    bool flag = false;
+    if (Module1.HasPinnedValue()) {
+      Monitor.Exit(Module1.agu());
+      flag = true;
+    }
+    return flag;
+  }
+
+  [DebuggerStepThrough]
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static bool EnsurePinnedInitialized() {
+    Module1.AcquireLockScope();
+    return Module1.HasPinnedValue();
+  }
+
+  [DebuggerStepThrough]
+  internal static void DecrementLockScope() {
+    --Module1.uz;
+    if (Module1.uz != 0)
+      return;
+    Module1.agv();
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe int _initatexit_m() {
+    bool flag = true;
+    int num = 0;
+    if (Module1.EnsurePinnedInitialized() == flag) {
+      // 128 bytes hold 32 four-byte entries, which is why the list size is set to 32; begin and
+      // end start equal, meaning an empty list.
+      IntPtr hglobal = Marshal.AllocHGlobal(128);
+      Module1.uw = (delegate*<void>*) Module1._encode_pointer(hglobal.ToPointer());
+      Module1.ux = Module1.uw;
+      Module1.uv = 32U;
+      num = 1;
+    }
+    return num;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe int _initatexit_app_domain() {
+    bool flag = true;
+    if (Module1.EnsurePinnedInitialized() == flag) {
+      IntPtr hglobal = Marshal.AllocHGlobal(128);
+      Module1.__onexitbegin_app_domain = (delegate*<void>*) Module1._encode_pointer(hglobal.ToPointer());
+      Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;
+      Module1.__exit_list_size_app_domain = 32U;
+    }
+    // Returns 1 even when the lock object could not be set up, unlike _initatexit_m, which returns
+    // 0 in that case.
+    return 1;
+  }
+
+  [DebuggerStepThrough]
+  internal static ModuleHandle GetThisModuleHandle() {
+    return typeof (e.ThisModule).Module.ModuleHandle;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe delegate*<void*> ResolveModuleFunctionPointer(delegate*<void*> methodToken) {
+    // The function pointer value is used as a metadata token and resolved against this module.
+    RuntimeMethodHandle methodHandle = Module1.GetThisModuleHandle().ResolveMethodHandle((int) methodToken);
+    IntPtr functionPointer = methodHandle.GetFunctionPointer();
+    return (delegate*<void*>) functionPointer.ToPointer();
+  }
+
+  internal static unsafe long GetTime64(long* _Time) {
+    return Module1._time64(_Time);
+  }
+
+  internal static unsafe void* PlacementNew(uint size, void* _Where) {
+    return _Where;
+  }
+
+  internal static unsafe void delete(void* pointer, void* place) {
+  }
+
+  internal static unsafe std._Aux_cont* InitAuxContainer(
+    std._Aux_cont* aux,
+    std._Container_base_aux* _Pcont)
+  {
+    *(int*) aux = (int) _Pcont;
+    return aux;
+  }
+
+  internal static unsafe std._Container_base_aux* GetAuxContainer(std._Aux_cont* aux) {
+    return (std._Container_base_aux*) *(int*) aux;
+  }
+
+  internal static unsafe std._Container_base_aux* ContainerBaseAuxSelf(std._Container_base_aux* container) {
+    return container;
+  }
+
+  internal static unsafe void DestroyContainerBaseAux(std._Container_base_aux* container) {
+  }
+
+  internal static unsafe std._Iterator_base_aux* InitIteratorBaseAux(std._Iterator_base_aux* iterator) {
+    *(int*) iterator = 0;
+    return iterator;
+  }
+
+  internal static unsafe void AssignIteratorBaseAux(std._Iterator_base_aux* iterator, std._Container_base_aux* _Pcont) {
+    *(int*) iterator = *(int*) _Pcont;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IteratorBaseAuxEquals(std._Iterator_base_aux* iterator, std._Iterator_base_aux* _Other) {
+    return (byte) ((*(int*) iterator == *(int*) _Other) ? 1 : 0) != 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IteratorBaseAuxIsValid(std._Iterator_base_aux* iterator) {
+    int num;
+    if (*(int*) iterator == 0) {
+      num = 0;
+    } else {
+      num = 1;
+    }
+    return (byte) num != 0;
+  }
+
+  internal static unsafe void ClearAttributesDashPattern(QUARAVIK.Graphics.Attributes* attributes) {
+    Module1.ahz((QUARAVIK.GenericAttributes.LineDashPattern*) ((IntPtr) attributes + 16));
+  }
+
+  internal static unsafe void ClearGenericDashPattern(QUARAVIK.GenericAttributes* attributes) {
+    Module1.ahz((QUARAVIK.GenericAttributes.LineDashPattern*) ((IntPtr) attributes + 16));
+  }
+
+  internal static unsafe QUARAVIK._ElementType GetPathElementKind(QUARAVIK.Path* path) {
+    return QUARAVIK._ElementType.Path;
+  }
+
+  internal static QUARAVIK.AnnotFlagsEnum CombineAnnotFlags(QUARAVIK.AnnotFlagsEnum _a, QUARAVIK.AnnotFlagsEnum _b) {
+    return _a | _b;
+  }
+
+  internal static unsafe QUARAVIK.AnnotColor.Alpha* InitAlphaColor(
+    QUARAVIK.AnnotColor.Alpha* alpha,
+    double _a,
+    [MarshalAs(UnmanagedType.U1)] bool valid)
+  {
+    *((bool*) alpha) = valid;
+    *(double*) ((IntPtr) alpha + 8) = _a;
+    return alpha;
+  }
+
+  internal static unsafe double GetAlphaValue(QUARAVIK.AnnotColor.Alpha* alpha) {
+    return *(double*) ((IntPtr) alpha + 8);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsAlphaVisible(QUARAVIK.AnnotColor.Alpha* alpha) {
+    int num;
+    // Alpha counts as visible only when it is marked valid and its value is not within 0.00001 of
+    // zero; for example 0.000005 is treated as transparent.
+    if (*((sbyte*) alpha) != (sbyte) 0 && !(Math.Abs(*(double*) ((IntPtr) alpha + 8)) < 0.00001)) {
+      num = 1;
+    } else {
+      num = 0;
+    }
+    return (byte) num != 0;
+  }
+
+  internal static unsafe void SetAlphaValid(QUARAVIK.AnnotColor.Alpha* alpha) {
+    *((sbyte*) alpha) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearAlphaValid(QUARAVIK.AnnotColor.Alpha* alpha) {
+    *((sbyte*) alpha) = (sbyte) 0;
+  }
+
+  internal static unsafe QUARAVIK.AnnotColor* InitAnnotColor(
+    QUARAVIK.AnnotColor* color,
+    QUARAVIK.ColorSpecification _cs,
+    [MarshalAs(UnmanagedType.U1)] bool valid)
+  {
+    *(int*) color = (int) _cs;
+    *((sbyte*) ((int) color + 40)) = (sbyte) 1;
+    *(double*) ((IntPtr) color + 40 + 8) = 1.0;
+    *((bool*) ((int) color + 56)) = valid;
+    *(double*) ((IntPtr) color + 8) = 1.0;
+    *(double*) ((IntPtr) color + 16) = 0.0;
+    *(double*) ((IntPtr) color + 24) = 0.0;
+    return color;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsAnnotColorVisible(QUARAVIK.AnnotColor* color) {
+    int num = 0;
+    // Visible needs both the color's own valid flag at offset 56 and a visible alpha at offset 40.
+    if (*((sbyte*) ((int) color + 56)) != (sbyte) 0) {
+      int num1;
+      if (*((sbyte*) ((int) color + 40)) != (sbyte) 0 && !(Math.Abs(*(double*) ((IntPtr) color + 40 + 8)) < 0.00001)) {
+        num1 = 1;
+      } else {
+        num1 = 0;
+      }
+      if ((byte) num1 != 0) {
+        num = 1;
+      }
+    }
+    return (byte) num != 0;
+  }
+
+  internal static unsafe void EnableAnnotColorValid(QUARAVIK.AnnotColor* color) {
+    *((sbyte*) ((int) color + 56)) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearAnnotColorValid(QUARAVIK.AnnotColor* color) {
+    *((sbyte*) ((int) color + 56)) = (sbyte) 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsBorderEntryFlagSet(QUARAVIK.BorderEntry* entry) {
+    return *((sbyte*) ((int) entry + 36)) != (sbyte) 0;
+  }
+
+  internal static unsafe void SetBorderEntryFlag(QUARAVIK.BorderEntry* entry) {
+    *((sbyte*) ((int) entry + 36)) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearBorderEntryFlag(QUARAVIK.BorderEntry* entry) {
+    *((sbyte*) ((int) entry + 36)) = (sbyte) 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsImplementFlagSet(QUARAVIK.AnnotImplementProperties* properties) {
+    return *((sbyte*) ((int) properties + 24)) != (sbyte) 0;
+  }
+
+  internal static unsafe void SetImplementFlag(QUARAVIK.AnnotImplementProperties* properties) {
+    *((sbyte*) ((int) properties + 24)) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearImplementFlag(QUARAVIK.AnnotImplementProperties* properties) {
+    *((sbyte*) ((int) properties + 24)) = (sbyte) 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsBorderStyleFlagSet(QUARAVIK.BorderStyle* style) {
+    return *((sbyte*) ((int) style + 32)) != (sbyte) 0;
+  }
+
+  internal static unsafe void SetBorderStyleFlag(QUARAVIK.BorderStyle* style) {
+    *((sbyte*) ((int) style + 32)) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearBorderStyleFlag(QUARAVIK.BorderStyle* style) {
+    *((sbyte*) ((int) style + 32)) = (sbyte) 0;
+  }
+
+  internal static unsafe QUARAVIK.AnnotStates* InitAnnotStates(
+    QUARAVIK.AnnotStates* states,
+    QUARAVIK.StateModelEnum sm)
+  {
+    *(int*) states = (int) sm;
+    return states;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsStateModelDefault(QUARAVIK.AnnotStates* states) {
+    int num;
+    // Returns false when the state model is 3 and true for every other value, despite the name.
+    if (*(int*) states == 3) {
+      num = 0;
+    } else {
+      num = 1;
+    }
+    return (byte) num != 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsStateModelDefaultAlt(QUARAVIK.AnnotStates* states) {
+    int num;
+    if (*(int*) states == 3) {
+      num = 0;
+    } else {
+      num = 1;
+    }
+    return (byte) num != 0;
+  }
+
+  internal static unsafe QUARAVIK.BorderEffect* InitBorderEffect(
+    QUARAVIK.BorderEffect* effect,
+    [MarshalAs(UnmanagedType.U1)] bool valid)
+  {
+    *(int*) effect = 1;
+    *(int*) ((IntPtr) effect + 4) = 0;
+    *((bool*) ((IntPtr) effect + 8)) = valid;
+    return effect;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsBorderEffectValid(QUARAVIK.BorderEffect* effect) {
+    return *((sbyte*) ((IntPtr) effect + 8)) != (sbyte) 0;
+  }
+
+  internal static unsafe void SetBorderEffectValid(QUARAVIK.BorderEffect* effect) {
+    *((sbyte*) ((IntPtr) effect + 8)) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearBorderEffectValid(QUARAVIK.BorderEffect* effect) {
+    *((sbyte*) ((IntPtr) effect + 8)) = (sbyte) 0;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsExDataValid(QUARAVIK.ExData* exData) {
+    return *((sbyte*) ((IntPtr) exData + 4)) != (sbyte) 0;
+  }
+
+  internal static unsafe void SetExDataValid(QUARAVIK.ExData* exData) {
+    *((sbyte*) ((IntPtr) exData + 4)) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearExDataValid(QUARAVIK.ExData* exData) {
+    *((sbyte*) ((IntPtr) exData + 4)) = (sbyte) 0;
+  }
+
+  internal static unsafe QUARAVIK.ExData* InitExData(
+    QUARAVIK.ExData* exData,
+    [MarshalAs(UnmanagedType.U1)] bool valid)
+  {
+    *(int*) exData = 0;
+    *((bool*) ((IntPtr) exData + 4)) = valid;
+    return exData;
+  }
+
+  internal static unsafe QUARAVIK.LineCap* InitLineCap(
+    QUARAVIK.LineCap* lineCap,
+    [MarshalAs(UnmanagedType.U1)] bool bCap,
+    QUARAVIK.LineCapPosEnum lcp)
+  {
+    *((bool*) lineCap) = bCap;
+    *(int*) ((IntPtr) lineCap + 4) = (int) lcp;
+    *(double*) ((IntPtr) lineCap + 8) = 0.0;
+    return lineCap;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsLineCapStart(QUARAVIK.LineCap* lineCap) {
+    return *((sbyte*) lineCap) != (sbyte) 0;
+  }
+
+  internal static unsafe QUARAVIK.LineLeader* InitLineLeader(QUARAVIK.LineLeader* leader) {
+    *(int*) leader = 0;
+    *(int*) ((IntPtr) leader + 4) = 0;
+    *(int*) ((IntPtr) leader + 8) = 0;
+    return leader;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsMeasureValid(QUARAVIK.Measure* measure) {
+    return *((sbyte*) ((IntPtr) measure + 4)) != (sbyte) 0;
+  }
+
+  internal static unsafe void SetMeasureValid(QUARAVIK.Measure* measure) {
+    *((sbyte*) ((IntPtr) measure + 4)) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearMeasureValid(QUARAVIK.Measure* measure) {
+    *((sbyte*) ((IntPtr) measure + 4)) = (sbyte) 0;
+  }
+
+  internal static unsafe QUARAVIK.AnnotTypesEnum GetAnnotationType(QUARAVIK.Annotation* annotation) {
+    // The annotation type is read from offset 264; ValidateAnnotSubtype accepts only type 12
+    // there.
+    return (QUARAVIK.AnnotTypesEnum) *(int*) ((IntPtr) annotation + 264);
+  }
+
+  internal static unsafe QUARAVIK.BorderEntry* AssignBorderEntry(
+    QUARAVIK.BorderEntry* entry,
+    QUARAVIK.BorderEntry* _Right)
+  {
+    *(int*) entry = *(int*) _Right;
+    *(int*) ((IntPtr) entry + 4) = *(int*) ((IntPtr) _Right + 4);
+    *(int*) ((IntPtr) entry + 8) = *(int*) ((IntPtr) _Right + 8);
+    Module1.AssignIntVector((std.IntVector*) ((IntPtr) entry + 12), (std.IntVector*) ((IntPtr) _Right + 12));
+    *((sbyte*) ((int) entry + 36)) = *((sbyte*) ((int) _Right + 36));
+    return entry;
+  }
+
+  internal static unsafe QUARAVIK.BorderStyle* AssignBorderStyle(
+    QUARAVIK.BorderStyle* style,
+    QUARAVIK.BorderStyle* _Right)
+  {
+    *(int*) style = *(int*) _Right;
+    *(int*) ((IntPtr) style + 4) = *(int*) ((IntPtr) _Right + 4);
+    Module1.AssignUIntVector((std.SpanSourceFu*) ((IntPtr) style + 8), (std.SpanSourceFu*) ((IntPtr) _Right + 8));
+    *((sbyte*) ((int) style + 32)) = *((sbyte*) ((int) _Right + 32));
+    return style;
+  }
+
+  internal static unsafe QUARAVIK.AnnotImplementProperties* AssignImplementProperties(
+    QUARAVIK.AnnotImplementProperties* properties,
+    QUARAVIK.AnnotImplementProperties* _Right)
+  {
+    Module1.AssignAppearanceStateVector((std.AppearanceStateVector*) properties, (std.AppearanceStateVector*) _Right);
+    *((sbyte*) ((int) properties + 24)) = *((sbyte*) ((int) _Right + 24));
+    return properties;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsPopupOpen(QUARAVIK.PopupAnnot* popup) {
+    return *((sbyte*) ((int) popup + 273)) != (sbyte) 0;
+  }
+
+  internal static unsafe void SetPopupOpen(QUARAVIK.PopupAnnot* popup) {
+    *((sbyte*) ((int) popup + 273)) = (sbyte) 1;
+  }
+
+  internal static unsafe void ClearPopupOpen(QUARAVIK.PopupAnnot* popup) {
+    *((sbyte*) ((int) popup + 273)) = (sbyte) 0;
+  }
+
+  internal static unsafe QUARAVIK.PopupAnnot* AssignPopupAnnot(
+    QUARAVIK.PopupAnnot* popup,
+    QUARAVIK.PopupAnnot* other)
+  {
+    // Self-assignment is skipped so the base copy in ajy never reads from the record it is
+    // overwriting.
+    if ((IntPtr) other != (IntPtr) popup) {
+      Module1.ajy((QUARAVIK.Annotation*) popup, (QUARAVIK.Annotation*) other);
+      *((sbyte*) ((int) popup + 272)) = *((sbyte*) ((int) other + 272));
+      *((sbyte*) ((int) popup + 273)) = *((sbyte*) ((int) other + 273));
+    }
+    return popup;
+  }
+
+  internal static unsafe void DestroyPopupAnnot(QUARAVIK.PopupAnnot* popup) {
+    Module1.ajv((QUARAVIK.Annotation*) popup);
+  }
+
+  internal static unsafe QUARAVIK.Graphics.Attributes* CopyGraphicsAttributes(QUARAVIK.Graphics.Attributes* attributes) {
+    Module1.ahx((QUARAVIK.GenericAttributes*) attributes);
+    return attributes;
+  }
+
+  internal static unsafe QUARAVIK.LinkAnnot._Target* InitLinkTarget(QUARAVIK.LinkAnnot._Target* target) {
+    *(int*) target = 1;
+    *(float*) ((IntPtr) target + 4) = 0.0f;
+    *(float*) ((IntPtr) target + 8) = 0.0f;
+    return target;
+  }
+
+  internal static unsafe void DestroyActionUri(QUARAVIK.ActionURI* action) {
+    Module1.crx((std.NativeFontBuffer*) action);
+  }
+
+  internal static unsafe QUARAVIK.ActionURI* AssignActionUri(QUARAVIK.ActionURI* action, QUARAVIK.ActionURI* _Right) {
+    Module1.cry((std.NativeFontBuffer*) action, (std.NativeFontBuffer*) _Right);
+    *((sbyte*) ((int) action + 28)) = *((sbyte*) ((int) _Right + 28));
+    return action;
+  }
+
+  internal static unsafe QUARAVIK.Annotation* CreateLinkAnnot(QUARAVIK.AnnotationContext* context) {
+    QUARAVIK.LinkAnnot* pointer1;
+    QUARAVIK.LinkAnnot* memory = (QUARAVIK.LinkAnnot*) Module1.@new(352U);
+    bool constructed = false;
+    try {
+      if (memory != null)
+        pointer1 = Module1.alm(memory);
+      else
+        pointer1 = (QUARAVIK.LinkAnnot*) null;
+      constructed = true;
+    } finally {
+      // When construction throws, the raw block is freed here; a null allocation leaves pointer1
+      // null, and the defaults below are then written through a null pointer.
+      if (!constructed)
+        Module1.delete((void*) memory);
+    }
+    *((sbyte*) ((IntPtr) pointer1 + 112)) = (sbyte) 1;
+    *(double*) ((IntPtr) pointer1 + 64) = 1.0;
+    *(double*) ((IntPtr) pointer1 + 72) = 1.0;
+    *(double*) ((IntPtr) pointer1 + 80) = 1.0;
+    QUARAVIK.LinkAnnot* pointer2 = pointer1;
+    return (QUARAVIK.Annotation*) pointer2;
+  }
+
+  internal static unsafe int InitAnnotDefaults(QUARAVIK.AnnotationContext* context, QUARAVIK.Annotation* pAnnot) {
+    *((sbyte*) ((int) pAnnot + 112)) = (sbyte) 1;
+    *(double*) ((IntPtr) pAnnot + 64) = 1.0;
+    *(double*) ((IntPtr) pAnnot + 72) = 1.0;
+    *(double*) ((IntPtr) pAnnot + 80) = 1.0;
+    return 0;
+  }
+
+  internal static unsafe int ValidateAnnotSubtype(QUARAVIK.AnnotationValidator* validator, QUARAVIK.Annotation* pAnnot) {
+    // A null annotation fails validation (-1) instead of being dereferenced.
+    return pAnnot != null && *(int*) ((IntPtr) pAnnot + 264) == 12 ? 0 : -1;
+  }
+
+  internal static unsafe void* DestroyTextAttr(QUARAVIK.TextAttr* textAttr, uint flags) {
+    Module1.crx((std.NativeFontBuffer*) textAttr);
+    if (((int) flags & 1) != 0)
+      Module1.delete((void*) textAttr);
+    return (void*) textAttr;
+  }
+
+  internal static unsafe void DestroyTextAttrNoFree(QUARAVIK.TextAttr* textAttr) {
+    Module1.crx((std.NativeFontBuffer*) textAttr);
+  }
+
+  internal static unsafe void DestroyNotImplemented(QUARAVIK.FunctionNotImplementedException* exception) {
+    Module1.crv((std.exception*) exception);
+  }
+
+  internal static unsafe void* DestroyBorderEntry(QUARAVIK.BorderEntry* entry, uint flags) {
+    Module1.aka(entry);
+    if (((int) flags & 1) != 0)
+      Module1.delete((void*) entry);
+    return (void*) entry;
+  }
+
+  internal static unsafe void* DestroyImplementProperties(QUARAVIK.AnnotImplementProperties* properties, uint flags) {
+    Module1.akc(properties);
+    if (((int) flags & 1) != 0)
+      Module1.delete((void*) properties);
+    return (void*) properties;
+  }
+
+  internal static unsafe void* DestroyBorderStyle(QUARAVIK.BorderStyle* style, uint flags) {
+    Module1.akb(style);
+    if (((int) flags & 1) != 0)
+      Module1.delete((void*) style);
+    return (void*) style;
+  }
+
+  internal static unsafe void* DestroyActionUriAndFree(QUARAVIK.ActionURI* action, uint flags) {
+    Module1.crx((std.NativeFontBuffer*) action);
+    if (((int) flags & 1) != 0)
+      Module1.delete((void*) action);
+    return (void*) action;
+  }
+
+  internal static unsafe float* GetPointXAddress(
+    nsPDFEditor_CLR.Paths.GraphicsPathPointDataAccessor* accessor,
+    nsPDFEditor_CLR.Paths.GraphicsPathPointData* pt)
+  {
+    // X is the first float of the point and Y the float at offset 4.
+    return (float*) pt;
+  }
+
+  internal static unsafe float* GetPointYAddress(
+    nsPDFEditor_CLR.Paths.GraphicsPathPointDataAccessor* accessor,
+    nsPDFEditor_CLR.Paths.GraphicsPathPointData* pt)
+  {
+    return (float*) ((IntPtr) pt + 4);
+  }
+
+  internal static unsafe float* SetPointX(
+    nsPDFEditor_CLR.Paths.GraphicsPathPointDataAccessor* accessor,
+    nsPDFEditor_CLR.Paths.GraphicsPathPointData* pt,
+    float* x)
+  {
+    *(float*) pt = *x;
+    return (float*) pt;
+  }
+}

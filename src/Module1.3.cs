@@ -1,0 +1,870 @@
+using nsPDFEditor_CLR;
+using nsPDFEditor_CLR.Paths;
+using std;
+using System;
+using System.Diagnostics;
+using System.Drawing;
+using System.Drawing.Drawing2D;
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using QUARAVIK;
+
+internal partial class Module1
+{
+  /// <summary>
+  /// The point stores X at offset 0 and Y at offset 4, so this writes only Y and returns the
+  /// address of the Y field, not the point.
+  /// </summary>
+  internal static unsafe float* SetPointY(GraphicsPathPointDataAccessor* b, GraphicsPathPointData* pt, float* y)
+  {
+    float* numPtr = (float*) ((IntPtr) pt + 4);
+    *numPtr = *y;
+    return numPtr;
+  }
+
+  internal static unsafe GraphicsPathPointData* ClearPointType(
+    GraphicsPathPointDataAccessor* b,
+    GraphicsPathPointData* pt)
+  {
+    *((sbyte*) pt + 8) = (sbyte) (*((byte*) pt + 8) & 248);
+    return pt;
+  }
+
+  internal static unsafe GraphicsPathPointData* SetPointTypeBezier(
+    GraphicsPathPointDataAccessor* b,
+    GraphicsPathPointData* pt)
+  {
+    *((sbyte*) pt + 8) = (sbyte) ((int) *((byte*) pt + 8) & 248 | 3);
+    return pt;
+  }
+
+  internal static unsafe ClrPathPoint* ResetPathPoint(ClrPathPoint* b)
+  {
+    *((sbyte*) b + 8) = (sbyte) 0;
+    return b;
+  }
+
+  internal static unsafe ClrPathPoint* InitPathPoint(ClrPathPoint* b, PointF* pt)
+  {
+    *((sbyte*) b + 8) = (sbyte) 0;
+    *(PointF*) b = *pt;
+    return b;
+  }
+
+  internal static unsafe ClrPathPoint* SetPathPointLocation(ClrPathPoint* b, PointF* pt)
+  {
+    *(PointF*) b = *pt;
+    return b;
+  }
+
+  /// <summary>
+  /// Replays one stored point into the GraphicsPath held by the list. The int at +24 counts the
+  /// points buffered from offset 0 (current point), +8 and +16 (Bézier control points). The int at
+  /// +28 is the GCHandle to the path.
+  /// </summary>
+  internal static unsafe void AppendPathPoint(ClrPathPointList* b, ClrPathPoint* val)
+  {
+    // The low 3 bits give the point type: 0 starts a figure, 1 is a line and 3 is a Bézier point.
+    // Any other type adds no segment, but its close flag is still honoured below.
+    int num1 = (int) *((byte*) val + 8) & 7;
+    int num2;
+    IntPtr ptr;
+    GCHandle gcHandle1;
+    GCHandle gcHandle2;
+    PointF pointF1;
+    switch (num1)
+    {
+      // A move starts a new figure. The point becomes the current point, and the count is reset to
+      // 1 so later lines and curves start from it.
+      case 0:
+        *(int*) ((IntPtr) b + 24) = 1;
+        *(PointF*) b = *(PointF*) val;
+        ptr = new IntPtr(*(int*) ((IntPtr) b + 28));
+        gcHandle2 = (GCHandle) ptr;
+        ((GraphicsPath) gcHandle2.Target).StartFigure();
+        break;
+      case 1:
+        // A line is drawn only when exactly one point is buffered. With no current point, or with
+        // Bézier points still pending, the end point only becomes the new current point and any
+        // pending control points are dropped.
+        if (*(int*) ((IntPtr) b + 24) == 1)
+        {
+          PointF point = *(PointF*) b;
+          ptr = new IntPtr(*(int*) ((IntPtr) b + 28));
+          gcHandle1 = (GCHandle) ptr;
+          ((GraphicsPath) gcHandle1.Target).AddLine(point, *(PointF*) val);
+        }
+        else
+          *(int*) ((IntPtr) b + 24) = 1;
+        PointF pointF = *(PointF*) val;
+        *(PointF*) b = pointF;
+        break;
+      case 3:
+        // A cubic Bézier needs the current point plus three more. The first two Bézier points are
+        // buffered at +8 and +16, and the third one draws the curve.
+        switch (*(int*) ((IntPtr) b + 24))
+        {
+          // Example: after a move the count is 1. The first Bézier point goes to +8 (count 2), the
+          // second to +16 (count 3), and the third hits this case and draws start, +8, +16, end.
+          case 3:
+            PointF pointF2 = *(PointF*) ((IntPtr) b + 16);
+            PointF pointF3 = *(PointF*) ((IntPtr) b + 8);
+            pointF1 = *(PointF*) b;
+            ptr = new IntPtr(*(int*) ((IntPtr) b + 28));
+            GCHandle gcHandle3 = (GCHandle) ptr;
+            ((GraphicsPath) gcHandle3.Target).AddBezier(pointF1, pointF3, pointF2, *(PointF*) val);
+            *(int*) ((IntPtr) b + 24) = 1;
+            PointF pointF4 = *(PointF*) val;
+            *(PointF*) b = pointF4;
+            break;
+          default:
+            PointF val1 = *(PointF*) val;
+            // The count doubles as the slot index. Count 1 writes to +8 and count 2 writes to +16,
+            // since each slot is 8 bytes.
+            num2 = *(int*) ((IntPtr) b + 24);
+            *(PointF*) ((IntPtr) b + num2 * 8) = val1;
+            *(int*) ((IntPtr) b + 24) = num2 + 1;
+            break;
+        }
+        break;
+    }
+    // Bit 128 closes the figure after the point has been added, so a closing line or curve is part
+    // of the closed figure.
+    if (((int) *((byte*) val + 8) & 128) == 0)
+      return;
+    ptr = new IntPtr(*(int*) ((IntPtr) b + 28));
+    gcHandle2 = (GCHandle) ptr;
+    ((GraphicsPath) gcHandle2.Target).CloseFigure();
+  }
+
+  internal static unsafe ClrPathPoint* SetPathPointCoords(
+    ClrPathPointAccessor* b,
+    ClrPathPoint* ptOut,
+    PointF* ptIn)
+  {
+    PointF pointF = *ptIn;
+    *(PointF*) ptOut = pointF;
+    return ptOut;
+  }
+
+  internal static unsafe ClrPathPoint* ClearPathPointType(ClrPathPointAccessor* b, ClrPathPoint* pt)
+  {
+    *((sbyte*) pt + 8) = (sbyte) (*((byte*) pt + 8) & 248);
+    return pt;
+  }
+
+  internal static unsafe ClrPathPoint* SetClrPathPointBezier(ClrPathPointAccessor* b, ClrPathPoint* pt)
+  {
+    *((sbyte*) pt + 8) = (sbyte) ((int) *((byte*) pt + 8) & 248 | 3);
+    return pt;
+  }
+
+  /// <summary>
+  /// Frees the handle made by InitPathBuilderHolder. The slot is zeroed afterwards because freeing
+  /// the same GCHandle twice throws InvalidOperationException.
+  /// </summary>
+  internal static unsafe void FreePathBuilderHandle(GraphicsPathPointList* b)
+  {
+    GcHandleRef* numPtr = (GcHandleRef*) ((IntPtr) b + 28);
+    IntPtr ptr = new IntPtr(*(int*) numPtr);
+    GCHandle gcHandle = (GCHandle) ptr;
+    gcHandle.Free();
+    *(int*) numPtr = 0;
+  }
+
+  /// <summary>
+  /// Frees the handle made by InitGraphicsPathHolder. The path itself stays alive as long as other
+  /// references to it exist.
+  /// </summary>
+  internal static unsafe void ReleasePathHandle(ClrPathPointList* b)
+  {
+    GcHandleRef* numPtr = (GcHandleRef*) ((IntPtr) b + 28);
+    IntPtr ptr = new IntPtr(*(int*) numPtr);
+    GCHandle gcHandle = (GCHandle) ptr;
+    gcHandle.Free();
+    *(int*) numPtr = 0;
+  }
+
+  internal static unsafe void FreeHandleAt(HandleHolder* b)
+  {
+    IntPtr ptr = new IntPtr(*(int*) b);
+    GCHandle gcHandle = (GCHandle) ptr;
+    gcHandle.Free();
+    *(int*) b = 0;
+  }
+
+  internal static unsafe uint GetChunkCount(ChunkVector* b)
+  {
+    // The element size is 32 bytes (shift of 5). For example, a span of 96 bytes between begin and
+    // end holds 3 chunks.
+    return (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 5);
+  }
+
+  /// <summary>
+  /// Vector layout used by all the Assign methods: begin at +12, end at +16 and the end of capacity
+  /// at +20. Pointers are stored as 32-bit ints, so this assumes a 32-bit process.
+  /// </summary>
+  internal static unsafe IntVector* AssignIntVector(IntVector* b, IntVector* _Right)
+  {
+    // Assigning a vector to itself is skipped. Otherwise, freeing the target buffer below would
+    // also free the source data.
+    if ((IntPtr) b != (IntPtr) _Right)
+    {
+      int num1 = *(int*) ((IntPtr) _Right + 16);
+      int num2 = *(int*) ((IntPtr) _Right + 12);
+      int num3 = num1 - num2 >> 2;
+      // An empty source only empties the target, through the helper, without copying anything.
+      if (num3 == 0)
+      {
+        Module1.apa(b);
+      }
+      else
+      {
+        int num4 = *(int*) ((IntPtr) b + 12);
+        int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 2;
+        // The source fits within the target's current size, so it is copied over the existing
+        // elements and the end is moved back. For example, 3 source ints into 5 gives end = begin
+        // + 12.
+        if ((uint) num3 <= (uint) num7)
+        {
+          Module1.MoveIntRangeForward((int*) num2, (int*) num1, (int*) num4);
+          *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2) * 4 + *(int*) ((IntPtr) b + 12);
+        }
+        else
+        {
+          int num5;
+          if (num4 == 0)
+            num5 = 0;
+          else
+            num5 = *(int*) ((IntPtr) b + 20) - num4 >> 2;
+          // The source fits within the capacity but is longer than the current size. The first
+          // num7 elements are copied over the existing ones, and the rest are appended after the
+          // old end.
+          if ((uint) num3 <= (uint) num5)
+          {
+            int num6 = *(int*) ((IntPtr) _Right + 12);
+            int* num8 = (int*) (num7 * 4 + num6);
+            Module1.MoveIntRangeForward((int*) num6, num8, (int*) num4);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveIntRangeAllocated(b, num8, (int*) *(int*) ((IntPtr) _Right + 16), (int*) *(int*) ((IntPtr) b + 16));
+          }
+          else
+          {
+            // The capacity is too small. The old buffer is freed before allocating so that both
+            // never exist at once, and the copy is skipped if the allocation reports failure.
+            if (num4 != 0)
+              Module1.delete((void*) (int*) num4);
+            uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
+            if (Module1.asx(b, _Capacity))
+              *(int*) ((IntPtr) b + 16) = (int) Module1.MoveIntRangeAllocated(b, (int*) *(int*) ((IntPtr) _Right + 12), (int*) *(int*) ((IntPtr) _Right + 16), (int*) *(int*) ((IntPtr) b + 12));
+          }
+        }
+      }
+    }
+    return b;
+  }
+
+  /// <summary>
+  /// An iterator holds the owner word of the vector at offset 0 and the element pointer at +4. The
+  /// check ensures begin is not past end before the iterator is used.
+  /// </summary>
+  internal static unsafe IntIterator* GetIntVectorBegin(IntVector* b, IntIterator* c)
+  {
+    int* numPtr = (int*) *(int*) ((IntPtr) b + 12);
+    *(int*) c = 0;
+    if ((uint) numPtr > (uint) *(int*) ((IntPtr) b + 16))
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) numPtr;
+    return c;
+  }
+
+  internal static unsafe IntIterator* GetIntVectorEnd(IntVector* b, IntIterator* c)
+  {
+    int* models1 = (int*) *(int*) ((IntPtr) b + 16);
+    *(int*) c = 0;
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) models1)
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) models1;
+    return c;
+  }
+
+  internal static unsafe uint GetIntVectorSize(IntVector* b)
+  {
+    return (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2);
+  }
+
+  /// <summary>
+  /// Bounds check against the size, with 4-byte elements. Position 2 resolves to begin + 8.
+  /// </summary>
+  internal static unsafe int* GetIntVectorItemAt(IntVector* b, uint _Pos)
+  {
+    if (_Pos >= (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2))
+      Module1._invalid_parameter_noinfo();
+    return (int*) ((int) (_Pos * 4U) + *(int*) ((IntPtr) b + 12));
+  }
+
+  /// <summary>
+  /// Same three-way copy as AssignIntVector, for 4-byte appearance-state values.
+  /// </summary>
+  internal static unsafe AppearanceStateVector* AssignAppearanceStateVector(AppearanceStateVector* b, AppearanceStateVector* _Right)
+  {
+    if ((IntPtr) b != (IntPtr) _Right)
+    {
+      int num1 = *(int*) ((IntPtr) _Right + 16);
+      int num2 = *(int*) ((IntPtr) _Right + 12);
+      int num3 = num1 - num2 >> 2;
+      if (num3 == 0)
+      {
+        Module1.api(b);
+      }
+      else
+      {
+        int num4 = *(int*) ((IntPtr) b + 12);
+        int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 2;
+        if ((uint) num3 <= (uint) num7)
+        {
+          Module1.MoveStateRangeForward((AppearanceStateEnum*) num2, (AppearanceStateEnum*) num1, (AppearanceStateEnum*) num4);
+          *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2) * 4 + *(int*) ((IntPtr) b + 12);
+        }
+        else
+        {
+          int num5;
+          if (num4 == 0)
+            num5 = 0;
+          else
+            num5 = *(int*) ((IntPtr) b + 20) - num4 >> 2;
+          if ((uint) num3 <= (uint) num5)
+          {
+            int num6 = *(int*) ((IntPtr) _Right + 12);
+            AppearanceStateEnum* models2 = (AppearanceStateEnum*) (num7 * 4 + num6);
+            Module1.MoveStateRangeForward((AppearanceStateEnum*) num6, models2, (AppearanceStateEnum*) num4);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.bbg(b, models2, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 16));
+          }
+          else
+          {
+            if (num4 != 0)
+              Module1.delete((void*) num4);
+            uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
+            if (Module1.atk(b, _Capacity))
+              *(int*) ((IntPtr) b + 16) = (int) Module1.bbg(b, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 12), (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 12));
+          }
+        }
+      }
+    }
+    return b;
+  }
+
+  internal static unsafe uint GetAppearanceStateCount(AppearanceStateVector* b)
+  {
+    return (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2);
+  }
+
+  internal static unsafe AppearanceStateEnum* GetAppearanceStateAt(AppearanceStateVector* b, uint _Pos)
+  {
+    if (_Pos >= (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2))
+      Module1._invalid_parameter_noinfo();
+    return (AppearanceStateEnum*) ((int) (_Pos * 4U) + *(int*) ((IntPtr) b + 12));
+  }
+
+  /// <summary>
+  /// Same three-way copy as AssignIntVector, for 4-byte unsigned values.
+  /// </summary>
+  internal static unsafe SpanSourceFu* AssignUIntVector(SpanSourceFu* b, SpanSourceFu* _Right)
+  {
+    if ((IntPtr) b != (IntPtr) _Right)
+    {
+      int num1 = *(int*) ((IntPtr) _Right + 16);
+      int num2 = *(int*) ((IntPtr) _Right + 12);
+      int num3 = num1 - num2 >> 2;
+      if (num3 == 0)
+      {
+        Module1.apr(b);
+      }
+      else
+      {
+        int num4 = *(int*) ((IntPtr) b + 12);
+        int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 2;
+        if ((uint) num3 <= (uint) num7)
+        {
+          Module1.MoveUintRangeForward((uint*) num2, (uint*) num1, (uint*) num4);
+          *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2) * 4 + *(int*) ((IntPtr) b + 12);
+        }
+        else
+        {
+          int num5;
+          if (num4 == 0)
+            num5 = 0;
+          else
+            num5 = *(int*) ((IntPtr) b + 20) - num4 >> 2;
+          if ((uint) num3 <= (uint) num5)
+          {
+            int num6 = *(int*) ((IntPtr) _Right + 12);
+            uint* _First = (uint*) (num7 * 4 + num6);
+            Module1.MoveUintRangeForward((uint*) num6, _First, (uint*) num4);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveUintRangeAllocated(b, _First, (uint*) *(int*) ((IntPtr) _Right + 16), (uint*) *(int*) ((IntPtr) b + 16));
+          }
+          else
+          {
+            if (num4 != 0)
+              Module1.delete((void*) (uint*) num4);
+            uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
+            if (Module1.atv(b, _Capacity))
+              *(int*) ((IntPtr) b + 16) = (int) Module1.MoveUintRangeAllocated(b, (uint*) *(int*) ((IntPtr) _Right + 12), (uint*) *(int*) ((IntPtr) _Right + 16), (uint*) *(int*) ((IntPtr) b + 12));
+          }
+        }
+      }
+    }
+    return b;
+  }
+
+  internal static unsafe IteratorDq* GetUIntVectorBegin(SpanSourceFu* b, IteratorDq* c)
+  {
+    uint* numPtr = (uint*) *(int*) ((IntPtr) b + 12);
+    *(int*) c = 0;
+    if ((uint) numPtr > (uint) *(int*) ((IntPtr) b + 16))
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) numPtr;
+    return c;
+  }
+
+  internal static unsafe IteratorDq* GetUIntVectorEnd(SpanSourceFu* b, IteratorDq* c)
+  {
+    uint* models3 = (uint*) *(int*) ((IntPtr) b + 16);
+    *(int*) c = 0;
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) models3)
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) models3;
+    return c;
+  }
+
+  internal static unsafe uint GetUIntVectorSize(SpanSourceFu* b)
+  {
+    return (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2);
+  }
+
+  internal static unsafe uint* GetUIntVectorItemAt(SpanSourceFu* b, uint _Pos)
+  {
+    if (_Pos >= (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2))
+      Module1._invalid_parameter_noinfo();
+    return (uint*) ((int) (_Pos * 4U) + *(int*) ((IntPtr) b + 12));
+  }
+
+  internal static unsafe CursorFw* GetRegionVectorBegin(RegionVector* b, CursorFw* c)
+  {
+    Regn* reg = (Regn*) *(int*) ((IntPtr) b + 12);
+    *(int*) c = 0;
+    if ((uint) reg > (uint) *(int*) ((IntPtr) b + 16))
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) reg;
+    return c;
+  }
+
+  internal static unsafe CursorFw* GetRegionVectorEnd(RegionVector* b, CursorFw* c)
+  {
+    Regn* reg = (Regn*) *(int*) ((IntPtr) b + 16);
+    *(int*) c = 0;
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) reg)
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) reg;
+    return c;
+  }
+
+  /// <summary>
+  /// Same three-way copy for 8-byte points, so the sizes use a shift of 3. For example, 40 bytes
+  /// hold 5 points.
+  /// </summary>
+  internal static unsafe PointVector* AssignPointVector(PointVector* b, PointVector* _Right)
+  {
+    if ((IntPtr) b != (IntPtr) _Right)
+    {
+      int num1 = *(int*) ((IntPtr) _Right + 16);
+      int num2 = *(int*) ((IntPtr) _Right + 12);
+      int num3 = num1 - num2 >> 3;
+      if (num3 == 0)
+      {
+        Module1.aqh(b);
+      }
+      else
+      {
+        int num4 = *(int*) ((IntPtr) b + 12);
+        int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 3;
+        if ((uint) num3 <= (uint) num7)
+        {
+          Module1.bbl((QUARAVIK.Point*) num2, (QUARAVIK.Point*) num1, (QUARAVIK.Point*) num4);
+          *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 3) * 8 + *(int*) ((IntPtr) b + 12);
+        }
+        else
+        {
+          int num5;
+          if (num4 == 0)
+            num5 = 0;
+          else
+            num5 = *(int*) ((IntPtr) b + 20) - num4 >> 3;
+          if ((uint) num3 <= (uint) num5)
+          {
+            int num6 = *(int*) ((IntPtr) _Right + 12);
+            QUARAVIK.Point* _First = (QUARAVIK.Point*) (num7 * 8 + num6);
+            Module1.bbl((QUARAVIK.Point*) num6, _First, (QUARAVIK.Point*) num4);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.bbm(b, _First, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16));
+          }
+          else
+          {
+            if (num4 != 0)
+              Module1.delete((void*) num4);
+            uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 3);
+            if (Module1.aut(b, _Capacity))
+              *(int*) ((IntPtr) b + 16) = (int) Module1.bbm(b, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 12), (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12));
+          }
+        }
+      }
+    }
+    return b;
+  }
+
+  internal static unsafe CursorDs* GetPointVectorBeginDs(PointVector* b, CursorDs* c)
+  {
+    QUARAVIK.Point* models4 = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
+    *(int*) c = 0;
+    if ((uint) models4 > (uint) *(int*) ((IntPtr) b + 16))
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) models4;
+    return c;
+  }
+
+  internal static unsafe IteratorDf* GetPointVectorBeginDf(PointVector* b, IteratorDf* c)
+  {
+    QUARAVIK.Point* reg = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
+    *(int*) c = 0;
+    if ((uint) reg > (uint) *(int*) ((IntPtr) b + 16))
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) reg;
+    return c;
+  }
+
+  internal static unsafe CursorDs* GetPointVectorEndDs(PointVector* b, CursorDs* c)
+  {
+    QUARAVIK.Point* models5 = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16);
+    *(int*) c = 0;
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) models5)
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) models5;
+    return c;
+  }
+
+  internal static unsafe IteratorDf* GetPointVectorEndDf(PointVector* b, IteratorDf* c)
+  {
+    QUARAVIK.Point* reg = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16);
+    *(int*) c = 0;
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) reg)
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) reg;
+    return c;
+  }
+
+  internal static unsafe uint GetPointVectorSize(PointVector* b)
+  {
+    return (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 3);
+  }
+
+  internal static unsafe QUARAVIK.Point* GetPointVectorItemAt(PointVector* b, uint _Pos)
+  {
+    if (_Pos >= (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 3))
+      Module1._invalid_parameter_noinfo();
+    // Position 3 resolves to begin + 24.
+    return (QUARAVIK.Point*) ((int) (_Pos * 8U) + *(int*) ((IntPtr) b + 12));
+  }
+
+  internal static unsafe CursorFz* GetSubvectorBegin(PointVectorList* b, CursorFz* c)
+  {
+    PointVector* fxPtr = (PointVector*) *(int*) ((IntPtr) b + 12);
+    *(int*) c = 0;
+    if ((uint) fxPtr > (uint) *(int*) ((IntPtr) b + 16))
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) fxPtr;
+    return c;
+  }
+
+  internal static unsafe CursorFz* GetSubvectorEnd(PointVectorList* b, CursorFz* c)
+  {
+    PointVector* fxPtr = (PointVector*) *(int*) ((IntPtr) b + 16);
+    *(int*) c = 0;
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) fxPtr)
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) fxPtr;
+    return c;
+  }
+
+  /// <summary>
+  /// Each element is itself a 24-byte vector, so division by 24 is used instead of a shift.
+  /// Position 2 resolves to begin + 48.
+  /// </summary>
+  internal static unsafe PointVector* GetSubvectorItemAt(PointVectorList* b, uint _Pos)
+  {
+    if (_Pos >= (uint) ((*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12)) / 24))
+      Module1._invalid_parameter_noinfo();
+    return (PointVector*) ((int) (_Pos * 24U) + *(int*) ((IntPtr) b + 12));
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsEqualIntIterator(IntIterator* b, IntIterator* _Right)
+  {
+    // Comparing iterators requires a non-zero owner word on the first iterator and the same owner
+    // word on both. Otherwise the parameter handler is invoked.
+    int num = !(*(int*) b == 0) ? 1 : 0;
+    if (num == 0 || *(int*) b != *(int*) _Right)
+      Module1._invalid_parameter_noinfo();
+    return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsEqualUIntIterator(IteratorDq* b, IteratorDq* _Right)
+  {
+    int num = !(*(int*) b == 0) ? 1 : 0;
+    if (num == 0 || *(int*) b != *(int*) _Right)
+      Module1._invalid_parameter_noinfo();
+    return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
+  }
+
+  [SpecialName]
+  internal static unsafe AnnotTranslateHolderEx* AssignIndexValue(AnnotTranslateHolderEx* b, AnnotTranslateHolderEx* ins)
+  {
+    *(int*) b = *(int*) ins;
+    return b;
+  }
+
+  [SpecialName]
+  internal static unsafe AnnotTranslateHolderEy* AssignIndexPair(AnnotTranslateHolderEy* b, AnnotTranslateHolderEy* ins)
+  {
+    *(int*) b = *(int*) ins;
+    return b;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsEqualFlagIterator(FlagIterator* b, FlagIterator* _Right)
+  {
+    int num = !(*(int*) b == 0) ? 1 : 0;
+    if (num == 0 || *(int*) b != *(int*) _Right)
+      Module1._invalid_parameter_noinfo();
+    return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsEqualBlockIterator(BlockIterator* b, BlockIterator* _Right)
+  {
+    int num = !(*(int*) b == 0) ? 1 : 0;
+    if (num == 0 || *(int*) b != *(int*) _Right)
+      Module1._invalid_parameter_noinfo();
+    return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsEqualPointConstIterator(IteratorDf* b, IteratorDf* _Right)
+  {
+    int num = !(*(int*) b == 0) ? 1 : 0;
+    if (num == 0 || *(int*) b != *(int*) _Right)
+      Module1._invalid_parameter_noinfo();
+    return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
+  }
+
+  /// <summary>
+  /// Allocates a new handle to the same target instead of copying the handle value. This way each
+  /// holder can free its own handle without leaving the other with a freed handle.
+  /// </summary>
+  [SpecialName]
+  internal static unsafe GcHandleRef* AssignHandleCopy(GcHandleRef* b, GcHandleRef* r)
+  {
+    IntPtr ptr = new IntPtr(*(int*) r);
+    GCHandle gcHandle = (GCHandle) ptr;
+    GCHandle index = GCHandle.Alloc(gcHandle.Target);
+    *(int*) b = (int) (IntPtr) index;
+    return b;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe void FreeGcHandleRef(GcHandleRef* b)
+  {
+    IntPtr ptr = new IntPtr(*(int*) b);
+    GCHandle gcHandle = (GCHandle) ptr;
+    gcHandle.Free();
+    *(int*) b = 0;
+  }
+
+  internal static unsafe GraphicsPath GetPathFromHandle(GcHandleRef* b)
+  {
+    IntPtr ptr = new IntPtr(*(int*) b);
+    GCHandle gcHandle = (GCHandle) ptr;
+    return (GraphicsPath) gcHandle.Target;
+  }
+
+  /// <summary>
+  /// The point count starts at 0, so the first line point with no preceding move draws nothing. The
+  /// path handle allocated here must be released with ReleasePathHandle.
+  /// </summary>
+  internal static unsafe ClrPathPointList* InitGraphicsPathHolder(ClrPathPointList* b, GraphicsPath path)
+  {
+    *(int*) ((IntPtr) b + 24) = 0;
+    IntPtr index = (IntPtr) b + 28;
+    IntPtr int32 = (IntPtr) GCHandle.Alloc((object) path);
+    *(int*) index = (int) int32;
+    return b;
+  }
+
+  /// <summary>
+  /// There is no bounds check. The caller must keep index within the buffer, with 8 bytes per
+  /// PointF.
+  /// </summary>
+  internal static unsafe void SetPointAt(a.PointBuffer* arr, int index, PointF* val)
+  {
+    PointF pointF = *val;
+    *(PointF*) ((IntPtr) arr + index * 8) = pointF;
+  }
+
+  internal static unsafe PointF GetPointAt(a.PointBufferConst* arr, int index)
+  {
+    return *(PointF*) ((IntPtr) arr + index * 8);
+  }
+
+  internal static unsafe GraphicsPathPointList* InitPathBuilderHolder(GraphicsPathPointList* b, GraphicsPath path)
+  {
+    *(int*) ((IntPtr) b + 24) = 0;
+    IntPtr index = (IntPtr) b + 28;
+    IntPtr int32 = (IntPtr) GCHandle.Alloc((object) path);
+    *(int*) index = (int) int32;
+    return b;
+  }
+
+  [DebuggerStepThrough]
+  internal static unsafe void FreeGcHandleSlot(GcHandleSlot* b)
+  {
+    IntPtr ptr = new IntPtr(*(int*) b);
+    GCHandle gcHandle = (GCHandle) ptr;
+    gcHandle.Free();
+    *(int*) b = 0;
+  }
+
+  internal static unsafe AnnotationIterator* GetAnnotationVectorBegin(AnnotationVector* b, AnnotationIterator* c)
+  {
+    Annotation** pReg = (Annotation**) *(int*) ((IntPtr) b + 12);
+    *(int*) c = 0;
+    if ((uint) pReg > (uint) *(int*) ((IntPtr) b + 16))
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) pReg;
+    return c;
+  }
+
+  internal static unsafe AnnotationIterator* GetAnnotationVectorEnd(AnnotationVector* b, AnnotationIterator* c)
+  {
+    Annotation** annotationPtr = (Annotation**) *(int*) ((IntPtr) b + 16);
+    *(int*) c = 0;
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) annotationPtr)
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) annotationPtr;
+    return c;
+  }
+
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool IsEqualAnnotationIterator(AnnotationIterator* b, AnnotationIterator* _Right)
+  {
+    int num = !(*(int*) b == 0) ? 1 : 0;
+    if (num == 0 || *(int*) b != *(int*) _Right)
+      Module1._invalid_parameter_noinfo();
+    return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
+  }
+
+  internal static unsafe void ReleaseGl(HandleGl* b) => Module1.delete((void*) *(int*) b);
+
+  internal static unsafe void ReleaseGp(HandleGp* b) => Module1.delete((void*) *(int*) b);
+
+  internal static unsafe void ReleaseGt(HandleGt* b) => Module1.delete((void*) *(int*) b);
+
+  internal static unsafe void ReleaseGx(HandleGx* b) => Module1.delete((void*) *(int*) b);
+
+  internal static unsafe void ReleaseHb(HandleHb* b) => Module1.delete((void*) *(int*) b);
+
+  internal static unsafe void ReleaseHf(HandleHf* b) => Module1.delete((void*) *(int*) b);
+
+  internal static unsafe void ReleaseHj(HandleHj* b) => Module1.delete((void*) *(int*) b);
+
+  internal static unsafe void ReleaseHn(HandleHn* b) => Module1.delete((void*) *(int*) b);
+
+  internal static unsafe FloatIterator* GetFloatVectorBegin(FloatVector* b, FloatIterator* c)
+  {
+    float* numPtr = (float*) *(int*) ((IntPtr) b + 12);
+    *(int*) c = 0;
+    if ((uint) numPtr > (uint) *(int*) ((IntPtr) b + 16))
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) numPtr;
+    return c;
+  }
+
+  internal static unsafe FloatIterator* GetFloatVectorEnd(FloatVector* b, FloatIterator* c)
+  {
+    float* numPtr = (float*) *(int*) ((IntPtr) b + 16);
+    *(int*) c = 0;
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) numPtr)
+      Module1._invalid_parameter_noinfo();
+    *(int*) c = *(int*) b;
+    *(int*) ((IntPtr) c + 4) = (int) numPtr;
+    return c;
+  }
+
+  internal static unsafe uint GetFloatVectorSize(FloatVector* b)
+  {
+    return (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2);
+  }
+
+  /// <summary>
+  /// Resets the vector to empty first, so a zero capacity returns false with all three pointers
+  /// null.
+  /// </summary>
+  [return: MarshalAs(UnmanagedType.U1)]
+  internal static unsafe bool ReserveFloatVector(FloatVector* b, uint _Capacity)
+  {
+    *(int*) ((IntPtr) b + 12) = 0;
+    *(int*) ((IntPtr) b + 16) = 0;
+    *(int*) ((IntPtr) b + 20) = 0;
+    if (_Capacity == 0U)
+      return false;
+    // 1073741823 is the largest count whose size times 4 bytes fits in 32 bits. Larger requests go
+    // to the length-error helper instead of allocating.
+    if (1073741823U < _Capacity)
+      Module1.awq();
+    float* index = Module1.aws((FloatAllocator*) ((IntPtr) b + 8), _Capacity);
+    *(int*) ((IntPtr) b + 12) = (int) index;
+    *(int*) ((IntPtr) b + 16) = (int) index;
+    *(int*) ((IntPtr) b + 20) = (int) _Capacity * 4 + (int) index;
+    return true;
+  }
+
+  internal static unsafe void AssignFloatRange(FloatVector* b, float* _First, float* _Last)
+  {
+  }
+
+  /// <summary>
+  /// Frees the buffer only when one exists, and then nulls all three pointers so the vector reads
+  /// as empty and cannot be freed twice.
+  /// </summary>
+  internal static unsafe void ReleaseFloatVector(FloatVector* b)
+  {
+    int obj = *(int*) ((IntPtr) b + 12);
+    if (obj != 0)
+      Module1.delete((void*) obj);
+    *(int*) ((IntPtr) b + 12) = 0;
+    *(int*) ((IntPtr) b + 16) = 0;
+    *(int*) ((IntPtr) b + 20) = 0;
+  }
+}
