@@ -4,6 +4,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.ConstrainedExecution;
 using System.Runtime.InteropServices;
 using System.Threading;
+using std;
 
 internal partial class Module1 {
   [return: MarshalAs(UnmanagedType.U1)]
@@ -76,9 +77,9 @@ internal partial class Module1 {
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool ShouldRunNativeStartup() {
     int num;
-    // Start-up is needed when the first condition holds and ra is not yet set, or when the second
-    // holds, rc is not yet set and native start-up has not begun.
-    if (Module1.aeo() && !Module1.ra || Module1.aep() && !Module1.rc && Module1.__native_startup_state == __enative_startup_state.__uninitialized) {
+    // Start-up is needed when the first condition holds and PerProcessInitialized is not yet set, or when the second
+    // holds, NativeInitialized is not yet set and native start-up has not begun.
+    if (Module1.HasPerProcessInitializers() && !Module1.PerProcessInitialized || Module1.HasNativeInitializers() && !Module1.NativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized) {
       num = 1;
     } else {
       num = 0;
@@ -88,46 +89,46 @@ internal partial class Module1 {
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool IsStartupComplete() {
-    return Module1.rb;
+    return Module1.DefaultDomainEntered;
   }
 
   internal static void ClearExitRequested() {
-    Module1.qs = 0;
+    Module1.StepCount = 0;
   }
 
   internal static void ClearExitGuard() {
-    Module1.qi = 0;
+    Module1.ProgressIndex = 0;
   }
 
   internal static void ClearAppDomainFlag() {
-    Module1.qn = false;
+    Module1.IsRunning = false;
   }
 
   internal static void ResetProgressV() {
-    Module1.qv = e.Progress.State.Uninitialized;
+    Module1.PreviousState = e.Progress.State.Uninitialized;
   }
 
   internal static void ResetProgressQ() {
-    Module1.qq = e.Progress.State.Uninitialized;
+    Module1.PendingState = e.Progress.State.Uninitialized;
   }
 
   internal static void ResetProgressY() {
-    Module1.qy = e.Progress.State.Uninitialized;
+    Module1.FinalState = e.Progress.State.Uninitialized;
   }
 
   internal static void ResetProgressL() {
-    Module1.ql = e.Progress.State.Uninitialized;
+    Module1.CurrentState = e.Progress.State.Uninitialized;
   }
 
   internal static unsafe void OnDefaultAppDomainLoadFailed(e.LanguageSupport* support) {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
-    Module1.aes();
+    Module1.EnterDefaultDomain();
   }
 
   [DebuggerStepThrough]
   internal static unsafe void OnUnloadRegistrationFailed(e.LanguageSupport* support) {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during registration for the unload events.\n");
-    Module1.crl(new EventHandler(Module1.OnDomainUnload));
+    Module1.RegisterModuleUninitializer(new EventHandler(Module1.OnDomainUnload));
   }
 
   internal static void InvokeAppExitCallback() {
@@ -136,15 +137,15 @@ internal partial class Module1 {
 
   internal static unsafe int ExitCallbackCleanup(void* cookie) {
     Module1._exit_callback();
-    Module1.ra = false;
-    // The C runtime is shut down only if rl shows it was started here; afterwards the startup
+    Module1.PerProcessInitialized = false;
+    // The C runtime is shut down only if NativeInitializedHere shows it was started here; afterwards the startup
     // state is reset so a later load can start it again.
-    if (Module1.rl) {
+    if (Module1.NativeInitializedHere) {
       Module1._cexit();
       Module1.__native_startup_state = __enative_startup_state.__uninitialized;
-      Module1.rl = false;
+      Module1.NativeInitializedHere = false;
     }
-    Module1.rc = false;
+    Module1.NativeInitialized = false;
     return 0;
   }
 
@@ -153,15 +154,15 @@ internal partial class Module1 {
   internal static void OnDomainUnload(object source, EventArgs arguments) {
     // Runs only when exit was requested and only once: the exchange sets the guard to 1, so a
     // second unload event returns without running the exit callbacks again.
-    if (Module1.qs == 0 || Interlocked.Exchange(ref Module1.qi, 1) != 0)
+    if (Module1.StepCount == 0 || Interlocked.Exchange(ref Module1.ProgressIndex, 1) != 0)
       return;
     // The counter is decremented before the callback so the last owner is known even if the
-    // callback throws; afj runs only when this call brought the count to zero.
-    bool flag = Interlocked.Decrement(ref Module1.rd) == 0;
+    // callback throws; UninitializeDefaultDomain runs only when this call brought the count to zero.
+    bool flag = Interlocked.Decrement(ref Module1.InitializedDomainCount) == 0;
     Module1._app_exit_callback();
     if (!flag)
       return;
-    Module1.afj();
+    Module1.UninitializeDefaultDomain();
   }
 
   [DebuggerStepThrough]
@@ -170,17 +171,17 @@ internal partial class Module1 {
     try {
       // Mirrors OnDomainUnload for the failure path: the count raised in TryInitializeNativeModule
       // is dropped so a failed start-up does not leave the module counted as loaded.
-      bool flag = Interlocked.Decrement(ref Module1.rd) == 0;
+      bool flag = Interlocked.Decrement(ref Module1.InitializedDomainCount) == 0;
       Module1.InvokeAppExitCallback();
       if (!flag)
         return;
-      Module1.afj();
+      Module1.UninitializeDefaultDomain();
     } catch (Exception ex1) {
-      // Exceptions from cleanup are passed to crk together with the start-up exception, so neither
+      // Exceptions from cleanup are passed to ThrowNestedModuleLoadException together with the start-up exception, so neither
       // is lost.
-      Module1.crk(innerException, ex1);
+      Module1.ThrowNestedModuleLoadException(innerException, ex1);
     } catch {
-      Module1.crk(innerException, (Exception) null);
+      Module1.ThrowNestedModuleLoadException(innerException, (Exception) null);
     }
   }
 
@@ -198,20 +199,20 @@ internal partial class Module1 {
       // thread abort between the increment and setting the flag.
       try {
       } finally {
-        Interlocked.Increment(ref Module1.rd);
+        Interlocked.Increment(ref Module1.InitializedDomainCount);
         flag = true;
       }
-      Module1.afg(support);
+      Module1.InitializeLanguageSupport(support);
     } catch (Exception ex1) {
       // Cleanup runs only if the counter was actually raised; otherwise the decrement would
       // unbalance the count.
       if (flag)
         Module1.HandleUnloadException(support, ex1);
-      Module1.cri(Module1.GetNativeHandleMessage((NativeHandle*) support), ex1);
+      Module1.ThrowModuleLoadException(Module1.GetNativeHandleMessage((NativeHandle*) support), ex1);
     } catch {
       if (flag)
         Module1.HandleUnloadException(support, (Exception) null);
-      Module1.cri(Module1.GetNativeHandleMessage((NativeHandle*) support), (Exception) null);
+      Module1.ThrowModuleLoadException(Module1.GetNativeHandleMessage((NativeHandle*) support), (Exception) null);
     }
   }
 
@@ -257,11 +258,11 @@ internal partial class Module1 {
   }
 
   internal static unsafe sbyte* GetLogicErrorWhat(std.logic_error* error) {
-    return Module1.crq((std.am*) ((IntPtr) error + 12));
+    return Module1.StringData((std.StringBuffer*) ((IntPtr) error + 12));
   }
 
   internal static unsafe sbyte* GetRuntimeErrorWhat(std.runtime_error* error) {
-    return Module1.crq((std.am*) ((IntPtr) error + 12));
+    return Module1.StringData((std.StringBuffer*) ((IntPtr) error + 12));
   }
 
   internal static unsafe void _AtModuleExit_m(delegate*<void> pf) {
@@ -284,29 +285,29 @@ internal partial class Module1 {
     bool flag = false;
     RuntimeHelpers.PrepareConstrainedRegions();
     try {
-      // The counter taken by crs is only released if the finally block above completed, tracked by
+      // The counter taken by ReportErrorCode is only released if the finally block above completed, tracked by
       // the flag.
       RuntimeHelpers.PrepareConstrainedRegions();
       try {
       } finally {
-        Module1.crs(num);
+        Module1.ReportErrorCode(num);
         flag = true;
       }
       // Pops nodes one at a time, reading the next pointer from the first field before the node is
       // destroyed, so the list is never read after free.
-      while (Module1.ti != null) {
-        std._Fac_node* ti = Module1.ti;
-        Module1.ti = (std._Fac_node*) *(int*) Module1.ti;
+      while (Module1._Fac_head != null) {
+        std._Fac_node* ti = Module1._Fac_head;
+        Module1._Fac_head = (std._Fac_node*) *(int*) Module1._Fac_head;
         Module1.DestroyFacNode(ti, 1U);
       }
     } finally {
       if (flag)
-        Module1.crt(num);
+        Module1.ReportStatusCode(num);
     }
   }
 
   internal static unsafe void* DestroyFacNode(std._Fac_node* node, uint flags) {
-    Module1.agm(node);
+    Module1.DestroyFacNodeNoFree(node);
     // Bit 0 of flags asks for the memory itself to be freed after destruction; without it only the
     // contents are torn down.
     if (((int) flags & 1) != 0)
@@ -317,7 +318,7 @@ internal partial class Module1 {
   internal static unsafe void RegisterFacet(std.locale.facet* facet) {
     // The tidy routine is registered only when the list is empty, so it is registered once per
     // fill of the list rather than once per facet.
-    if (Module1.ti == null)
+    if (Module1._Fac_head == null)
       Module1._AtModuleExit_m(&_Fac_tidy_m);
     // Each node is 8 bytes: a next pointer at offset 0 and the facet pointer at offset 4; the new
     // node is pushed on the front of the list.
@@ -326,7 +327,7 @@ internal partial class Module1 {
     std._Fac_node* pointer;
     try {
       if (node != null) {
-        *(int*) node = (int) Module1.ti;
+        *(int*) node = (int) Module1._Fac_head;
         *(int*) ((IntPtr) node + 4) = (int) facet;
         pointer = node;
       } else
@@ -338,7 +339,7 @@ internal partial class Module1 {
       if (!constructed)
         Module1.delete((void*) node);
     }
-    Module1.ti = pointer;
+    Module1._Fac_head = pointer;
   }
 
   [SpecialName]
@@ -348,8 +349,8 @@ internal partial class Module1 {
 
   [DebuggerStepThrough]
   internal static unsafe ValueType GetPinnedValue() {
-    if (Module1.uy != null) {
-      IntPtr hglobal = new IntPtr((void*) Module1.uy);
+    if (Module1.FiberHandle != null) {
+      IntPtr hglobal = new IntPtr((void*) Module1.FiberHandle);
       return (ValueType) GCHandle.FromIntPtr(hglobal);
     }
     return (ValueType) null;
@@ -357,15 +358,15 @@ internal partial class Module1 {
 
   [DebuggerStepThrough]
   internal static unsafe void SetPinnedValue(object value) {
-    Module1.uy = null;
-    Module1.agt(value);
+    Module1.FiberHandle = null;
+    Module1.SetLockObject(value);
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   [DebuggerStepThrough]
   internal static bool HasPinnedValue() {
     int num;
-    if (Module1.agu() == null) {
+    if (Module1.GetLockObject() == null) {
       num = 0;
     } else {
       num = 1;
@@ -379,31 +380,31 @@ internal partial class Module1 {
     // count.
     if (!Module1.HasPinnedValue()) {
       object obj = new object();
-      Module1.uy = null;
-      Module1.agt(obj);
-      Module1.uz = 0;
+      Module1.FiberHandle = null;
+      Module1.SetLockObject(obj);
+      Module1.FlagValue = 0;
     }
-    ++Module1.uz;
+    ++Module1.FlagValue;
   }
 
   [DebuggerStepThrough]
   internal static void ReleaseLockScope() {
-    --Module1.uz;
+    --Module1.FlagValue;
     // The lock object is released only when the last scope is left; unbalanced calls drive the
     // count below zero.
-    if (Module1.uz != 0)
+    if (Module1.FlagValue != 0)
       return;
-    Module1.agv();
+    Module1.FreeLockObject();
   }
 
   [DebuggerStepThrough]
   internal static void LockPinned() {
-    Monitor.Enter(Module1.agu());
+    Monitor.Enter(Module1.GetLockObject());
   }
 
   [DebuggerStepThrough]
   internal static void UnlockPinned() {
-    Monitor.Exit(Module1.agu());
+    Monitor.Exit(Module1.GetLockObject());
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -413,7 +414,7 @@ internal partial class Module1 {
     // Does nothing and returns false when no lock object exists, so callers must pair it with
     // TryUnlockPinned using the returned flag.
     if (Module1.HasPinnedValue()) {
-      Monitor.Enter(Module1.agu());
+      Monitor.Enter(Module1.GetLockObject());
       flag = true;
     }
     return flag;
@@ -424,7 +425,7 @@ internal partial class Module1 {
   internal static bool TryUnlockPinned() {
     bool flag = false;
     if (Module1.HasPinnedValue()) {
-      Monitor.Exit(Module1.agu());
+      Monitor.Exit(Module1.GetLockObject());
       flag = true;
     }
     return flag;
@@ -439,10 +440,10 @@ internal partial class Module1 {
 
   [DebuggerStepThrough]
   internal static void DecrementLockScope() {
-    --Module1.uz;
-    if (Module1.uz != 0)
+    --Module1.FlagValue;
+    if (Module1.FlagValue != 0)
       return;
-    Module1.agv();
+    Module1.FreeLockObject();
   }
 
   [DebuggerStepThrough]
@@ -453,9 +454,9 @@ internal partial class Module1 {
       // 128 bytes hold 32 four-byte entries, which is why the list size is set to 32; begin and
       // end start equal, meaning an empty list.
       IntPtr hglobal = Marshal.AllocHGlobal(128);
-      Module1.uw = (delegate*<void>*) Module1._encode_pointer(hglobal.ToPointer());
-      Module1.ux = Module1.uw;
-      Module1.uv = 32U;
+      Module1.__onexitbegin_m = (delegate*<void>*) Module1._encode_pointer(hglobal.ToPointer());
+      Module1.__onexitend_m = Module1.__onexitbegin_m;
+      Module1.__exit_list_size = 32U;
       num = 1;
     }
     return num;
@@ -544,11 +545,11 @@ internal partial class Module1 {
   }
 
   internal static unsafe void ClearAttributesDashPattern(QUARAVIK.Graphics.Attributes* attributes) {
-    Module1.ahz((QUARAVIK.GenericAttributes.LineDashPattern*) ((IntPtr) attributes + 16));
+    Module1.DestroyLineDashPattern((QUARAVIK.GenericAttributes.LineDashPattern*) ((IntPtr) attributes + 16));
   }
 
   internal static unsafe void ClearGenericDashPattern(QUARAVIK.GenericAttributes* attributes) {
-    Module1.ahz((QUARAVIK.GenericAttributes.LineDashPattern*) ((IntPtr) attributes + 16));
+    Module1.DestroyLineDashPattern((QUARAVIK.GenericAttributes.LineDashPattern*) ((IntPtr) attributes + 16));
   }
 
   internal static unsafe QUARAVIK._ElementType GetPathElementKind(QUARAVIK.Path* path) {
@@ -789,7 +790,7 @@ internal partial class Module1 {
   internal static unsafe QUARAVIK.AnnotTypesEnum GetAnnotationType(QUARAVIK.Annotation* annotation) {
     // The annotation type is read from offset 264; ValidateAnnotSubtype accepts only type 12
     // there.
-    return (QUARAVIK.AnnotTypesEnum) *(int*) ((IntPtr) annotation + 264);
+    return (QUARAVIK.AnnotTypesEnum) (*(int*) ((IntPtr) annotation + 264));
   }
 
   internal static unsafe QUARAVIK.BorderEntry* AssignBorderEntry(
@@ -841,10 +842,10 @@ internal partial class Module1 {
     QUARAVIK.PopupAnnot* popup,
     QUARAVIK.PopupAnnot* other)
   {
-    // Self-assignment is skipped so the base copy in ajy never reads from the record it is
+    // Self-assignment is skipped so the base copy in AssignAnnotation never reads from the record it is
     // overwriting.
     if ((IntPtr) other != (IntPtr) popup) {
-      Module1.ajy((QUARAVIK.Annotation*) popup, (QUARAVIK.Annotation*) other);
+      Module1.AssignAnnotation((QUARAVIK.Annotation*) popup, (QUARAVIK.Annotation*) other);
       *((sbyte*) ((int) popup + 272)) = *((sbyte*) ((int) other + 272));
       *((sbyte*) ((int) popup + 273)) = *((sbyte*) ((int) other + 273));
     }
@@ -852,11 +853,11 @@ internal partial class Module1 {
   }
 
   internal static unsafe void DestroyPopupAnnot(QUARAVIK.PopupAnnot* popup) {
-    Module1.ajv((QUARAVIK.Annotation*) popup);
+    Module1.DestroyAnnotation((QUARAVIK.Annotation*) popup);
   }
 
   internal static unsafe QUARAVIK.Graphics.Attributes* CopyGraphicsAttributes(QUARAVIK.Graphics.Attributes* attributes) {
-    Module1.ahx((QUARAVIK.GenericAttributes*) attributes);
+    Module1.ConstructGenericAttributes((QUARAVIK.GenericAttributes*) attributes);
     return attributes;
   }
 
@@ -868,11 +869,11 @@ internal partial class Module1 {
   }
 
   internal static unsafe void DestroyActionUri(QUARAVIK.ActionURI* action) {
-    Module1.crx((std.NativeFontBuffer*) action);
+    Module1.DestroyFontBuffer((std.NativeFontBuffer*) action);
   }
 
   internal static unsafe QUARAVIK.ActionURI* AssignActionUri(QUARAVIK.ActionURI* action, QUARAVIK.ActionURI* _Right) {
-    Module1.cry((std.NativeFontBuffer*) action, (std.NativeFontBuffer*) _Right);
+    Module1.AssignFontBuffer((std.NativeFontBuffer*) action, (std.NativeFontBuffer*) _Right);
     *((sbyte*) ((int) action + 28)) = *((sbyte*) ((int) _Right + 28));
     return action;
   }
@@ -883,7 +884,7 @@ internal partial class Module1 {
     bool constructed = false;
     try {
       if (memory != null)
-        pointer1 = Module1.alm(memory);
+        pointer1 = Module1.ConstructLinkAnnot(memory);
       else
         pointer1 = (QUARAVIK.LinkAnnot*) null;
       constructed = true;
@@ -915,43 +916,43 @@ internal partial class Module1 {
   }
 
   internal static unsafe void* DestroyTextAttr(QUARAVIK.TextAttr* textAttr, uint flags) {
-    Module1.crx((std.NativeFontBuffer*) textAttr);
+    Module1.DestroyFontBuffer((std.NativeFontBuffer*) textAttr);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) textAttr);
     return (void*) textAttr;
   }
 
   internal static unsafe void DestroyTextAttrNoFree(QUARAVIK.TextAttr* textAttr) {
-    Module1.crx((std.NativeFontBuffer*) textAttr);
+    Module1.DestroyFontBuffer((std.NativeFontBuffer*) textAttr);
   }
 
   internal static unsafe void DestroyNotImplemented(QUARAVIK.FunctionNotImplementedException* exception) {
-    Module1.crv((std.exception*) exception);
+    Module1.DestroyException((std.exception*) exception);
   }
 
   internal static unsafe void* DestroyBorderEntry(QUARAVIK.BorderEntry* entry, uint flags) {
-    Module1.aka(entry);
+    Module1.DestroyBorderEntryNoFree(entry);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) entry);
     return (void*) entry;
   }
 
   internal static unsafe void* DestroyImplementProperties(QUARAVIK.AnnotImplementProperties* properties, uint flags) {
-    Module1.akc(properties);
+    Module1.DestroyImplementPropertiesNoFree(properties);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) properties);
     return (void*) properties;
   }
 
   internal static unsafe void* DestroyBorderStyle(QUARAVIK.BorderStyle* style, uint flags) {
-    Module1.akb(style);
+    Module1.DestroyBorderStyleNoFree(style);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) style);
     return (void*) style;
   }
 
   internal static unsafe void* DestroyActionUriAndFree(QUARAVIK.ActionURI* action, uint flags) {
-    Module1.crx((std.NativeFontBuffer*) action);
+    Module1.DestroyFontBuffer((std.NativeFontBuffer*) action);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) action);
     return (void*) action;

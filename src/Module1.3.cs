@@ -216,7 +216,7 @@ internal partial class Module1
       // An empty source only empties the target, through the helper, without copying anything.
       if (num3 == 0)
       {
-        Module1.apa(b);
+        Module1.ClearIntVector(b);
       }
       else
       {
@@ -254,7 +254,7 @@ internal partial class Module1
             if (num4 != 0)
               Module1.delete((void*) (int*) num4);
             uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
-            if (Module1.asx(b, _Capacity))
+            if (Module1.ReserveIntVector(b, _Capacity))
               *(int*) ((IntPtr) b + 16) = (int) Module1.MoveIntRangeAllocated(b, (int*) *(int*) ((IntPtr) _Right + 12), (int*) *(int*) ((IntPtr) _Right + 16), (int*) *(int*) ((IntPtr) b + 12));
           }
         }
@@ -316,7 +316,7 @@ internal partial class Module1
       int num3 = num1 - num2 >> 2;
       if (num3 == 0)
       {
-        Module1.api(b);
+        Module1.ClearAppearanceStateVector(b);
       }
       else
       {
@@ -339,15 +339,15 @@ internal partial class Module1
             int num6 = *(int*) ((IntPtr) _Right + 12);
             AppearanceStateEnum* models2 = (AppearanceStateEnum*) (num7 * 4 + num6);
             Module1.MoveStateRangeForward((AppearanceStateEnum*) num6, models2, (AppearanceStateEnum*) num4);
-            *(int*) ((IntPtr) b + 16) = (int) Module1.bbg(b, models2, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 16));
+            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveStateRangeAllocated(b, models2, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 16));
           }
           else
           {
             if (num4 != 0)
               Module1.delete((void*) num4);
             uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
-            if (Module1.atk(b, _Capacity))
-              *(int*) ((IntPtr) b + 16) = (int) Module1.bbg(b, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 12), (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 12));
+            if (Module1.ReserveAppearanceStateVector(b, _Capacity))
+              *(int*) ((IntPtr) b + 16) = (int) Module1.MoveStateRangeAllocated(b, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 12), (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 12));
           }
         }
       }
@@ -379,7 +379,7 @@ internal partial class Module1
       int num3 = num1 - num2 >> 2;
       if (num3 == 0)
       {
-        Module1.apr(b);
+        Module1.ClearUIntVector(b);
       }
       else
       {
@@ -409,7 +409,7 @@ internal partial class Module1
             if (num4 != 0)
               Module1.delete((void*) (uint*) num4);
             uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
-            if (Module1.atv(b, _Capacity))
+            if (Module1.ReserveUIntVector(b, _Capacity))
               *(int*) ((IntPtr) b + 16) = (int) Module1.MoveUintRangeAllocated(b, (uint*) *(int*) ((IntPtr) _Right + 12), (uint*) *(int*) ((IntPtr) _Right + 16), (uint*) *(int*) ((IntPtr) b + 12));
           }
         }
@@ -487,7 +487,7 @@ internal partial class Module1
       int num3 = num1 - num2 >> 3;
       if (num3 == 0)
       {
-        Module1.aqh(b);
+        Module1.ClearPointVector(b);
       }
       else
       {
@@ -495,7 +495,7 @@ internal partial class Module1
         int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 3;
         if ((uint) num3 <= (uint) num7)
         {
-          Module1.bbl((QUARAVIK.Point*) num2, (QUARAVIK.Point*) num1, (QUARAVIK.Point*) num4);
+          Module1.MovePointRangeForward((QUARAVIK.Point*) num2, (QUARAVIK.Point*) num1, (QUARAVIK.Point*) num4);
           *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 3) * 8 + *(int*) ((IntPtr) b + 12);
         }
         else
@@ -509,16 +509,16 @@ internal partial class Module1
           {
             int num6 = *(int*) ((IntPtr) _Right + 12);
             QUARAVIK.Point* _First = (QUARAVIK.Point*) (num7 * 8 + num6);
-            Module1.bbl((QUARAVIK.Point*) num6, _First, (QUARAVIK.Point*) num4);
-            *(int*) ((IntPtr) b + 16) = (int) Module1.bbm(b, _First, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16));
+            Module1.MovePointRangeForward((QUARAVIK.Point*) num6, _First, (QUARAVIK.Point*) num4);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.MovePointRangeAllocated(b, _First, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16));
           }
           else
           {
             if (num4 != 0)
               Module1.delete((void*) num4);
             uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 3);
-            if (Module1.aut(b, _Capacity))
-              *(int*) ((IntPtr) b + 16) = (int) Module1.bbm(b, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 12), (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12));
+            if (Module1.ReservePointVector(b, _Capacity))
+              *(int*) ((IntPtr) b + 16) = (int) Module1.MovePointRangeAllocated(b, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 12), (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12));
           }
         }
       }
@@ -842,8 +842,8 @@ internal partial class Module1
     // 1073741823 is the largest count whose size times 4 bytes fits in 32 bits. Larger requests go
     // to the length-error helper instead of allocating.
     if (1073741823U < _Capacity)
-      Module1.awq();
-    float* index = Module1.aws((FloatAllocator*) ((IntPtr) b + 8), _Capacity);
+      Module1.ThrowLengthError("vector<T> too long");
+    float* index = Module1.AllocateFloats((FloatAllocator*) ((IntPtr) b + 8), _Capacity);
     *(int*) ((IntPtr) b + 12) = (int) index;
     *(int*) ((IntPtr) b + 16) = (int) index;
     *(int*) ((IntPtr) b + 20) = (int) _Capacity * 4 + (int) index;

@@ -501,7 +501,7 @@ internal partial class Module1
         System.IntPtr hglobalUni = Marshal.StringToHGlobalUni(clrStr);
         try
         {
-            AssignWideString(wstr, (char*)hglobalUni.ToPointer());
+            AssignFontBuffer(wstr, (char*)hglobalUni.ToPointer());
         }
         finally
         {

@@ -3,6 +3,8 @@ using System.Runtime.InteropServices;
 using nsPDFEditor_CLR;
 using std;
 using QUARAVIK;
+using nsPDFEditor_CLR.Paths;
+using Paths = nsPDFEditor_CLR.Paths;
 
 internal partial class Module1
 {
@@ -294,7 +296,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Steps back one 24-byte element at a time in both ranges and hands each pair to bqf. The
+    /// Steps back one 24-byte element at a time in both ranges and hands each pair to SwapPointVectors. The
     /// return value is the new destination start.
     /// </summary>
     internal static unsafe PointVector* MoveFxBackward(PointVector* _First, PointVector* _Last, PointVector* _Dest, forward_iterator_tag category, _Swap_move_tag moveTag, _Range_checked_iterator_tag rangeTag)
@@ -305,7 +307,7 @@ internal partial class Module1
             {
                 _Last = (PointVector*)((byte*)_Last - 24);
                 _Dest = (PointVector*)((byte*)_Dest - 24);
-                bqf(_Dest, _Last);
+                SwapPointVectors(_Dest, _Last);
             }
             while (_Last != _First);
         }
@@ -346,7 +348,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// flag becomes true only after apy returns. If apy throws, the finally block frees the storage
+    /// flag becomes true only after ConstructPointVectorCopy returns. If ConstructPointVectorCopy throws, the finally block frees the storage
     /// at _Ptr, and the exception keeps propagating.
     /// </summary>
     internal static unsafe void ConstructFxAt(PointVector* _Ptr, PointVector* _Val)
@@ -360,7 +362,7 @@ internal partial class Module1
             // A null _Ptr constructs nothing but still counts as success, so nothing is deleted.
             if (_Ptr != null)
             {
-                apy(_Ptr, _Val);
+                ConstructPointVectorCopy(_Ptr, _Val);
             }
             flag = true;
         }
@@ -463,11 +465,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Moves forward by _Off through bmz and returns the same iterator so calls can be chained.
+    /// Moves forward by _Off through AdvanceFloatIterator and returns the same iterator so calls can be chained.
     /// </summary>
     internal unsafe static FloatIterator2* OffsetIteratorBy(FloatIterator2* self, int _Off)
     {
-        bmz((FloatIterator*)self, _Off);
+        AdvanceFloatIterator((FloatIterator*)self, _Off);
         return self;
     }
 
@@ -586,7 +588,7 @@ internal partial class Module1
 
     internal static unsafe void SwapFx(PointVector* _Left, PointVector* _Right)
     {
-        bqf(_Left, _Right);
+        SwapPointVectors(_Left, _Right);
     }
 
     internal unsafe static _Nonscalar_ptr_iterator_tag GetNonscalarGraphicsTag(Paths.GraphicsPathPointData** first, Paths.GraphicsPathPointData** second)
@@ -655,7 +657,7 @@ internal partial class Module1
     {
         // The list address stored at offset 0 of the holder receives the value, and the holder is
         // returned for chaining.
-        bdm(*(int*)self, _Val);
+        PushBackLineAttr((ChunkVector*)*(int*)self, _Val);
         return self;
     }
 
@@ -687,7 +689,7 @@ internal partial class Module1
 
     internal unsafe static GraphicsPathPointList* AddGraphicsPathPoint(GraphicsPathPointList* self, Paths.GraphicsPathPointData* val)
     {
-        bpo(self, val);
+        AppendPathPoint((ClrPathPointList*)self, (Paths.ClrPathPoint*)val);
         return self;
     }
 
@@ -818,7 +820,7 @@ internal partial class Module1
 
     internal static unsafe void SwapFxElements(PointVector* _Left, PointVector* _Right)
     {
-        bqf(_Left, _Right);
+        SwapPointVectors(_Left, _Right);
     }
 
     internal unsafe static void FillFloatsForward(float* _First, uint _Count, float* _Val, FloatAllocator* allocator, _Scalar_ptr_iterator_tag ptrCategory, _Range_checked_iterator_tag rangeTag)
@@ -920,23 +922,23 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The offset is negated and passed to bmz, so a positive _Off moves the iterator backward.
+    /// The offset is negated and passed to AdvanceFloatIterator, so a positive _Off moves the iterator backward.
     /// </summary>
     internal unsafe static jx* RewindIteratorBy(jx* self, int _Off)
     {
-        bmz((FloatIterator*)self, -_Off);
+        AdvanceFloatIterator((FloatIterator*)self, -_Off);
         return self;
     }
 
     internal unsafe static jy* RewindIteratorByJy(jy* self, int _Off)
     {
-        bmz((FloatIterator*)self, -_Off);
+        AdvanceFloatIterator((FloatIterator*)self, -_Off);
         return self;
     }
 
     internal unsafe static FloatIterator2* RewindEdBy(FloatIterator2* self, int _Off)
     {
-        bmz((FloatIterator*)self, -_Off);
+        AdvanceFloatIterator((FloatIterator*)self, -_Off);
         return self;
     }
 
@@ -1053,7 +1055,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyBookmarkContent(BookmarkContent* self)
     {
-        crx((NativeFontBuffer*)((ulong)self + 28UL));
+        DestroyFontBuffer((NativeFontBuffer*)((ulong)self + 28UL));
     }
 
     /// <summary>
@@ -1062,7 +1064,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* DeleteBookmarkContent(BookmarkContent* self, uint flags)
     {
-        crx((NativeFontBuffer*)((ulong)self + 28UL));
+        DestroyFontBuffer((NativeFontBuffer*)((ulong)self + 28UL));
         if ((flags & 1U) != 0U)
         {
             delete(self);
@@ -1072,7 +1074,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyBookmarkAttributes(BookmarkAttributes* self)
     {
-        crx((NativeFontBuffer*)((ulong)self + 28UL));
+        DestroyFontBuffer((NativeFontBuffer*)((ulong)self + 28UL));
     }
 
     /// <summary>
@@ -1089,7 +1091,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyWaterFont(WaterFont* self)
     {
-        crx((NativeFontBuffer*)self);
+        DestroyFontBuffer((NativeFontBuffer*)self);
     }
 
     /// <summary>
@@ -1098,19 +1100,19 @@ internal partial class Module1
     /// </summary>
     internal static unsafe WaterFont* AssignWaterFont(WaterFont* self, WaterFont* source)
     {
-        cry((NativeFontBuffer*)self, (NativeFontBuffer*)source);
+        AssignFontBuffer((NativeFontBuffer*)self, (NativeFontBuffer*)source);
         *(int*)((ulong)self + 28UL) = *(int*)((ulong)source + 28UL);
         *(float*)((ulong)self + 32UL) = *(float*)((ulong)source + 32UL);
         return self;
     }
 
     /// <summary>
-    /// brx runs on every call. delete runs only when bit 0 of flags is set, and self is returned
+    /// DestroyDocumentInformation runs on every call. delete runs only when bit 0 of flags is set, and self is returned
     /// either way.
     /// </summary>
     internal unsafe static void* DeleteDocumentInformation(QUARAVIK.Document.Information* self, uint flags)
     {
-        brx(self);
+        DestroyDocumentInformation(self);
         if ((flags & 1U) != 0U)
         {
             delete(self);
@@ -1120,19 +1122,19 @@ internal partial class Module1
 
     internal static unsafe QUARAVIK.Document.PageRanges* ResetPageRanges(QUARAVIK.Document.PageRanges* self)
     {
-        bsi((RangeVector*)self);
+        ConstructRangeVector((RangeVector*)self);
         return self;
     }
 
     internal static unsafe QUARAVIK.Document._MergeFileNameW* ResetMergeFileName(QUARAVIK.Document._MergeFileNameW* self)
     {
-        crw((NativeFontBuffer*)self);
+        ConstructFontBuffer((NativeFontBuffer*)self);
         return self;
     }
 
     internal static unsafe void DestroyMergeFileName(QUARAVIK.Document._MergeFileNameW* self)
     {
-        crx((NativeFontBuffer*)self);
+        DestroyFontBuffer((NativeFontBuffer*)self);
     }
 
     /// <summary>

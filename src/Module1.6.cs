@@ -6,6 +6,7 @@ using QUARAVIK;
 using PageRange = QUARAVIK.Document.PageRange;
 using MergeFileInfoW = QUARAVIK.Document.MergeFileInfoW;
 using Attributes = QUARAVIK.Graphics.Attributes;
+using LineCap = System.Drawing.Drawing2D.LineCap;
 
 internal partial class Module1
 {
@@ -24,7 +25,7 @@ internal partial class Module1
 			// An empty source clears the target rather than copying.
 			if (num2 == 0)
 			{
-				byf(thisPtr);
+				ClearRangeVector(thisPtr);
 			}
 			else
 			{
@@ -36,7 +37,7 @@ internal partial class Module1
 				// source ranges give an end 16 bytes past begin.
 				if (num5 <= (uint)num4)
 				{
-					byu((PageRange*)num, (PageRange*)v, (PageRange*)num3);
+					MovePageRangeForward((PageRange*)num, (PageRange*)v, (PageRange*)num3);
 					*(int*)((byte*)thisPtr + 16) = (*(int*)((byte*)_Right + 16) - *(int*)((byte*)_Right + 12) >> 3) * 8 + *(int*)((byte*)thisPtr + 12);
 				}
 				else
@@ -60,22 +61,22 @@ internal partial class Module1
 					{
 						int num8 = *(int*)((byte*)_Right + 12);
 						PageRange* pointer = (PageRange*)(num4 * 8 + num8);
-						byu((PageRange*)num8, pointer, (PageRange*)num3);
-						*(int*)((byte*)thisPtr + 16) = (int)byv(thisPtr, pointer, (PageRange*)(*(int*)((byte*)_Right + 16)), (PageRange*)(*(int*)((byte*)thisPtr + 16)));
+						MovePageRangeForward((PageRange*)num8, pointer, (PageRange*)num3);
+						*(int*)((byte*)thisPtr + 16) = (int)MovePageRangeAllocated(thisPtr, pointer, (PageRange*)(*(int*)((byte*)_Right + 16)), (PageRange*)(*(int*)((byte*)thisPtr + 16)));
 					}
 					else
 					{
 						// The source does not fit, so the old storage is freed before new storage
-						// for v2 elements is requested. The copy only happens if bsy reports
+						// for v2 elements is requested. The copy only happens if ReserveRangeVector reports
 						// success.
 						if (num3 != 0)
 						{
 							delete((void*)num3);
 						}
 						uint v2 = (uint)(*(int*)((byte*)_Right + 16) - *(int*)((byte*)_Right + 12) >> 3);
-						if (bsy(thisPtr, v2))
+						if (ReserveRangeVector(thisPtr, v2))
 						{
-							*(int*)((byte*)thisPtr + 16) = (int)byv(thisPtr, (PageRange*)(*(int*)((byte*)_Right + 12)), (PageRange*)(*(int*)((byte*)_Right + 16)), (PageRange*)(*(int*)((byte*)thisPtr + 12)));
+							*(int*)((byte*)thisPtr + 16) = (int)MovePageRangeAllocated(thisPtr, (PageRange*)(*(int*)((byte*)_Right + 12)), (PageRange*)(*(int*)((byte*)_Right + 16)), (PageRange*)(*(int*)((byte*)thisPtr + 12)));
 						}
 					}
 				}
@@ -96,7 +97,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				bse(ptr, _Val);
+				ConstructMergeFileInfoCopy(ptr, _Val);
 			}
 		}
 		catch
@@ -207,7 +208,7 @@ internal partial class Module1
 		{
 			if (ptr != null)
 			{
-				bse(ptr, _Val);
+				ConstructMergeFileInfoCopy(ptr, _Val);
 			}
 		}
 		catch
@@ -245,10 +246,10 @@ internal partial class Module1
 			{
 				_Last = (MergeFileInfoW*)((byte*)_Last - 80);
 				_Dest = (MergeFileInfoW*)((byte*)_Dest - 80);
-				cry((std.NativeFontBuffer*)_Dest, (std.NativeFontBuffer*)_Last);
+				AssignFontBuffer((std.NativeFontBuffer*)_Dest, (std.NativeFontBuffer*)_Last);
 				MergeFileInfoW* ptr = ((_Last != null) ? ((MergeFileInfoW*)((byte*)_Last + 28)) : null);
 				AssignRangeVector((std.RangeVector*)((byte*)_Dest + 28), (std.RangeVector*)ptr);
-				cry((std.NativeFontBuffer*)((byte*)_Dest + 52), (std.NativeFontBuffer*)((byte*)_Last + 52));
+				AssignFontBuffer((std.NativeFontBuffer*)((byte*)_Dest + 52), (std.NativeFontBuffer*)((byte*)_Last + 52));
 			}
 			while (_First != _Last);
 		}
@@ -305,7 +306,7 @@ internal partial class Module1
 	/// </summary>
 	internal unsafe static void* DestroyGenericAttributes(GenericAttributes* attributes, uint flags)
 	{
-		ahz((GenericAttributes.LineDashPattern*)((byte*)attributes + 16));
+		DestroyLineDashPattern((GenericAttributes.LineDashPattern*)((byte*)attributes + 16));
 		if ((flags & 1) != 0)
 		{
 			delete((void*)attributes);
@@ -318,32 +319,32 @@ internal partial class Module1
 	/// </summary>
 	internal static LineCap ToGdiLineCap(GenericAttributes.LineCapStyle lc)
 	{
-		if (lc == GenericAttributes.LineCapStyle.Round)
+		if (lc == GenericAttributes.LineCapStyle.lcRoundCap)
 		{
 			return LineCap.Round;
 		}
-		return (lc == GenericAttributes.LineCapStyle.Square) ? LineCap.Square : LineCap.Flat;
+		return (lc == GenericAttributes.LineCapStyle.lcSquareCap) ? LineCap.Square : LineCap.Flat;
 	}
 
 	/// <summary>
-	/// Flat, Square and Round map directly. Any other GDI+ cap falls back to the style stored at
-	/// aed.
+	/// Flat, Square and Round map directly. Any other GDI+ cap falls back to the page default
+	/// cap style.
 	/// </summary>
 	internal unsafe static GenericAttributes.LineCapStyle ToLineCapStyle(LineCap lc)
 	{
 		if (lc == LineCap.Flat)
 		{
-			return GenericAttributes.LineCapStyle.Butt;
+			return GenericAttributes.LineCapStyle.lcButtCap;
 		}
 		if (lc == LineCap.Square)
 		{
-			return GenericAttributes.LineCapStyle.Square;
+			return GenericAttributes.LineCapStyle.lcSquareCap;
 		}
 		if (lc == LineCap.Round)
 		{
-			return GenericAttributes.LineCapStyle.Round;
+			return GenericAttributes.LineCapStyle.lcRoundCap;
 		}
-		return (GenericAttributes.LineCapStyle)(*(int*)aed);
+		return Page.DefaultLineCapStyle;
 	}
 
 	/// <summary>
@@ -351,32 +352,32 @@ internal partial class Module1
 	/// </summary>
 	internal static LineJoin ToGdiLineJoin(GenericAttributes.LineJoinStyle lj)
 	{
-		if (lj == GenericAttributes.LineJoinStyle.Round)
+		if (lj == GenericAttributes.LineJoinStyle.ljRoundJoin)
 		{
 			return LineJoin.Round;
 		}
-		return (lj == GenericAttributes.LineJoinStyle.Bevel) ? LineJoin.Bevel : LineJoin.Miter;
+		return (lj == GenericAttributes.LineJoinStyle.ljBevelJoin) ? LineJoin.Bevel : LineJoin.Miter;
 	}
 
 	/// <summary>
-	/// Joins other than Miter, Bevel and Round, such as MiterClipped, fall back to the style stored
-	/// at aea.
+	/// Joins other than Miter, Bevel and Round, such as MiterClipped, fall back to the page default
+	/// join style.
 	/// </summary>
 	internal unsafe static GenericAttributes.LineJoinStyle ToLineJoinStyle(LineJoin lj)
 	{
 		if (lj == LineJoin.Miter)
 		{
-			return GenericAttributes.LineJoinStyle.Miter;
+			return GenericAttributes.LineJoinStyle.ljMiterJoin;
 		}
 		if (lj == LineJoin.Bevel)
 		{
-			return GenericAttributes.LineJoinStyle.Bevel;
+			return GenericAttributes.LineJoinStyle.ljBevelJoin;
 		}
 		if (lj == LineJoin.Round)
 		{
-			return GenericAttributes.LineJoinStyle.Round;
+			return GenericAttributes.LineJoinStyle.ljRoundJoin;
 		}
-		return (GenericAttributes.LineJoinStyle)(*(int*)aea);
+		return Page.DefaultLineJoinStyle;
 	}
 
 	/// <summary>
@@ -664,12 +665,12 @@ internal partial class Module1
 			return false;
 		}
 		// 1073741823 is the largest count whose byte size, at 4 bytes per pointer, fits in 32
-		// bits. cbo is called for anything larger.
+		// bits. ThrowLengthError is called for anything larger.
 		if (1073741823u < _Capacity)
 		{
-			cbo();
+			ThrowLengthError("vector<T> too long");
 		}
-		FontData** ptr = cbr((std.NativeSwapHelperN*)((byte*)vector + 8), _Capacity);
+		FontData** ptr = AllocateFontDataPointers((std.NativeSwapHelperN*)((byte*)vector + 8), _Capacity);
 		*(FontData***)((byte*)vector + 12) = ptr;
 		*(FontData***)((byte*)vector + 16) = ptr;
 		*(FontData***)((byte*)vector + 20) = (FontData**)((byte*)ptr + (int)_Capacity * 4);
@@ -853,7 +854,7 @@ internal partial class Module1
 
 	internal unsafe static void* DestroyGraphicsAttributes(Attributes* attributes, uint flags)
 	{
-		ahz((GenericAttributes.LineDashPattern*)((byte*)attributes + 16));
+		DestroyLineDashPattern((GenericAttributes.LineDashPattern*)((byte*)attributes + 16));
 		if ((flags & 1) != 0)
 		{
 			delete((void*)attributes);
@@ -897,14 +898,14 @@ internal partial class Module1
 		*((float*)target + 3) = *((float*)_Right + 3);
 		GenericAttributes.LineDashPattern* ptr = (GenericAttributes.LineDashPattern*)((byte*)target + 16);
 		GenericAttributes.LineDashPattern* ptr2 = (GenericAttributes.LineDashPattern*)((byte*)_Right + 16);
-		cci((std.FloatVector*)ptr, (std.FloatVector*)ptr2);
+		AssignFloatVector((std.FloatVector*)ptr, (std.FloatVector*)ptr2);
 		*((float*)ptr + 6) = *((float*)ptr2 + 6);
 		return target;
 	}
 
 	internal unsafe static GenericAttributes.LineDashPattern* CopyLineDashPattern(GenericAttributes.LineDashPattern* pattern, GenericAttributes.LineDashPattern* _Right)
 	{
-		cci((std.FloatVector*)pattern, (std.FloatVector*)_Right);
+		AssignFloatVector((std.FloatVector*)pattern, (std.FloatVector*)_Right);
 		*((float*)pattern + 6) = *((float*)_Right + 6);
 		return pattern;
 	}

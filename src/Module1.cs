@@ -72,7 +72,7 @@ internal partial class Module1
 	/// value. This call ends the process with a runtime error and does not return.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_amsg_exit", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _amsg_exit(int p0);
 
@@ -91,32 +91,32 @@ internal partial class Module1
 	/// waiting any longer.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.StdCall, EntryPoint = "Sleep", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void Sleep(uint p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowModuleLoadException", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ThrowModuleLoadException(string p0, Exception p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowModuleLoadException", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ThrowModuleLoadException(string p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ResetModuleState", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ResetModuleState();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowNestedModuleLoadException", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ThrowNestedModuleLoadException(Exception p0, Exception p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "RegisterModuleUninitializer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void RegisterModuleUninitializer(EventHandler p0);
 
@@ -126,7 +126,7 @@ internal partial class Module1
 	/// down.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_cexit", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _cexit();
 
@@ -134,7 +134,7 @@ internal partial class Module1
 	/// Does not return. With the default handler it ends the process through abort.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "terminate", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void terminate();
 
@@ -143,22 +143,22 @@ internal partial class Module1
 	/// this class, p0 is the object being acted on and the later parameters are the arguments.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ReleaseFacet", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.locale.facet* ReleaseFacet(std.locale.facet* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.StringBuffer* ConstructString(std.StringBuffer* p0, std.StringBuffer* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DestroyString(std.StringBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StringData", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* StringData(std.StringBuffer* p0);
 
@@ -167,7 +167,7 @@ internal partial class Module1
 	/// uint length or count taken by the entry points below.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "new", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* @new(uint p0);
 
@@ -176,32 +176,32 @@ internal partial class Module1
 	/// allocate and release pair is undefined behaviour.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "delete", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void delete(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DeleteArray", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void DeleteArray(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ReportErrorCode", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ReportErrorCode(int p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ReportStatusCode", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void ReportStatusCode(int p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructException", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.exception* ConstructException(std.exception* p0, std.exception* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyException", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DestroyException(std.exception* p0);
 
@@ -209,7 +209,7 @@ internal partial class Module1
 	/// Does not return. Registered exit callbacks are not run.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "abort", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void abort();
 
@@ -218,12 +218,12 @@ internal partial class Module1
 	/// dereference or call the encoded value directly.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_encode_pointer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _encode_pointer(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_decode_pointer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _decode_pointer(void* p0);
 
@@ -231,63 +231,63 @@ internal partial class Module1
 	/// In encoded slots, compare against this value rather than a raw zero, because an encoded null
 	/// is not zero in general.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_encoded_null", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void* _encoded_null();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__FrameUnwindFilter", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __FrameUnwindFilter(_EXCEPTION_POINTERS* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.StringBuffer* ConstructString(std.StringBuffer* p0, sbyte* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructFontBuffer", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.NativeFontBuffer* ConstructFontBuffer(std.NativeFontBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructFontBuffer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.NativeFontBuffer* ConstructFontBuffer(std.NativeFontBuffer* p0, char* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructFontBufferCopy", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.NativeFontBuffer* ConstructFontBuffer(std.NativeFontBuffer* p0, std.NativeFontBuffer* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyFontBuffer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void DestroyFontBuffer(std.NativeFontBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AssignFontBuffer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.NativeFontBuffer* AssignFontBuffer(std.NativeFontBuffer* p0, std.NativeFontBuffer* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AssignFontBufferChars", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.NativeFontBuffer* AssignFontBuffer(std.NativeFontBuffer* p0, char* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FontBufferData", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern char* FontBufferData(std.NativeFontBuffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "CopyExceptionList", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern std.ExceptionList* CopyExceptionList(std.ExceptionList* p0, std.ExceptionList* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxQueryExceptionSize", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int __CxxQueryExceptionSize();
 
@@ -295,12 +295,12 @@ internal partial class Module1
 	/// p0 may be null. Otherwise the same result is also stored through it. The value counts
 	/// seconds since the Unix epoch in UTC, and -1 signals failure.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_time64", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern long _time64(long* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxDetectRethrow", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxDetectRethrow(void* p0);
@@ -308,7 +308,7 @@ internal partial class Module1
 	/// <summary>
 	/// Returns the magnitude, so -2.5 gives 2.5. The sign of a zero is dropped as well.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "fabs", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern double fabs(double p0);
@@ -317,13 +317,13 @@ internal partial class Module1
 	/// p0 is the exception object and p1 its throw description. The call does not return. StdCall
 	/// matches the runtime's own declaration, so changing it corrupts the stack on x86.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.StdCall, EntryPoint = "_CxxThrowException", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void _CxxThrowException(void* p0, _s__ThrowInfo* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxUnregisterExceptionObject", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void __CxxUnregisterExceptionObject(void* p0, int p1);
 
@@ -333,12 +333,12 @@ internal partial class Module1
 	/// process.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_purecall", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern int _purecall();
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxExceptionFilter", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxExceptionFilter(void* p0, void* p1, int p2, void* p3);
 
@@ -346,7 +346,7 @@ internal partial class Module1
 	/// Calls the invalid-parameter handler. With the default handler in place, the process ends.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_invalid_parameter_noinfo", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern void _invalid_parameter_noinfo();
 
@@ -354,22 +354,22 @@ internal partial class Module1
 	/// Balance each call with one __CxxUnregisterExceptionObject when the handler is left.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "__CxxRegisterExceptionObject", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int __CxxRegisterExceptionObject(void* p0, void* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructException", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.exception* ConstructException(std.exception* p0, sbyte** p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructException", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.exception* ConstructException(std.exception* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ExceptionMessage", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern sbyte* ExceptionMessage(std.exception* p0);
 
@@ -378,22 +378,22 @@ internal partial class Module1
 	/// A nonzero return is an error code, for example when p3 exceeds p1.
 	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "memmove_s", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int memmove_s(void* p0, uint p1, void* p2, uint p3);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetFileInformation", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetFileInformation(std.NativeFontBuffer* p0, QUARAVIK.FileInformation* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "CreateDocument", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint CreateDocument(QUARAVIK.Document** p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ReleaseFontData", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ReleaseFontData(std.FontDataVector* p0);
 
@@ -405,13 +405,30 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.PreserveSig | MethodImplOptions.Unmanaged)]
 	public unsafe static extern void* AllocateMemory(uint p0);
 
+	/// <summary>
+	/// Releases a block that AllocateMemory gave.
+	/// </summary>
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "FreeMemory", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void FreeMemory(void* p0);
+
+	/// <summary>
+	/// Sets the engine's handler for one type of message; the engine calls p1 with the message's
+	/// code, its UTF-16 text and p2.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "SetErrorMessageHandler", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void SetErrorMessageHandler(QUARAVIK.ErrorMessageType p0, void* p1, void* p2);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "CreateLogObject", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern QUARAVIK.LogObject* CreateLogObject(std.NativeFontBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ConfigureLog", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ConfigureLog(std.NativeFontBuffer* p0);
 
@@ -420,99 +437,99 @@ internal partial class Module1
 	/// BOOL and take in whatever sits in the upper three bytes. The same applies to every bool
 	/// return marked U1 below.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetModuleVersion", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern bool GetModuleVersion(QUARAVIK.OptionalModuleID p0, QUARAVIK.ModuleVersion* p1, QUARAVIK.ModuleVersion* p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern std.StringBuffer* ConstructString(std.StringBuffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructString", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.StringBuffer* ConstructString(std.StringBuffer* p0, uint p1, sbyte p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "EraseString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.StringBuffer* EraseString(std.StringBuffer* p0, uint p1, uint p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StringCharAt", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern unsafe sbyte* StringCharAt(std.StringBuffer* p0, uint p1);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StringLength", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern uint StringLength(std.StringBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "TruncateString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void TruncateString(std.StringBuffer* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StringIsEmpty", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool StringIsEmpty(std.StringBuffer* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FindChar", SetLastError = true)]
 	public unsafe static extern uint FindChar(std.StringBuffer* p0, sbyte p1, uint p2);
 
 	/// <summary>
 	/// wchar_t is two bytes. U2 stops the char from being narrowed to a one-byte ANSI char, which
 	/// is the default for a DllImport with no CharSet.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructFontBuffer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern std.NativeFontBuffer* ConstructFontBuffer(std.NativeFontBuffer* p0, uint p1, [MarshalAs(UnmanagedType.U2)] char p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "EraseFontBuffer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern std.NativeFontBuffer* EraseFontBuffer(std.NativeFontBuffer* p0, uint p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FontBufferCharAt", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe char* FontBufferCharAt(std.NativeFontBuffer* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FontBufferLength", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint FontBufferLength(std.NativeFontBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "TruncateFontBuffer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void TruncateFontBuffer(std.NativeFontBuffer* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FontBufferIsEmpty", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern bool FontBufferIsEmpty(std.NativeFontBuffer* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FindWideChar", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint FindWideChar(std.NativeFontBuffer* p0, [MarshalAs(UnmanagedType.U2)] char p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AppendString", SetLastError = true)]
 	public unsafe static extern std.StringBuffer* AppendString(std.StringBuffer* p0, sbyte* p1, uint p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AppendFontBuffer", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.NativeFontBuffer* AppendFontBuffer(std.NativeFontBuffer* p0, char* p1, uint p2);
@@ -523,13 +540,13 @@ internal partial class Module1
 	/// GetLastError reports ERROR_INSUFFICIENT_BUFFER. A null p0 names the current process's
 	/// executable.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetModuleFileNameA", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint GetModuleFileNameA(HINSTANCE__* p0, sbyte* p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetLastError", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern uint GetLastError();
 
@@ -537,60 +554,60 @@ internal partial class Module1
 	/// Here p2 counts wide characters, not bytes. For example, a 260-character buffer occupies 520
 	/// bytes.
 	/// </summary>
-	[DllImport("", CallingConvention = CallingConvention.StdCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.StdCall, EntryPoint = "GetModuleFileNameW", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern uint GetModuleFileNameW(HINSTANCE__* p0, char* p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "MeasureString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern uint MeasureString(sbyte* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetVersionNumbers", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[return: MarshalAs(UnmanagedType.U1)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern bool GetVersionNumbers(int* p0, int* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetErrorState", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public static extern int GetErrorState();
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamGood", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
 	public unsafe static extern bool StreamGood(std.ios_base* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamFlags", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int StreamFlags(std.ios_base* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "SetStreamFlags", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int SetStreamFlags(std.ios_base* p0, int p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "SetStreamFlagsMasked", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern int SetStreamFlags(std.ios_base* p0, int p1, int p2);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamPrecision", SetLastError = true)]
 	public unsafe static extern int StreamPrecision(std.ios_base* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamPrecision", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern int StreamPrecision(std.ios_base* p0, int p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "EndLine", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.StreamBuffer* EndLine(std.StreamBuffer* p0);
 
@@ -599,72 +616,72 @@ internal partial class Module1
 	/// would be marshalled as a four-byte BOOL.
 	/// </summary>
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "SetStreamState", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern void SetStreamState(std.StreamLocale* p0, int p1, [MarshalAs(UnmanagedType.U1)] bool p2);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "GetStreamIterator", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.StreamIterator* GetStreamIterator(std.StreamLocale* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "WriteUnsigned", SetLastError = true)]
 	public unsafe static extern std.StreamBuffer* WriteUnsigned(std.StreamBuffer* p0, uint p1);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FlushStream", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern std.StreamBuffer* FlushStream(std.StreamBuffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "PutChar", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern int PutChar(std.StreamIterator* p0, sbyte p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ReleaseIterator", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void ReleaseIterator(std.StreamIterator* p0);
 
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamFill", SetLastError = true)]
 	public unsafe static extern sbyte StreamFill(std.StreamLocale* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "LockIterator", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public static extern unsafe void LockIterator(std.StreamIterator* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "GetStreamBuffer", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern std.StreamBuffer* GetStreamBuffer(std.StreamLocale* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ReleaseStreamBuffer", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern void ReleaseStreamBuffer(std.StreamBuffer* p0);
 
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "PutChars", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern int PutChars(std.StreamIterator* p0, sbyte* p1, int p2);
 
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.ThisCall, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "StreamFill", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern sbyte StreamFill(std.StreamLocale* p0, sbyte p1);
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	[SuppressUnmanagedCodeSecurity]
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "UncaughtException", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern bool UncaughtException();
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "SetStreamMarker", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern std.StreamMarker* SetStreamMarker(std.StreamMarker* p0, int p1);

@@ -11,6 +11,16 @@ namespace nsPDFEditor_CLR
 	/// </summary>
 	private unsafe QUARAVIK.DateTime* mIns;
 
+		/// <summary>
+		/// Allocates the native value, all six fields zero; Dispose deletes it.
+		/// </summary>
+		public unsafe ClrDateTime()
+		{
+			mIns = (QUARAVIK.DateTime*)Module1.@new((uint)sizeof(QUARAVIK.DateTime));
+			for (int i = 0; i < 6; i++)
+				((int*)mIns)[i] = 0;
+		}
+
 		
 		public int Second
 		{

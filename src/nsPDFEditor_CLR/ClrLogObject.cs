@@ -27,5 +27,12 @@ namespace nsPDFEditor_CLR
             GC.SuppressFinalize(this);
         }
         unsafe private QUARAVIK.LogObject* mIns;
+        /// <summary>
+        /// Both paths only drop the pointer, as the other wrappers of engine objects do.
+        /// </summary>
+        unsafe protected virtual void Dispose(bool b)
+        {
+            mIns = null;
+        }
     }
 }

@@ -70,6 +70,10 @@ namespace nsPDFEditor_CLR
                 GC.SuppressFinalize(this);
             }
             private QUARAVIK.OperationStack.Operation* mIns;
+            unsafe protected virtual void Dispose(bool b)
+            {
+                mIns = null;
+            }
         }
         public partial class ClrDataObject : IDisposable
         {
@@ -90,6 +94,10 @@ namespace nsPDFEditor_CLR
                 GC.SuppressFinalize(this);
             }
             private QUARAVIK.OperationStack.DataObject* mIns;
+            unsafe protected virtual void Dispose(bool b)
+            {
+                mIns = null;
+            }
         }
         public void Dispose()
         {

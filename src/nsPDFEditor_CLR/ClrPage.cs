@@ -34,6 +34,11 @@ namespace nsPDFEditor_CLR
             clrDoc = null;
         }
 
+        private void Destroy()
+        {
+            Release();
+        }
+
         public ClrDocument Document
         {
             get

@@ -51,6 +51,16 @@ namespace nsPDFEditor_CLR
             mIns = pt;
         }
 
+        public ClrPoint(float x, float y)
+        {
+            mIns = new PointF(x, y);
+        }
+
+        public ClrPoint()
+        {
+            mIns = new PointF();
+        }
+
         /// <summary>
         /// A shallow copy is enough here because the only state is the PointF struct.
         /// </summary>

@@ -46,6 +46,9 @@ namespace nsPDFEditor_CLR
 
     public class ClrPagesProgressData : ClrProgressData
     {
+        unsafe public ClrPagesProgressData(PagesProgressData* ins) : base((ProgressData*)ins)
+        {
+        }
 		//目标页码
 		public unsafe int Count
 		{

@@ -63,6 +63,15 @@ namespace nsPDFEditor_CLR
         }
 
         /// <summary>
+        /// Takes the native edges. The native bottom becomes the managed Top and the native top the
+        /// managed Bottom, the inverse of the conversion to QUARAVIK.Rect below.
+        /// </summary>
+        public ClrRect(float left, float bottom, float right, float top)
+        {
+            mIns = RectangleF.FromLTRB(left, bottom, right, top);
+        }
+
+        /// <summary>
         /// Top and Bottom are swapped on the way out. The native rectangle names its edges the
         /// other way up, so the managed Top goes to the native bottom.
         /// </summary>

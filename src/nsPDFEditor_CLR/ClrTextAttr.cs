@@ -1,6 +1,7 @@
 using System;
 using System.Drawing;
 using System.Runtime.InteropServices.ComTypes;
+using std;
 
 namespace nsPDFEditor_CLR
 {
@@ -24,7 +25,7 @@ namespace nsPDFEditor_CLR
             get
             {
                 NativeFontBuffer* str = (NativeFontBuffer*)mTextAttr;
-                return new string(Module1.GetFontBufferChars(str));
+                return new string(Module1.FontBufferData(str));
             }
         }
 

@@ -54,6 +54,9 @@ namespace nsPDFEditor_CLR
 
     public partial class ClrTextLayout : ClrTextReader
     {
+        public unsafe ClrTextLayout(QUARAVIK.TextLayout* ins) : base((QUARAVIK.TextReader*)ins)
+        {
+        }
         /// <summary>
         /// Casts the reader pointer without checking it, so this is only valid when the wrapped
         /// reader really is a layout.

@@ -17,7 +17,7 @@ namespace nsPDFEditor_CLR
             {
                 // Copies the native characters into a new managed string, so later edits to the
                 // returned string never reach the annotation.
-                return new string(NativeHelpers.GetChars((std.NativeFontBuffer*)((byte*)mIns + 272)));
+                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 272)));
             }
         }
         public unsafe long CreateDate
@@ -36,7 +36,7 @@ namespace nsPDFEditor_CLR
         {
             get
             {
-                return new string(NativeHelpers.GetChars((std.NativeFontBuffer*)((byte*)mIns + 312)));
+                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 312)));
             }
         }
         public unsafe float Opacity
@@ -87,7 +87,7 @@ namespace nsPDFEditor_CLR
         {
             get
             {
-                return new string(NativeHelpers.GetChars((std.NativeFontBuffer*)((byte*)mIns + 428)));
+                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 428)));
             }
         }
         //标注关系
@@ -169,6 +169,9 @@ namespace nsPDFEditor_CLR
     //弹框标注
     public class ClrMarkupAnnotWithPopup : ClrMarkupAnnot
     {
+        public unsafe ClrMarkupAnnotWithPopup(MarkupAnnotWithPopup* ins) : base((MarkupAnnot*)ins)
+        {
+        }
         /// <summary>
         /// Only clears the pointer; the native memory is not freed here.
         /// </summary>
@@ -208,7 +211,7 @@ namespace nsPDFEditor_CLR
                 {
                     // Copies the base annotation fields, then the open and valid flags one byte at
                     // a time.
-                    NativeHelpers.AssignAnnotation((Annotation*)target, source);
+                    Module1.AssignAnnotation((Annotation*)target, source);
                     *((byte*)target + 272) = *((byte*)source + 272);
                     *((byte*)target + 273) = *((byte*)source + 273);
                 }
@@ -255,6 +258,9 @@ namespace nsPDFEditor_CLR
     //注释标注
     public class ClrTextAnnot : ClrMarkupAnnotWithPopup
     {
+        public unsafe ClrTextAnnot(TextAnnot* ins) : base((MarkupAnnotWithPopup*)ins)
+        {
+        }
         //注释图标
         public unsafe ClrTextNameEnum TextName
         {
@@ -310,6 +316,9 @@ namespace nsPDFEditor_CLR
     //线段标注
     public class ClrLineAnnot : ClrMarkupAnnotWithPopup
     {
+        public unsafe ClrLineAnnot(LineAnnot* ins) : base((MarkupAnnotWithPopup*)ins)
+        {
+        }
         //短线
         public unsafe ClrLineCap Cap
         {
@@ -385,6 +394,9 @@ namespace nsPDFEditor_CLR
     //矩形和圆形标注
     public class ClrSquareCircleAnnot : ClrMarkupAnnotWithPopup
     {
+        public unsafe ClrSquareCircleAnnot(SquareCircleAnnot* ins) : base((MarkupAnnotWithPopup*)ins)
+        {
+        }
         //间距
         public unsafe float[] Rectanglesdiff
         {
@@ -413,6 +425,9 @@ namespace nsPDFEditor_CLR
     //多边形、折线标注
     public class ClrPolyAnnot : ClrMarkupAnnotWithPopup
     {
+        public unsafe ClrPolyAnnot(PolyAnnot* ins) : base((MarkupAnnotWithPopup*)ins)
+        {
+        }
         //意图
         public unsafe ClrPolyIntentEnum PolyIntent
         {
@@ -545,7 +560,7 @@ namespace nsPDFEditor_CLR
             {
                 QUARAVIK.ActionURI* source = value.op_Implicit();
                 QUARAVIK.ActionURI* target = (QUARAVIK.ActionURI*)((byte*)mIns + 316);
-                NativeHelpers.AssignString((std.NativeFontBuffer*)target, (std.NativeFontBuffer*)source);
+                Module1.AssignFontBuffer((std.NativeFontBuffer*)target, (std.NativeFontBuffer*)source);
                 *((byte*)target + 28) = *((byte*)source + 28);
             }
         }
@@ -556,12 +571,15 @@ namespace nsPDFEditor_CLR
     //自由文本标注
     public class ClrFreeTextAnnot : ClrMarkupAnnot
     {
+        public unsafe ClrFreeTextAnnot(FreeTextAnnot* ins) : base((MarkupAnnot*)ins)
+        {
+        }
         //默认外观样式
         public unsafe string DefaultAppearanceStr
         {
             get
             {
-                return new string(NativeHelpers.GetChars((std.NativeFontBuffer*)((byte*)mIns + 472)));
+                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 472)));
             }
         }
         //文本的对齐方式
@@ -594,7 +612,7 @@ namespace nsPDFEditor_CLR
         {
             get
             {
-                return new string(NativeHelpers.GetChars((std.NativeFontBuffer*)((byte*)mIns + 508)));
+                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 508)));
             }
         }
         //色线末端线条符号

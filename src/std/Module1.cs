@@ -3,7 +3,7 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using System.Security;
 using Microsoft.VisualC;
-using QUARAVIK.nsPdfEditor.Interop.Utility;
+using static QUARAVIK.nsPdfEditor.Interop.Utility;
 
 internal partial class Module1
 {
@@ -13,7 +13,7 @@ internal partial class Module1
         // reachable from _First in 64-byte steps, or the loop never stops.
         for (QUARAVIK.SearchData *num = _First; num != _Last; num = (QUARAVIK.SearchData *)((byte *)num + 64))
         {
-            Module1.cku(num);
+            Module1.DestroySearchData(num);
         }
     }
     internal static unsafe std.pl *AllocateAuxHolder(std.pl *b, std.NativeSwapHelperH *_Al)
@@ -88,7 +88,7 @@ internal partial class Module1
     {
         for (QUARAVIK.SearchData *num = _First; num != _Last; num = (QUARAVIK.SearchData *)((byte *)num + 64))
         {
-            Module1.cku(num);
+            Module1.DestroySearchData(num);
         }
     }
     internal static unsafe std.AllocatorBaseIm *PassThroughAllocator(std.AllocatorBaseIm *b, std.NativeSwapHelperH *c)
@@ -104,12 +104,12 @@ internal partial class Module1
     {
         for (; _First != _Last; _First = (QUARAVIK.SearchData *)((byte *)_First + 64))
         {
-            Module1.cku(_First);
+            Module1.DestroySearchData(_First);
         }
     }
     internal static unsafe void DestroyElement(std.NativeSwapHelperH *b, QUARAVIK.SearchData *_Ptr)
     {
-        Module1.cku(_Ptr);
+        Module1.DestroySearchData(_Ptr);
     }
     internal static unsafe QUARAVIK.Regn *GetRegnIteratorTarget(std.FlagIterator *_It)
     {
@@ -131,12 +131,12 @@ internal partial class Module1
     }
     internal static unsafe void DestroyObject(QUARAVIK.SearchData *_Ptr)
     {
-        Module1.cku(_Ptr);
+        Module1.DestroySearchData(_Ptr);
     }
     internal static unsafe void* DestroyAndMaybeFree(QUARAVIK.SearchData *b, uint c)
     {
-        Module1.cku(b);
-        // Bit 0 of c decides whether the memory is also freed after cku. Without it only cku runs
+        Module1.DestroySearchData(b);
+        // Bit 0 of c decides whether the memory is also freed after DestroySearchData. Without it only DestroySearchData runs
         // and the storage stays with the caller.
         if ((c & 1u) != 0u)
         {
@@ -147,7 +147,7 @@ internal partial class Module1
     internal static unsafe void ConstructAt(std.NativeSwapHelperH *b, QUARAVIK.SearchData *_Ptr, QUARAVIK.SearchData *_Val)
     {
         QUARAVIK.SearchData *b2;
-        // The target is kept in a so that, if ckt throws, the finally block can release the same
+        // The target is kept in a so that, if ConstructSearchData throws, the finally block can release the same
         // address.
         void *a = b2 = _Ptr;
         bool flag = false;
@@ -156,7 +156,7 @@ internal partial class Module1
             // A null target skips construction but still counts as success.
             if (_Ptr != null)
             {
-                Module1.ckt(_Ptr, _Val);
+                Module1.ConstructSearchData(_Ptr, _Val);
             }
             flag = true;
         }
@@ -185,7 +185,7 @@ internal partial class Module1
         {
             if (_Ptr != null)
             {
-                Module1.ckt(_Ptr, _Val);
+                Module1.ConstructSearchData(_Ptr, _Val);
             }
             flag = true;
         }
@@ -353,12 +353,12 @@ internal partial class Module1
         else
         {
             // 1073741823 is 0xFFFFFFFF / 4, the most 4-byte pointers that fit in a 32-bit byte
-            // size. Larger requests go to Module1.con() before any allocation.
+            // size. Larger requests go to Module1.ThrowLengthError before any allocation.
             if (1073741823u < _Capacity)
             {
-                Module1.con();
+                Module1.ThrowLengthError("vector<T> too long");
             }
-            QUARAVIK.Watermark** storage = Module1.coq((std.NativeSwapHelperR*)((byte *)b + 8), _Capacity);
+            QUARAVIK.Watermark** storage = Module1.AllocateWatermarkPointers((std.NativeSwapHelperR*)((byte *)b + 8), _Capacity);
             *(QUARAVIK.Watermark***)((byte *)b + 12) = storage;
             *(QUARAVIK.Watermark***)((byte *)b + 16) = storage;
             *(QUARAVIK.Watermark***)((byte *)b + 20) = storage + _Capacity;
@@ -524,7 +524,7 @@ internal partial class Module1
     }
     internal static unsafe std.pw *AdvanceWatermarkIterator(std.pw *b, int _Off)
     {
-        Module1.coz((std.po *)b, _Off);
+        Module1.AdvanceCheckedWatermarkIterator((std.po *)b, _Off);
         return b;
     }
     internal static unsafe std.po *MakeCheckedWatermarkIterator(std.po *b, QUARAVIK.Watermark** _Ptr, std._Container_base_aux *_Pvector)
@@ -811,54 +811,54 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool app_path_static_get_application_path_multibyte(sbyte **buf, uint *bufLength)
     {
-        return Module1.cqo(buf, bufLength);
+        return Module1.GetApplicationPath(buf, bufLength);
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal static unsafe bool app_path_static_get_application_path_wide_char(char **buf, uint *bufLength)
     {
-        // The wide-char and multibyte path getters both pass through cqo.
-        return Module1.cqo(buf, bufLength);
+        // The wide-char and multibyte path getters both pass through GetApplicationPath.
+        return Module1.GetApplicationPath(buf, bufLength);
     }
     internal static unsafe void app_path_static_free_buffer_multibyte(sbyte *buf)
     {
-        // Buffers from either path getter are handed back through crr.
-        Module1.crr(buf);
+        // Buffers from either path getter are handed back through DeleteArray.
+        Module1.DeleteArray(buf);
     }
     internal static unsafe void app_path_static_free_buffer_wide_char(char *buf)
     {
-        Module1.crr(buf);
+        Module1.DeleteArray(buf);
     }
     internal static unsafe sbyte *app_path_get_application_path_multibyte(_AppPath *appPath)
     {
         // The CAppPath pointer is read from the first word of the _AppPath handle, so
         // SetAppPathHandle must have run first.
-        return Module1.cqg(*(nsUtility.CAppPath**)appPath);
+        return Module1.GetApplicationPathMultibyte(*(nsUtility.CAppPath**)appPath);
     }
     internal static unsafe void FreeMultibyteString(sbyte *buf)
     {
-        Module1.crr(buf);
+        Module1.DeleteArray(buf);
     }
     internal static unsafe void FreeWideCharString(char *buf)
     {
-        Module1.crr(buf);
+        Module1.DeleteArray(buf);
     }
     internal static unsafe void ReleaseMultibyteBuffer(sbyte *buf)
     {
-        Module1.crr(buf);
+        Module1.DeleteArray(buf);
     }
     internal static unsafe void ReleaseWideCharBuffer(char *buf)
     {
-        Module1.crr(buf);
+        Module1.DeleteArray(buf);
     }
     internal static unsafe std.ios_base *ApplyIosDefaultFlags(std.ios_base *_Iosbase)
     {
         // The second argument is applied as the mask that selects which format bits are replaced.
-        Module1.ctd(_Iosbase, 2048, 3584);
+        Module1.SetStreamFlags(_Iosbase, 2048, 3584);
         return _Iosbase;
     }
     internal static unsafe std.ios_base *ApplyIosFlagAlt(std.ios_base *_Iosbase)
     {
-        Module1.ctd(_Iosbase, 4);
+        Module1.SetStreamFlags(_Iosbase, 4);
         return _Iosbase;
     }
     [return: MarshalAs(UnmanagedType.U1)]
@@ -877,7 +877,7 @@ internal partial class Module1
     {
         // The byte is reinterpreted as a signed char with no change of value bits. For example,
         // 200 is passed as -56.
-        return Module1.crg(_Ostr, (sbyte)_Ch);
+        return Module1.WriteChar(_Ostr, (sbyte)_Ch);
     }
     internal static unsafe std.qd *SetCharValueAlt(std.qd *b, sbyte _Ch)
     {

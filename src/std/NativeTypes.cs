@@ -1,0 +1,574 @@
+// Native C++ types of the engine and its C++ library, declared the way a mixed-mode assembly
+// carries them: opaque blocks with the size that the code's byte offsets imply, fields only
+// where the code reads them by name.
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+using Microsoft.VisualC;
+
+namespace std
+{
+    [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
+    public unsafe struct NativeFontBuffer
+    {
+    }
+    [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
+    public unsafe struct am
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AllocatorBaseIm
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AllocatorGm
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AllocatorGq
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AllocatorGu
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AllocatorGy
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AllocatorHc
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AllocatorHg
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AllocatorHk
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AnnotationIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AnnotationVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AppearanceStateVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AuxAllocatorHr
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AuxAllocatorHs
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AuxAllocatorHu
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AuxAllocatorHw
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AuxAllocatorHy
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AuxAllocatorHz
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AuxAllocatorIa
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct AuxAllocatorIb
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct BlockIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct ChunkVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct CursorDs
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct CursorFw
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct CursorFz
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct ExceptionList
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FlagIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FloatAllocator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FloatIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FloatIterator2
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FloatVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FontDataEmptyIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FontDataHolder
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FontDataIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FontDataIteratorBase
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FontDataPointerHolder
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FontDataSentinel
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct FontDataVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct GcHandleRef
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct GcHandleSlot
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleGl
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleGp
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleGt
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleGx
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleHb
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleHf
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleHj
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleHn
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct HandleHolder
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IndexHeaderII
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IndexHeaderIJ
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IndexHeaderIK
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IndexHeaderIL
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IntIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IntVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorDf
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorDp
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorDq
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorDv
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorHolderDe
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorHt
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorHv
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorHx
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIp
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIq
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIr
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIu
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIv
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIw
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIx
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIy
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorIz
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct IteratorJa
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct NativeSwapHelperB
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct NativeSwapHelperF
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct NativeSwapHelperH
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct NativeSwapHelperJ
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct NativeSwapHelperN
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct NativeSwapHelperO
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct NativeSwapHelperR
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct PointAccessor
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct PointBuffer2
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct PointReader
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct PointVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct PointVectorList
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct PointWriter
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct RangeIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct RangeVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct RegionVector
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct SpanLineAttr
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct SpanSourceFu
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct StreamBuffer
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct StreamIterator
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct StreamLocale
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct StreamMarker
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct StringBuffer
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Aux_cont
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Container_base_aux
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Different_checked_iterator_base_type_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Fac_node
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Iterator_base_aux
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Nonscalar_ptr_iterator_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Range_checked_iterator_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Scalar_ptr_iterator_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Swap_move_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Unchanged_checked_iterator_base_type_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct _Undefined_move_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct ax
+    {
+        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        public unsafe struct sentry
+        {
+        }
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct exception
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct forward_iterator_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct ios_base
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct jd
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct jh
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct jx
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct jy
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct locale
+    {
+        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        public unsafe struct facet
+        {
+        }
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct logic_error
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct lz
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct me
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct mi
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct mr
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct nv
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pd
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pe
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pl
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pm
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pn
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct po
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pp
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pq
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pv
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pw
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct px
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct py
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct pz
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct qd
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct random_access_iterator_tag
+    {
+    }
+    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    public unsafe struct runtime_error
+    {
+    }
+}
