@@ -8,95 +8,6 @@ using std;
 internal partial class Module1
 {
   // ---------------------------------------------------------------------------------------------
-  // Imports that the code below and the first commit's callers reach, and that Module1.cs does not
-  // declare yet (their callers' bodies were lost). Same style as Module1.cs; they may move there.
-  // ---------------------------------------------------------------------------------------------
-
-  /// <summary>
-  /// Runs p0(p1) in the process's default application domain and waits for it (the C runtime's
-  /// module support, like ThrowModuleLoadException).
-  /// </summary>
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DoCallBackInDefaultDomain", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public unsafe static extern void DoCallBackInDefaultDomain(delegate*<void*, int> p0, void* p1);
-
-  /// <summary>
-  /// Throws std::length_error with the message p0. Does not return.
-  /// </summary>
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowLengthError", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public static extern void ThrowLengthError(string p0);
-
-  /// <summary>
-  /// Throws std::bad_alloc. Does not return.
-  /// </summary>
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowBadAlloc", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public static extern void ThrowBadAlloc();
-
-  /// <summary>
-  /// operator&lt;&lt;(ostream&amp;, char) of the C++ library: writes p1, padded to the stream's width,
-  /// and returns p0.
-  /// </summary>
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "WriteChar", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public unsafe static extern std.ax* WriteChar(std.ax* p0, sbyte p1);
-
-  /// <summary>
-  /// The engine's copy constructor of a 64-byte search hit (p0 from p1).
-  /// </summary>
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructSearchData", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public unsafe static extern QUARAVIK.SearchData* ConstructSearchData(QUARAVIK.SearchData* p0, QUARAVIK.SearchData* p1);
-
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroySearchData", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe void DestroySearchData(QUARAVIK.SearchData* p0);
-
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyDocumentInformation", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public static extern unsafe void DestroyDocumentInformation(QUARAVIK.Document.Information* p0);
-
-  /// <summary>
-  /// The engine's constructor of a 352-byte link annotation.
-  /// </summary>
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructLinkAnnot", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public unsafe static extern QUARAVIK.LinkAnnot* ConstructLinkAnnot(QUARAVIK.LinkAnnot* p0);
-
-  /// <summary>
-  /// Hands out the application's path in a new[] buffer (*p0, released with DeleteArray) and its
-  /// length (*p1); false when it cannot be had.
-  /// </summary>
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetApplicationPathA", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  [return: MarshalAs(UnmanagedType.U1)]
-  public unsafe static extern bool GetApplicationPath(sbyte** p0, uint* p1);
-
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetApplicationPathW", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  [return: MarshalAs(UnmanagedType.U1)]
-  public unsafe static extern bool GetApplicationPath(char** p0, uint* p1);
-
-  /// <summary>
-  /// The multibyte application path that the CAppPath object p0 holds.
-  /// </summary>
-  [MethodImpl(MethodImplOptions.Unmanaged)]
-  [DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "GetApplicationPathMultibyte", SetLastError = true)]
-  [SuppressUnmanagedCodeSecurity]
-  public unsafe static extern sbyte* GetApplicationPathMultibyte(nsUtility.CAppPath* p0);
-
-  // ---------------------------------------------------------------------------------------------
   // The C runtime's start-up and exit lists. Compiled in, never started in a managed rebuild.
   // ---------------------------------------------------------------------------------------------
 
@@ -886,5 +797,86 @@ internal partial class Module1
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 4);
     return self;
+  }
+
+  // ---------------------------------------------------------------------------------------------
+  // The dash pattern and the base annotation, on the jobs' paths.
+  // ---------------------------------------------------------------------------------------------
+
+  /// <summary>
+  /// The pattern's destructor: the dash floats are the vector at offset 0, the only member that
+  /// owns memory.
+  /// </summary>
+  internal static unsafe void DestroyLineDashPattern(QUARAVIK.GenericAttributes.LineDashPattern* pattern)
+  {
+    Module1.DestroyVector((void*) pattern);
+  }
+
+  /// <summary>
+  /// Same three-way copy as AssignIntVector, for the 4-byte dash floats.
+  /// </summary>
+  internal static unsafe std.FloatVector* AssignFloatVector(std.FloatVector* b, std.FloatVector* _Right)
+  {
+    if ((IntPtr) b != (IntPtr) _Right)
+    {
+      float* first = (float*) *(int*) ((IntPtr) _Right + 12);
+      float* last = (float*) *(int*) ((IntPtr) _Right + 16);
+      uint count = Module1.GetFloatVectorSize(_Right);
+      uint size = Module1.GetFloatVectorSize(b);
+      float* begin = (float*) *(int*) ((IntPtr) b + 12);
+      if (count == 0U)
+        Module1.ReleaseFloatVector(b);
+      else if (count <= size)
+        *(int*) ((IntPtr) b + 16) = (int) Module1.MoveFloatsForward(first, last, begin);
+      else if (count <= Module1.GetFloatVectorCapacity(b))
+      {
+        Module1.MoveFloatsForward(first, first + size, begin);
+        *(int*) ((IntPtr) b + 16) = (int) Module1.MoveFloatsAllocated(b, first + size, last, (float*) *(int*) ((IntPtr) b + 16));
+      }
+      else
+      {
+        if (begin != null)
+          Module1.delete((void*) begin);
+        if (Module1.ReserveFloatVector(b, count))
+          *(int*) ((IntPtr) b + 16) = (int) Module1.MoveFloatsAllocated(b, first, last, (float*) *(int*) ((IntPtr) b + 12));
+      }
+    }
+    return b;
+  }
+
+  /// <summary>
+  /// Copies the phase and the dash floats into a managed pattern; an empty vector leaves the
+  /// managed dash array empty.
+  /// </summary>
+  internal static unsafe nsPDFEditor_CLR.ClrGenericAttributes.ClrLineDashPattern ToClrLineDashPattern(QUARAVIK.GenericAttributes.LineDashPattern* pattern)
+  {
+    nsPDFEditor_CLR.ClrGenericAttributes.ClrLineDashPattern result = new nsPDFEditor_CLR.ClrGenericAttributes.ClrLineDashPattern();
+    result.DashOffset = pattern->mDashPhase;
+    uint count = Module1.GetFloatVectorSize((std.FloatVector*) pattern);
+    if (count != 0U)
+    {
+      float[] dashes = new float[count];
+      for (uint i = 0; i < count; i++)
+        dashes[i] = *Module1.GetFloatVectorAt((std.FloatVector*) pattern, i);
+      result.DashArray = dashes;
+    }
+    return result;
+  }
+
+  /// <summary>
+  /// The base annotation's assignment. The base record, as this code reads it (the colour at 56,
+  /// the type at 264), holds plain values, so it is copied whole.
+  /// </summary>
+  internal static unsafe QUARAVIK.Annotation* AssignAnnotation(QUARAVIK.Annotation* annotation, QUARAVIK.Annotation* _Right)
+  {
+    Module1.memmove_s((void*) annotation, (uint) sizeof(QUARAVIK.Annotation), (void*) _Right, (uint) sizeof(QUARAVIK.Annotation));
+    return annotation;
+  }
+
+  /// <summary>
+  /// The base annotation's destructor: its plain-valued record owns no memory of its own.
+  /// </summary>
+  internal static unsafe void DestroyAnnotation(QUARAVIK.Annotation* annotation)
+  {
   }
 }

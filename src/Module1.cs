@@ -685,4 +685,89 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	public unsafe static extern std.StreamMarker* SetStreamMarker(std.StreamMarker* p0, int p1);
+
+
+	/// <summary>
+	/// Runs p0(p1) in the process's default application domain and waits for it (the C runtime's
+	/// module support, like ThrowModuleLoadException).
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "DoCallBackInDefaultDomain", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern void DoCallBackInDefaultDomain(delegate*<void*, int> p0, void* p1);
+
+	/// <summary>
+	/// Throws std::length_error with the message p0. Does not return.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowLengthError", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ThrowLengthError(string p0);
+
+	/// <summary>
+	/// Throws std::bad_alloc. Does not return.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ThrowBadAlloc", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern void ThrowBadAlloc();
+
+	/// <summary>
+	/// operator&lt;&lt;(ostream&amp;, char) of the C++ library: writes p1, padded to the stream's width,
+	/// and returns p0.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "WriteChar", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern std.ax* WriteChar(std.ax* p0, sbyte p1);
+
+	/// <summary>
+	/// The engine's copy constructor of a 64-byte search hit (p0 from p1).
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructSearchData", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern QUARAVIK.SearchData* ConstructSearchData(QUARAVIK.SearchData* p0, QUARAVIK.SearchData* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroySearchData", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void DestroySearchData(QUARAVIK.SearchData* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyDocumentInformation", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void DestroyDocumentInformation(QUARAVIK.Document.Information* p0);
+
+	/// <summary>
+	/// The engine's constructor of a 352-byte link annotation.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructLinkAnnot", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern QUARAVIK.LinkAnnot* ConstructLinkAnnot(QUARAVIK.LinkAnnot* p0);
+
+	/// <summary>
+	/// Hands out the application's path in a new[] buffer (*p0, released with DeleteArray) and its
+	/// length (*p1); false when it cannot be had.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetApplicationPathA", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe static extern bool GetApplicationPath(sbyte** p0, uint* p1);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetApplicationPathW", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	[return: MarshalAs(UnmanagedType.U1)]
+	public unsafe static extern bool GetApplicationPath(char** p0, uint* p1);
+
+	/// <summary>
+	/// The multibyte application path that the CAppPath object p0 holds.
+	/// </summary>
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "GetApplicationPathMultibyte", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public unsafe static extern sbyte* GetApplicationPathMultibyte(nsUtility.CAppPath* p0);
 }
