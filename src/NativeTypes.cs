@@ -17,7 +17,7 @@ public unsafe struct _s__ThrowInfo
 public unsafe struct _EXCEPTION_POINTERS
 {
 }
-[StructLayout(LayoutKind.Sequential), NativeCppClass]
+[StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
 public unsafe struct _AppPath
 {
 }

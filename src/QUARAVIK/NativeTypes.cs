@@ -194,7 +194,7 @@ namespace QUARAVIK
     [StructLayout(LayoutKind.Sequential, Size = 64), NativeCppClass]
     public unsafe struct AnnotColor
     {
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass]
         public unsafe struct Alpha
         {
         }
@@ -227,7 +227,7 @@ namespace QUARAVIK
     {
         Converter = 0, OCR = 1
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
     public unsafe struct AnnotImplementProperties
     {
     }
@@ -243,27 +243,27 @@ namespace QUARAVIK
     public unsafe struct AnnotationValidator
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 56), NativeCppClass]
     public unsafe struct BookmarkAttributes
     {
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass]
         public unsafe struct TPoint
         {
         }
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass]
         public unsafe struct Target
         {
         }
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 56), NativeCppClass]
     public unsafe struct BookmarkContent
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 40), NativeCppClass]
     public unsafe struct BorderEntry
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 36), NativeCppClass]
     public unsafe struct BorderStyle
     {
     }
@@ -274,11 +274,11 @@ namespace QUARAVIK
         public unsafe struct Information
         {
         }
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 80), NativeCppClass]
         public unsafe struct MergeFileInfoW
         {
         }
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
         public unsafe struct PageRange
         {
         }
@@ -286,7 +286,7 @@ namespace QUARAVIK
         public unsafe struct PageRanges
         {
         }
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
         public unsafe struct _MergeFileNameW
         {
         }
@@ -310,7 +310,7 @@ namespace QUARAVIK
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
     public unsafe struct Graphics
     {
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 44), NativeCppClass]
         public unsafe struct Attributes
         {
             public enum FillType
@@ -318,7 +318,7 @@ namespace QUARAVIK
                 NonZero = 0, EvenOdd = 1
             }
         }
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 32), NativeCppClass]
         public unsafe struct LineAttr
         {
         }
@@ -327,7 +327,7 @@ namespace QUARAVIK
     public unsafe struct ImageElement
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
     public unsafe struct LineLeader
     {
     }
@@ -356,7 +356,7 @@ namespace QUARAVIK
         public static readonly GenericAttributes.LineCapStyle DefaultLineCapStyle = GenericAttributes.LineCapStyle.lcButtCap;
         public static readonly GenericAttributes.LineJoinStyle DefaultLineJoinStyle = GenericAttributes.LineJoinStyle.ljMiterJoin;
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 32), NativeCppClass]
     public unsafe struct PagesProgressData
     {
     }
@@ -364,11 +364,11 @@ namespace QUARAVIK
     public unsafe struct Path
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct ProgressData
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 64), NativeCppClass]
     public unsafe struct SearchData
     {
     }
@@ -388,7 +388,7 @@ namespace QUARAVIK
     public unsafe struct TextReader
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass]
     public unsafe struct WaterColor
     {
     }
@@ -396,7 +396,7 @@ namespace QUARAVIK
     public unsafe struct WaterFile
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 36), NativeCppClass]
     public unsafe struct WaterFont
     {
     }

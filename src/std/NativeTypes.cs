@@ -47,11 +47,11 @@ namespace std
     public unsafe struct AllocatorHk
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct AnnotationIterator
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
     public unsafe struct AnnotationVector
     {
     }
@@ -91,23 +91,23 @@ namespace std
     public unsafe struct AuxAllocatorIb
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct BlockIterator
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
     public unsafe struct ChunkVector
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct CursorDs
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct CursorFw
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct CursorFz
     {
     }
@@ -115,7 +115,7 @@ namespace std
     public unsafe struct ExceptionList
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct FlagIterator
     {
     }
@@ -123,11 +123,11 @@ namespace std
     public unsafe struct FloatAllocator
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct FloatIterator
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct FloatIterator2
     {
     }
@@ -135,95 +135,95 @@ namespace std
     public unsafe struct FloatVector
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct FontDataEmptyIterator
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct FontDataHolder
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct FontDataIterator
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct FontDataIteratorBase
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct FontDataPointerHolder
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct FontDataSentinel
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
     public unsafe struct FontDataVector
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct GcHandleRef
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct GcHandleSlot
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct HandleGl
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct HandleGp
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct HandleGt
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct HandleGx
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct HandleHb
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct HandleHf
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct HandleHj
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct HandleHn
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 16), NativeCppClass]
     public unsafe struct HandleHolder
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IndexHeaderII
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IndexHeaderIJ
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IndexHeaderIK
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IndexHeaderIL
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct IntIterator
     {
     }
@@ -231,75 +231,75 @@ namespace std
     public unsafe struct IntVector
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct IteratorDf
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct IteratorDp
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct IteratorDq
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct IteratorDv
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorHolderDe
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct IteratorHt
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct IteratorHv
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct IteratorHx
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIp
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIq
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIr
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIu
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIv
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIw
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIx
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIy
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorIz
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct IteratorJa
     {
     }
@@ -343,11 +343,11 @@ namespace std
     public unsafe struct PointReader
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
     public unsafe struct PointVector
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
     public unsafe struct PointVectorList
     {
     }
@@ -355,7 +355,7 @@ namespace std
     public unsafe struct PointWriter
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct RangeIterator
     {
     }
@@ -363,11 +363,11 @@ namespace std
     public unsafe struct RangeVector
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
     public unsafe struct RegionVector
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct SpanLineAttr
     {
     }
@@ -395,11 +395,11 @@ namespace std
     public unsafe struct StringBuffer
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct _Aux_cont
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass]
     public unsafe struct _Container_base_aux
     {
     }
@@ -407,11 +407,11 @@ namespace std
     public unsafe struct _Different_checked_iterator_base_type_tag
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct _Fac_node
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct _Iterator_base_aux
     {
     }
@@ -478,36 +478,36 @@ namespace std
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
     public unsafe struct locale
     {
-        [StructLayout(LayoutKind.Sequential), NativeCppClass]
+        [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
         public unsafe struct facet
         {
         }
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 40), NativeCppClass]
     public unsafe struct logic_error
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass]
     public unsafe struct lz
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct me
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct mi
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct mr
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct nv
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct pd
     {
     }
@@ -519,19 +519,19 @@ namespace std
     public unsafe struct pl
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct pm
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct pn
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct po
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
     public unsafe struct pp
     {
     }
@@ -543,7 +543,7 @@ namespace std
     public unsafe struct pv
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
     public unsafe struct pw
     {
     }
@@ -551,15 +551,15 @@ namespace std
     public unsafe struct px
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct py
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct pz
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct qd
     {
     }
@@ -567,7 +567,7 @@ namespace std
     public unsafe struct random_access_iterator_tag
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 40), NativeCppClass]
     public unsafe struct runtime_error
     {
     }

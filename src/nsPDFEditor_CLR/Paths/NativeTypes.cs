@@ -7,15 +7,15 @@ using Microsoft.VisualC;
 
 namespace nsPDFEditor_CLR.Paths
 {
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct AnnotTranslateHolderEx
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
     public unsafe struct AnnotTranslateHolderEy
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
     public unsafe struct ClrPathPoint
     {
     }
@@ -23,7 +23,7 @@ namespace nsPDFEditor_CLR.Paths
     public unsafe struct ClrPathPointAccessor
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 32), NativeCppClass]
     public unsafe struct ClrPathPointList
     {
     }
@@ -35,7 +35,7 @@ namespace nsPDFEditor_CLR.Paths
     public unsafe struct ClrPathPointWriter
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 12), NativeCppClass]
     public unsafe struct GraphicsPathPointData
     {
     }
@@ -43,7 +43,7 @@ namespace nsPDFEditor_CLR.Paths
     public unsafe struct GraphicsPathPointDataAccessor
     {
     }
-    [StructLayout(LayoutKind.Sequential), NativeCppClass]
+    [StructLayout(LayoutKind.Sequential, Size = 32), NativeCppClass]
     public unsafe struct GraphicsPathPointList
     {
     }
