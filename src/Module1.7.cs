@@ -813,7 +813,8 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// Same three-way copy as AssignIntVector, for the 4-byte dash floats.
+  /// Same three-way copy as AssignIntVector, for the 4-byte dash floats; an empty source clears
+  /// the target and keeps its storage, as ClearIntVector does.
   /// </summary>
   internal static unsafe std.FloatVector* AssignFloatVector(std.FloatVector* b, std.FloatVector* _Right)
   {
@@ -825,7 +826,7 @@ internal partial class Module1
       uint size = Module1.GetFloatVectorSize(b);
       float* begin = (float*) *(int*) ((IntPtr) b + 12);
       if (count == 0U)
-        Module1.ReleaseFloatVector(b);
+        *(int*) ((IntPtr) b + 16) = (int) begin;
       else if (count <= size)
         *(int*) ((IntPtr) b + 16) = (int) Module1.MoveFloatsForward(first, last, begin);
       else if (count <= Module1.GetFloatVectorCapacity(b))
