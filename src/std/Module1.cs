@@ -316,7 +316,7 @@ internal partial class Module1
         }
         // The difference of two Watermark** pointers counts elements, not bytes, so this is the
         // number of used slots between begin and last. Example: begin plus 3 slots gives 3.
-        int num = (int)(*(QUARAVIK.Watermark***)((byte *)b + 20) - *(QUARAVIK.Watermark***)((byte *)b + 12));
+        int num = (int)(*(QUARAVIK.Watermark***)((byte *)b + 16) - *(QUARAVIK.Watermark***)((byte *)b + 12));
         return (uint)num;
     }
     internal static unsafe std.pw *GetVectorEndIterator(std.pp *b, std.pw *c)
@@ -334,10 +334,9 @@ internal partial class Module1
     }
     internal static unsafe uint GetVectorCapacity(std.pp *b)
     {
-        // This measures begin up to the pointer at offset 16, which is the same end pointer the
-        // end iterator uses. It is not the pointer at offset 20 that ReserveVectorStorage sets to
-        // begin plus the capacity.
-        return (uint)(*(QUARAVIK.Watermark***)((byte *)b + 16) - *(QUARAVIK.Watermark***)((byte *)b + 12));
+        // This measures begin up to the pointer at offset 20 that ReserveVectorStorage sets to
+        // begin plus the capacity, not up to the end pointer at offset 16 that the end iterator uses.
+        return (uint)(*(QUARAVIK.Watermark***)((byte *)b + 20) - *(QUARAVIK.Watermark***)((byte *)b + 12));
     }
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool ReserveVectorStorage(std.pp* b, uint _Capacity)
