@@ -543,17 +543,13 @@ internal partial class Module1
   }
 
   /// <summary>
-  /// The destructor of a vector whose elements own nothing: the storage is freed and the three
-  /// pointers zeroed (as ReleaseFloatVector does), then the aux block at 0 is freed.
+  /// The destructor of a vector whose elements own nothing: ReleaseFloatVector frees the storage
+  /// and zeroes the three pointers (the same for every such vector), then the aux block at 0 is
+  /// freed.
   /// </summary>
   internal static unsafe void DestroyVector(void* vector)
   {
-    int first = *(int*) ((IntPtr) vector + 12);
-    if (first != 0)
-      Module1.delete((void*) first);
-    *(int*) ((IntPtr) vector + 12) = 0;
-    *(int*) ((IntPtr) vector + 16) = 0;
-    *(int*) ((IntPtr) vector + 20) = 0;
+    Module1.ReleaseFloatVector((FloatVector*) vector);
     Module1.delete((void*) *(int*) vector);
   }
 
