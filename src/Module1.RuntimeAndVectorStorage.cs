@@ -125,19 +125,19 @@ internal partial class Module1
       Module1.DoCallBackInDefaultDomain(&ExitCallbackCleanup, null);
   }
 
-  internal static unsafe void InitializeVtables(e.LanguageSupport* support)
+  internal static unsafe void InitializeVtables(CrtImplementationDetails.LanguageSupport* support)
   {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during vtable initialization.\n");
-    Module1.PendingState = e.Progress.State.Started;
+    Module1.PendingState = CrtImplementationDetails.Progress.State.Started;
     Module1._initterm_m(Module1.VtableInitializers);
-    Module1.PendingState = e.Progress.State.Finished;
+    Module1.PendingState = CrtImplementationDetails.Progress.State.Finished;
   }
 
   /// <summary>
   /// The native start-up runs once per process; starting it while it runs, or from inside
   /// DllMain's attach or detach, is the runtime error R6031.
   /// </summary>
-  internal static unsafe void InitializeNative(e.LanguageSupport* support)
+  internal static unsafe void InitializeNative(CrtImplementationDetails.LanguageSupport* support)
   {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during native initialization.\n");
     Module1.__security_init_cookie();
@@ -146,31 +146,31 @@ internal partial class Module1
       Module1._amsg_exit(31);
     if (Module1.__native_startup_state != __enative_startup_state.__uninitialized)
       return;
-    Module1.PreviousState = e.Progress.State.Started;
+    Module1.PreviousState = CrtImplementationDetails.Progress.State.Started;
     Module1.__native_startup_state = __enative_startup_state.__initializing;
     Module1._initterm_m(Module1.NativeInitializers);
     Module1.__native_startup_state = __enative_startup_state.__initialized;
     Module1.NativeInitializedHere = true;
-    Module1.PreviousState = e.Progress.State.Finished;
+    Module1.PreviousState = CrtImplementationDetails.Progress.State.Finished;
   }
 
-  internal static unsafe void InitializePerProcess(e.LanguageSupport* support)
+  internal static unsafe void InitializePerProcess(CrtImplementationDetails.LanguageSupport* support)
   {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during process initialization.\n");
-    Module1.FinalState = e.Progress.State.Started;
+    Module1.FinalState = CrtImplementationDetails.Progress.State.Started;
     Module1._initatexit_m();
     Module1._initterm_m(Module1.PerProcessInitializers);
-    Module1.FinalState = e.Progress.State.Finished;
+    Module1.FinalState = CrtImplementationDetails.Progress.State.Finished;
     Module1.PerProcessInitialized = true;
   }
 
-  internal static unsafe void InitializePerAppDomain(e.LanguageSupport* support)
+  internal static unsafe void InitializePerAppDomain(CrtImplementationDetails.LanguageSupport* support)
   {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during appdomain initialization.\n");
-    Module1.CurrentState = e.Progress.State.Started;
+    Module1.CurrentState = CrtImplementationDetails.Progress.State.Started;
     Module1._initatexit_app_domain();
     Module1._initterm_m(Module1.PerAppDomainInitializers);
-    Module1.CurrentState = e.Progress.State.Finished;
+    Module1.CurrentState = CrtImplementationDetails.Progress.State.Finished;
   }
 
   /// <summary>
@@ -179,7 +179,7 @@ internal partial class Module1
   /// module if it still needs to. Every domain then runs its own stage, counts as initialised and
   /// registers for its unload.
   /// </summary>
-  internal static unsafe void InitializeLanguageSupport(e.LanguageSupport* support)
+  internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* support)
   {
     Module1.IsRunning = AppDomain.CurrentDomain.IsDefaultAppDomain();
     if (Module1.IsRunning)

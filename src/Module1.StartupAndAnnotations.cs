@@ -105,28 +105,28 @@ internal partial class Module1 {
   }
 
   internal static void ResetProgressV() {
-    Module1.PreviousState = e.Progress.State.Uninitialized;
+    Module1.PreviousState = CrtImplementationDetails.Progress.State.Uninitialized;
   }
 
   internal static void ResetProgressQ() {
-    Module1.PendingState = e.Progress.State.Uninitialized;
+    Module1.PendingState = CrtImplementationDetails.Progress.State.Uninitialized;
   }
 
   internal static void ResetProgressY() {
-    Module1.FinalState = e.Progress.State.Uninitialized;
+    Module1.FinalState = CrtImplementationDetails.Progress.State.Uninitialized;
   }
 
   internal static void ResetProgressL() {
-    Module1.CurrentState = e.Progress.State.Uninitialized;
+    Module1.CurrentState = CrtImplementationDetails.Progress.State.Uninitialized;
   }
 
-  internal static unsafe void OnDefaultAppDomainLoadFailed(e.LanguageSupport* support) {
+  internal static unsafe void OnDefaultAppDomainLoadFailed(CrtImplementationDetails.LanguageSupport* support) {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load while attempting to initialize the default appdomain.\n");
     Module1.EnterDefaultDomain();
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void OnUnloadRegistrationFailed(e.LanguageSupport* support) {
+  internal static unsafe void OnUnloadRegistrationFailed(CrtImplementationDetails.LanguageSupport* support) {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during registration for the unload events.\n");
     Module1.RegisterModuleUninitializer(new EventHandler(Module1.OnDomainUnload));
   }
@@ -167,7 +167,7 @@ internal partial class Module1 {
 
   [DebuggerStepThrough]
   [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
-  internal static unsafe void HandleUnloadException(e.LanguageSupport* support, Exception innerException) {
+  internal static unsafe void HandleUnloadException(CrtImplementationDetails.LanguageSupport* support, Exception innerException) {
     try {
       // Mirrors OnDomainUnload for the failure path: the count raised in TryInitializeNativeModule
       // is dropped so a failed start-up does not leave the module counted as loaded.
@@ -187,7 +187,7 @@ internal partial class Module1 {
 
   [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
   [DebuggerStepThrough]
-  internal static unsafe void TryInitializeNativeModule(e.LanguageSupport* support) {
+  internal static unsafe void TryInitializeNativeModule(CrtImplementationDetails.LanguageSupport* support) {
     bool flag = false;
     RuntimeHelpers.PrepareConstrainedRegions();
     try {
@@ -216,12 +216,12 @@ internal partial class Module1 {
     }
   }
 
-  internal static unsafe e.LanguageSupport* PinNativeHandle(e.LanguageSupport* support) {
+  internal static unsafe CrtImplementationDetails.LanguageSupport* PinNativeHandle(CrtImplementationDetails.LanguageSupport* support) {
     Module1.AllocNativeHandle((NativeHandle*) support);
     return support;
   }
 
-  internal static unsafe void ReleaseNativeHandle(e.LanguageSupport* support) {
+  internal static unsafe void ReleaseNativeHandle(CrtImplementationDetails.LanguageSupport* support) {
     Module1.FreeNativeHandle((NativeHandle*) support);
   }
 
@@ -478,7 +478,7 @@ internal partial class Module1 {
 
   [DebuggerStepThrough]
   internal static ModuleHandle GetThisModuleHandle() {
-    return typeof (e.ThisModule).Module.ModuleHandle;
+    return typeof (CrtImplementationDetails.ThisModule).Module.ModuleHandle;
   }
 
   [DebuggerStepThrough]

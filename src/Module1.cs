@@ -15,22 +15,22 @@ internal partial class Module1
 	internal static int ProgressIndex;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State CurrentState;
+	internal static CrtImplementationDetails.Progress.State CurrentState;
 
 	[FixedAddressValueType]
 	internal static bool IsRunning;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State PendingState;
+	internal static CrtImplementationDetails.Progress.State PendingState;
 
 	[FixedAddressValueType]
 	internal static int StepCount;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State PreviousState;
+	internal static CrtImplementationDetails.Progress.State PreviousState;
 
 	[FixedAddressValueType]
-	internal static e.Progress.State FinalState;
+	internal static CrtImplementationDetails.Progress.State FinalState;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;

@@ -1,11 +1,11 @@
-// Native C++ types of the engine and its C++ library, declared the way a mixed-mode assembly
-// carries them: opaque blocks with the size that the code's byte offsets imply, fields only
-// where the code reads them by name.
+// Native C++ types of the C runtime's start-up code (its <CrtImplementationDetails>), declared
+// the way a mixed-mode assembly carries them: opaque blocks with the size that the code's byte
+// offsets imply, fields only where the code reads them by name.
 using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using Microsoft.VisualC;
 
-namespace e
+namespace CrtImplementationDetails
 {
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
     public unsafe struct Progress
