@@ -193,10 +193,10 @@ internal partial class Module1
     *(int*) b = 0;
   }
 
-  internal static unsafe uint GetChunkCount(ChunkVector* b)
+  internal static unsafe uint GetLineAttrVectorSize(LineAttrVector* b)
   {
     // The element size is 32 bytes (shift of 5). For example, a span of 96 bytes between begin and
-    // end holds 3 chunks.
+    // end holds 3 line attributes.
     return (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 5);
   }
 
@@ -267,7 +267,7 @@ internal partial class Module1
   /// An iterator holds the owner word of the vector at offset 0 and the element pointer at +4. The
   /// check ensures begin is not past end before the iterator is used.
   /// </summary>
-  internal static unsafe IntIterator* GetIntVectorBegin(IntVector* b, IntIterator* c)
+  internal static unsafe IntConstIterator* GetIntVectorBegin(IntVector* b, IntConstIterator* c)
   {
     int* numPtr = (int*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
@@ -278,7 +278,7 @@ internal partial class Module1
     return c;
   }
 
-  internal static unsafe IntIterator* GetIntVectorEnd(IntVector* b, IntIterator* c)
+  internal static unsafe IntConstIterator* GetIntVectorEnd(IntVector* b, IntConstIterator* c)
   {
     int* models1 = (int*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
@@ -370,7 +370,7 @@ internal partial class Module1
   /// <summary>
   /// Same three-way copy as AssignIntVector, for 4-byte unsigned values.
   /// </summary>
-  internal static unsafe SpanSourceFu* AssignUIntVector(SpanSourceFu* b, SpanSourceFu* _Right)
+  internal static unsafe UIntVector* AssignUIntVector(UIntVector* b, UIntVector* _Right)
   {
     if ((IntPtr) b != (IntPtr) _Right)
     {
@@ -418,7 +418,7 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe IteratorDq* GetUIntVectorBegin(SpanSourceFu* b, IteratorDq* c)
+  internal static unsafe UIntConstIterator* GetUIntVectorBegin(UIntVector* b, UIntConstIterator* c)
   {
     uint* numPtr = (uint*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
@@ -429,7 +429,7 @@ internal partial class Module1
     return c;
   }
 
-  internal static unsafe IteratorDq* GetUIntVectorEnd(SpanSourceFu* b, IteratorDq* c)
+  internal static unsafe UIntConstIterator* GetUIntVectorEnd(UIntVector* b, UIntConstIterator* c)
   {
     uint* models3 = (uint*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
@@ -440,19 +440,19 @@ internal partial class Module1
     return c;
   }
 
-  internal static unsafe uint GetUIntVectorSize(SpanSourceFu* b)
+  internal static unsafe uint GetUIntVectorSize(UIntVector* b)
   {
     return (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2);
   }
 
-  internal static unsafe uint* GetUIntVectorItemAt(SpanSourceFu* b, uint _Pos)
+  internal static unsafe uint* GetUIntVectorItemAt(UIntVector* b, uint _Pos)
   {
     if (_Pos >= (uint) (*(int*) ((IntPtr) b + 16) - *(int*) ((IntPtr) b + 12) >> 2))
       Module1._invalid_parameter_noinfo();
     return (uint*) ((int) (_Pos * 4U) + *(int*) ((IntPtr) b + 12));
   }
 
-  internal static unsafe CursorFw* GetRegionVectorBegin(RegionVector* b, CursorFw* c)
+  internal static unsafe RegionIterator* GetRegionVectorBegin(RegionVector* b, RegionIterator* c)
   {
     Regn* reg = (Regn*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
@@ -463,7 +463,7 @@ internal partial class Module1
     return c;
   }
 
-  internal static unsafe CursorFw* GetRegionVectorEnd(RegionVector* b, CursorFw* c)
+  internal static unsafe RegionIterator* GetRegionVectorEnd(RegionVector* b, RegionIterator* c)
   {
     Regn* reg = (Regn*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
@@ -526,7 +526,7 @@ internal partial class Module1
     return b;
   }
 
-  internal static unsafe CursorDs* GetPointVectorBeginDs(PointVector* b, CursorDs* c)
+  internal static unsafe PointIterator* GetPointVectorBegin(PointVector* b, PointIterator* c)
   {
     QUARAVIK.Point* models4 = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
@@ -537,7 +537,7 @@ internal partial class Module1
     return c;
   }
 
-  internal static unsafe IteratorDf* GetPointVectorBeginDf(PointVector* b, IteratorDf* c)
+  internal static unsafe PointConstIterator* GetPointVectorBegin(PointVector* b, PointConstIterator* c)
   {
     QUARAVIK.Point* reg = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
@@ -548,7 +548,7 @@ internal partial class Module1
     return c;
   }
 
-  internal static unsafe CursorDs* GetPointVectorEndDs(PointVector* b, CursorDs* c)
+  internal static unsafe PointIterator* GetPointVectorEnd(PointVector* b, PointIterator* c)
   {
     QUARAVIK.Point* models5 = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
@@ -559,7 +559,7 @@ internal partial class Module1
     return c;
   }
 
-  internal static unsafe IteratorDf* GetPointVectorEndDf(PointVector* b, IteratorDf* c)
+  internal static unsafe PointConstIterator* GetPointVectorEnd(PointVector* b, PointConstIterator* c)
   {
     QUARAVIK.Point* reg = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
@@ -583,25 +583,25 @@ internal partial class Module1
     return (QUARAVIK.Point*) ((int) (_Pos * 8U) + *(int*) ((IntPtr) b + 12));
   }
 
-  internal static unsafe CursorFz* GetSubvectorBegin(PointVectorList* b, CursorFz* c)
+  internal static unsafe PointVectorIterator* GetSubvectorBegin(PointVectorList* b, PointVectorIterator* c)
   {
-    PointVector* fxPtr = (PointVector*) *(int*) ((IntPtr) b + 12);
+    PointVector* pointVector = (PointVector*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
-    if ((uint) fxPtr > (uint) *(int*) ((IntPtr) b + 16))
+    if ((uint) pointVector > (uint) *(int*) ((IntPtr) b + 16))
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) fxPtr;
+    *(int*) ((IntPtr) c + 4) = (int) pointVector;
     return c;
   }
 
-  internal static unsafe CursorFz* GetSubvectorEnd(PointVectorList* b, CursorFz* c)
+  internal static unsafe PointVectorIterator* GetSubvectorEnd(PointVectorList* b, PointVectorIterator* c)
   {
-    PointVector* fxPtr = (PointVector*) *(int*) ((IntPtr) b + 16);
+    PointVector* pointVector = (PointVector*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
-    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) fxPtr)
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) pointVector)
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) fxPtr;
+    *(int*) ((IntPtr) c + 4) = (int) pointVector;
     return c;
   }
 
@@ -617,7 +617,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsEqualIntIterator(IntIterator* b, IntIterator* _Right)
+  internal static unsafe bool IsIntConstIteratorNotEqual(IntConstIterator* b, IntConstIterator* _Right)
   {
     // Comparing iterators requires a non-zero owner word on the first iterator and the same owner
     // word on both. Otherwise the parameter handler is invoked.
@@ -628,7 +628,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsEqualUIntIterator(IteratorDq* b, IteratorDq* _Right)
+  internal static unsafe bool IsUIntConstIteratorNotEqual(UIntConstIterator* b, UIntConstIterator* _Right)
   {
     int num = !(*(int*) b == 0) ? 1 : 0;
     if (num == 0 || *(int*) b != *(int*) _Right)
@@ -651,7 +651,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsEqualFlagIterator(FlagIterator* b, FlagIterator* _Right)
+  internal static unsafe bool IsRegionConstIteratorNotEqual(RegionConstIterator* b, RegionConstIterator* _Right)
   {
     int num = !(*(int*) b == 0) ? 1 : 0;
     if (num == 0 || *(int*) b != *(int*) _Right)
@@ -660,7 +660,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsEqualBlockIterator(BlockIterator* b, BlockIterator* _Right)
+  internal static unsafe bool IsPointVectorConstIteratorNotEqual(PointVectorConstIterator* b, PointVectorConstIterator* _Right)
   {
     int num = !(*(int*) b == 0) ? 1 : 0;
     if (num == 0 || *(int*) b != *(int*) _Right)
@@ -669,7 +669,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsEqualPointConstIterator(IteratorDf* b, IteratorDf* _Right)
+  internal static unsafe bool IsPointConstIteratorNotEqual(PointConstIterator* b, PointConstIterator* _Right)
   {
     int num = !(*(int*) b == 0) ? 1 : 0;
     if (num == 0 || *(int*) b != *(int*) _Right)
@@ -776,7 +776,7 @@ internal partial class Module1
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsEqualAnnotationIterator(AnnotationIterator* b, AnnotationIterator* _Right)
+  internal static unsafe bool IsAnnotationIteratorNotEqual(AnnotationIterator* b, AnnotationIterator* _Right)
   {
     int num = !(*(int*) b == 0) ? 1 : 0;
     if (num == 0 || *(int*) b != *(int*) _Right)
@@ -800,7 +800,7 @@ internal partial class Module1
 
   internal static unsafe void ReleaseHn(HandleHn* b) => Module1.delete((void*) *(int*) b);
 
-  internal static unsafe FloatIterator* GetFloatVectorBegin(FloatVector* b, FloatIterator* c)
+  internal static unsafe FloatConstIterator* GetFloatVectorBegin(FloatVector* b, FloatConstIterator* c)
   {
     float* numPtr = (float*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
@@ -811,7 +811,7 @@ internal partial class Module1
     return c;
   }
 
-  internal static unsafe FloatIterator* GetFloatVectorEnd(FloatVector* b, FloatIterator* c)
+  internal static unsafe FloatConstIterator* GetFloatVectorEnd(FloatVector* b, FloatConstIterator* c)
   {
     float* numPtr = (float*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;

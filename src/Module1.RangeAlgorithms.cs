@@ -8,7 +8,7 @@ using Paths = nsPDFEditor_CLR.Paths;
 
 internal partial class Module1
 {
-    internal static unsafe _Scalar_ptr_iterator_tag GetScalarPtrTag(FloatIterator* self, float** unused)
+    internal static unsafe _Scalar_ptr_iterator_tag GetScalarPtrTag(FloatConstIterator* self, float** unused)
     {
         _Scalar_ptr_iterator_tag scalar_ptr_iterator_tag = default(_Scalar_ptr_iterator_tag);
         return scalar_ptr_iterator_tag;
@@ -55,7 +55,7 @@ internal partial class Module1
     /// Same block copy as CopyFloats, for 4-byte ints. The return value is _Dest plus the copied
     /// byte count.
     /// </summary>
-    internal static unsafe int* CopyInts(int* _First, int* _Last, int* _Dest, AllocatorGq* allocator, _Scalar_ptr_iterator_tag ptrCategory, _Range_checked_iterator_tag rangeTag)
+    internal static unsafe int* CopyInts(int* _First, int* _Last, int* _Dest, IntAllocator* allocator, _Scalar_ptr_iterator_tag ptrCategory, _Range_checked_iterator_tag rangeTag)
     {
         int num;
         uint num2 = (uint)((int)((long)_Last - (long)_First) >> 2);
@@ -100,7 +100,7 @@ internal partial class Module1
     /// <summary>
     /// Same block copy as CopyFloats, for 4-byte unsigned ints.
     /// </summary>
-    internal static unsafe uint* CopyUInts(uint* _First, uint* _Last, uint* _Dest, AllocatorGy* allocator, _Scalar_ptr_iterator_tag ptrCategory, _Range_checked_iterator_tag rangeTag)
+    internal static unsafe uint* CopyUInts(uint* _First, uint* _Last, uint* _Dest, UIntAllocator* allocator, _Scalar_ptr_iterator_tag ptrCategory, _Range_checked_iterator_tag rangeTag)
     {
         int num;
         uint num2 = (uint)((int)((long)_Last - (long)_First) >> 2);
@@ -118,12 +118,12 @@ internal partial class Module1
         return (Regn*)*(int*)_It;
     }
 
-    internal static unsafe Point* GetLastPoint(IteratorDf* _It)
+    internal static unsafe Point* GetLastPoint(PointConstIterator* _It)
     {
         return (Point*)*(int*)((ulong)_It + 4UL);
     }
 
-    internal static unsafe _Nonscalar_ptr_iterator_tag GetNonscalarPtrTag(IteratorDf* self, Point** unused)
+    internal static unsafe _Nonscalar_ptr_iterator_tag GetNonscalarPtrTag(PointConstIterator* self, Point** unused)
     {
         _Nonscalar_ptr_iterator_tag nonscalar_ptr_iterator_tag = default(_Nonscalar_ptr_iterator_tag);
         return nonscalar_ptr_iterator_tag;
@@ -134,12 +134,12 @@ internal partial class Module1
         return (Point*)*(int*)_It;
     }
 
-    internal static unsafe Point* GetLastPoint(CursorDs* _It)
+    internal static unsafe Point* GetLastPoint(PointIterator* _It)
     {
         return (Point*)*(int*)((ulong)_It + 4UL);
     }
 
-    internal static unsafe PointVector* DerefFxIterator(PointVector** _It, _Unchanged_checked_iterator_base_type_tag baseTag)
+    internal static unsafe PointVector* DerefPointVectorIterator(PointVector** _It, _Unchanged_checked_iterator_base_type_tag baseTag)
     {
         return (PointVector*)*(int*)_It;
     }
@@ -148,7 +148,7 @@ internal partial class Module1
     /// PointVector elements are 24 bytes apart. Each one is assigned through AssignPointVector
     /// rather than copied as raw bytes.
     /// </summary>
-    internal static unsafe PointVector* CopyFxForward(PointVector* _First, PointVector* _Last, PointVector* _Dest, forward_iterator_tag category, _Nonscalar_ptr_iterator_tag ptrCategory, _Range_checked_iterator_tag rangeTag)
+    internal static unsafe PointVector* CopyPointVectorsForward(PointVector* _First, PointVector* _Last, PointVector* _Dest, forward_iterator_tag category, _Nonscalar_ptr_iterator_tag ptrCategory, _Range_checked_iterator_tag rangeTag)
     {
         if (_First != _Last)
         {
@@ -202,7 +202,7 @@ internal partial class Module1
     /// <summary>
     /// Uses the same block copy as CopyInts. memmove_s lets the source and destination overlap.
     /// </summary>
-    internal static unsafe int* MoveInts(int* _First, int* _Last, int* _Dest, AllocatorGq* _Al, _Undefined_move_tag moveTag, _Range_checked_iterator_tag rangeTag)
+    internal static unsafe int* MoveInts(int* _First, int* _Last, int* _Dest, IntAllocator* _Al, _Undefined_move_tag moveTag, _Range_checked_iterator_tag rangeTag)
     {
         int num;
         uint num2 = (uint)((int)((long)_Last - (long)_First) >> 2);
@@ -265,7 +265,7 @@ internal partial class Module1
     /// <summary>
     /// Uses the same overlap-tolerant block copy, for unsigned ints.
     /// </summary>
-    internal static unsafe uint* MoveUInts(uint* _First, uint* _Last, uint* _Dest, AllocatorGy* _Al, _Undefined_move_tag moveTag, _Range_checked_iterator_tag rangeTag)
+    internal static unsafe uint* MoveUInts(uint* _First, uint* _Last, uint* _Dest, UIntAllocator* _Al, _Undefined_move_tag moveTag, _Range_checked_iterator_tag rangeTag)
     {
         int num;
         uint num2 = (uint)((int)((long)_Last - (long)_First) >> 2);
@@ -299,7 +299,7 @@ internal partial class Module1
     /// Steps back one 24-byte element at a time in both ranges and hands each pair to SwapPointVectors. The
     /// return value is the new destination start.
     /// </summary>
-    internal static unsafe PointVector* MoveFxBackward(PointVector* _First, PointVector* _Last, PointVector* _Dest, forward_iterator_tag category, _Swap_move_tag moveTag, _Range_checked_iterator_tag rangeTag)
+    internal static unsafe PointVector* MovePointVectorsBackward(PointVector* _First, PointVector* _Last, PointVector* _Dest, forward_iterator_tag category, _Swap_move_tag moveTag, _Range_checked_iterator_tag rangeTag)
     {
         if (_First != _Last)
         {
@@ -351,7 +351,7 @@ internal partial class Module1
     /// flag becomes true only after ConstructPointVectorCopy returns. If ConstructPointVectorCopy throws, the finally block frees the storage
     /// at _Ptr, and the exception keeps propagating.
     /// </summary>
-    internal static unsafe void ConstructFxAt(PointVector* _Ptr, PointVector* _Val)
+    internal static unsafe void ConstructPointVectorAt(PointVector* _Ptr, PointVector* _Val)
     {
         PointVector* ptr2;
         void* ptr = _Ptr;
@@ -378,20 +378,20 @@ internal partial class Module1
     /// <summary>
     /// The range holds nothing that needs releasing, so the storage is left to the allocator owner.
     /// </summary>
-    internal static unsafe void DestroyGraphicsPathPointRange(Paths.GraphicsPathPointData* _First, Paths.GraphicsPathPointData* _Last, jd* _Al)
+    internal static unsafe void DestroyGraphicsPathPointRange(Paths.GraphicsPathPointData* _First, Paths.GraphicsPathPointData* _Last, GraphicsPathPointAllocator* _Al)
     {
     }
 
-    internal static unsafe AllocatorBaseIm* PassThroughGraphicsAllocator(AllocatorBaseIm* self, jd* unused)
+    internal static unsafe AuxContainerAllocator* PassThroughGraphicsAllocator(AuxContainerAllocator* self, GraphicsPathPointAllocator* unused)
     {
         return self;
     }
 
-    internal static unsafe void DestroyClrPathPointRange(Paths.ClrPathPoint* _First, Paths.ClrPathPoint* _Last, jh* _Al)
+    internal static unsafe void DestroyClrPathPointRange(Paths.ClrPathPoint* _First, Paths.ClrPathPoint* _Last, ClrPathPointAllocator* _Al)
     {
     }
 
-    internal static unsafe AllocatorBaseIm* PassThroughClrAllocator(AllocatorBaseIm* self, jh* unused)
+    internal static unsafe AuxContainerAllocator* PassThroughClrAllocator(AuxContainerAllocator* self, ClrPathPointAllocator* unused)
     {
         return self;
     }
@@ -465,11 +465,11 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Moves forward by _Off through AdvanceFloatIterator and returns the same iterator so calls can be chained.
+    /// Moves forward by _Off through AdvanceFloatConstIterator and returns the same iterator so calls can be chained.
     /// </summary>
-    internal unsafe static FloatIterator2* OffsetIteratorBy(FloatIterator2* self, int _Off)
+    internal unsafe static FloatIterator* OffsetIteratorBy(FloatIterator* self, int _Off)
     {
-        AdvanceFloatIterator((FloatIterator*)self, _Off);
+        AdvanceFloatConstIterator((FloatConstIterator*)self, _Off);
         return self;
     }
 
@@ -494,7 +494,7 @@ internal partial class Module1
         return (float*)((ulong)(_Count * 4U) + (ulong)((long)_Ptr));
     }
 
-    internal unsafe static random_access_iterator_tag* PassThroughIterator(random_access_iterator_tag* self, IteratorDf* unused)
+    internal unsafe static random_access_iterator_tag* PassThroughIterator(random_access_iterator_tag* self, PointConstIterator* unused)
     {
         return self;
     }
@@ -510,17 +510,17 @@ internal partial class Module1
         return !CompareHandleIndex(lhs, rhs);
     }
 
-    internal unsafe static float* GetFloatEnd(FloatIterator* _It, _Different_checked_iterator_base_type_tag baseTag)
+    internal unsafe static float* GetFloatEnd(FloatConstIterator* _It, _Different_checked_iterator_base_type_tag baseTag)
     {
         return (float*)*(int*)((ulong)_It + 4UL);
     }
 
-    internal unsafe static Point* GetPointEndFromDf(IteratorDf* _It, _Different_checked_iterator_base_type_tag baseTag)
+    internal unsafe static Point* GetPointEndFromConstIterator(PointConstIterator* _It, _Different_checked_iterator_base_type_tag baseTag)
     {
         return (Point*)*(int*)((ulong)_It + 4UL);
     }
 
-    internal unsafe static Point* GetPointEndFromDs(CursorDs* _It, _Different_checked_iterator_base_type_tag baseTag)
+    internal unsafe static Point* GetPointEndFromIterator(PointIterator* _It, _Different_checked_iterator_base_type_tag baseTag)
     {
         return (Point*)*(int*)((ulong)_It + 4UL);
     }
@@ -586,7 +586,7 @@ internal partial class Module1
         return _Dest;
     }
 
-    internal static unsafe void SwapFx(PointVector* _Left, PointVector* _Right)
+    internal static unsafe void SwapPointVector(PointVector* _Left, PointVector* _Right)
     {
         SwapPointVectors(_Left, _Right);
     }
@@ -597,7 +597,7 @@ internal partial class Module1
         return nonscalar_ptr_iterator_tag;
     }
 
-    internal unsafe static void DestroyGraphicsPathPointRangeTagged(Paths.GraphicsPathPointData* _First, Paths.GraphicsPathPointData* _Last, jd* _Al, _Nonscalar_ptr_iterator_tag ptrCategory)
+    internal unsafe static void DestroyGraphicsPathPointRangeTagged(Paths.GraphicsPathPointData* _First, Paths.GraphicsPathPointData* _Last, GraphicsPathPointAllocator* _Al, _Nonscalar_ptr_iterator_tag ptrCategory)
     {
     }
 
@@ -607,7 +607,7 @@ internal partial class Module1
         return nonscalar_ptr_iterator_tag;
     }
 
-    internal unsafe static void DestroyClrPathPointRangeTagged(Paths.ClrPathPoint* _First, Paths.ClrPathPoint* _Last, jh* _Al, _Nonscalar_ptr_iterator_tag ptrCategory)
+    internal unsafe static void DestroyClrPathPointRangeTagged(Paths.ClrPathPoint* _First, Paths.ClrPathPoint* _Last, ClrPathPointAllocator* _Al, _Nonscalar_ptr_iterator_tag ptrCategory)
     {
     }
 
@@ -643,25 +643,25 @@ internal partial class Module1
         return (float*)((ulong)(_Pos * 4U) + (ulong)(*(int*)((ulong)self + 12UL)));
     }
 
-    internal unsafe static Point* GetLastPointDf(IteratorDf* self)
+    internal unsafe static Point* GetPointConstIteratorTarget(PointConstIterator* self)
     {
         return (Point*)*(int*)((ulong)self + 4UL);
     }
 
-    internal unsafe static Point* GetLastPointDs(CursorDs* self)
+    internal unsafe static Point* GetPointIteratorTarget(PointIterator* self)
     {
         return (Point*)*(int*)((ulong)self + 4UL);
     }
 
-    internal unsafe static IteratorHolderDe* PushLineAttr(IteratorHolderDe* self, QUARAVIK.Graphics.LineAttr* _Val)
+    internal unsafe static LineAttrBackInserter* PushLineAttr(LineAttrBackInserter* self, QUARAVIK.Graphics.LineAttr* _Val)
     {
         // The list address stored at offset 0 of the holder receives the value, and the holder is
         // returned for chaining.
-        PushBackLineAttr((ChunkVector*)*(int*)self, _Val);
+        PushBackLineAttr((LineAttrVector*)*(int*)self, _Val);
         return self;
     }
 
-    internal unsafe static IteratorHolderDe* PassThroughLineAttrList(IteratorHolderDe* self)
+    internal unsafe static LineAttrBackInserter* PassThroughLineAttrList(LineAttrBackInserter* self)
     {
         return self;
     }
@@ -707,7 +707,7 @@ internal partial class Module1
         return *(int*)((ulong)self + 4UL) - *(int*)((ulong)rhs + 4UL);
     }
 
-    internal unsafe static float* GetFloatLast(FloatIterator* self)
+    internal unsafe static float* GetFloatLast(FloatConstIterator* self)
     {
         return (float*)*(int*)((ulong)self + 4UL);
     }
@@ -742,11 +742,11 @@ internal partial class Module1
         return (float*)ptr;
     }
 
-    internal unsafe static void DestroyGraphicsPathPointAlloc(jd* self, Paths.GraphicsPathPointData* _Ptr)
+    internal unsafe static void DestroyGraphicsPathPointAlloc(GraphicsPathPointAllocator* self, Paths.GraphicsPathPointData* _Ptr)
     {
     }
 
-    internal unsafe static void DestroyClrPathPointAlloc(jh* self, Paths.ClrPathPoint* _Ptr)
+    internal unsafe static void DestroyClrPathPointAlloc(ClrPathPointAllocator* self, Paths.ClrPathPoint* _Ptr)
     {
     }
 
@@ -818,7 +818,7 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void SwapFxElements(PointVector* _Left, PointVector* _Right)
+    internal static unsafe void SwapPointVectorElements(PointVector* _Left, PointVector* _Right)
     {
         SwapPointVectors(_Left, _Right);
     }
@@ -902,7 +902,7 @@ internal partial class Module1
     /// another.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool AlwaysEqual(AllocatorHg* self, AllocatorHg* other)
+    internal unsafe static bool AlwaysEqual(PointAllocator* self, PointAllocator* other)
     {
         return true;
     }
@@ -922,27 +922,27 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The offset is negated and passed to AdvanceFloatIterator, so a positive _Off moves the iterator backward.
+    /// The offset is negated and passed to AdvanceFloatConstIterator, so a positive _Off moves the iterator backward.
     /// </summary>
     internal unsafe static jx* RewindIteratorBy(jx* self, int _Off)
     {
-        AdvanceFloatIterator((FloatIterator*)self, -_Off);
+        AdvanceFloatConstIterator((FloatConstIterator*)self, -_Off);
         return self;
     }
 
     internal unsafe static jy* RewindIteratorByJy(jy* self, int _Off)
     {
-        AdvanceFloatIterator((FloatIterator*)self, -_Off);
+        AdvanceFloatConstIterator((FloatConstIterator*)self, -_Off);
         return self;
     }
 
-    internal unsafe static FloatIterator2* RewindEdBy(FloatIterator2* self, int _Off)
+    internal unsafe static FloatIterator* RewindFloatIteratorBy(FloatIterator* self, int _Off)
     {
-        AdvanceFloatIterator((FloatIterator*)self, -_Off);
+        AdvanceFloatConstIterator((FloatConstIterator*)self, -_Off);
         return self;
     }
 
-    internal unsafe static random_access_iterator_tag* PassThroughEdIterator(random_access_iterator_tag* self, FloatIterator2* unused)
+    internal unsafe static random_access_iterator_tag* PassThroughFloatIterator(random_access_iterator_tag* self, FloatIterator* unused)
     {
         return self;
     }
@@ -972,7 +972,7 @@ internal partial class Module1
     /// Both iterators must refer to the same nonzero owner, held at offset 0. Otherwise
     /// _invalid_parameter_noinfo is raised.
     /// </summary>
-    internal unsafe static int GetEdDistance(FloatIterator2* self, FloatIterator* _Right)
+    internal unsafe static int GetFloatIteratorDistance(FloatIterator* self, FloatConstIterator* _Right)
     {
         uint num = *(uint*)self;
         bool flag;
@@ -994,9 +994,9 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Same owner check and element distance as GetEdDistance, for the other iterator type.
+    /// Same owner check and element distance as GetFloatIteratorDistance, for the other iterator type.
     /// </summary>
-    internal unsafe static int GetDmDistance(FloatIterator* self, FloatIterator* _Right)
+    internal unsafe static int GetFloatConstIteratorDistance(FloatConstIterator* self, FloatConstIterator* _Right)
     {
         uint num = *(uint*)self;
         bool flag;

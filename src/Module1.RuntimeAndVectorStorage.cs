@@ -386,12 +386,12 @@ internal partial class Module1
     return (float*) Module1.AllocateElements(_Count, 4U);
   }
 
-  internal static unsafe QUARAVIK.FontData** AllocateFontDataPointers(NativeSwapHelperN* allocator, uint _Count)
+  internal static unsafe QUARAVIK.FontData** AllocateFontDataPointers(FontDataAllocator* allocator, uint _Count)
   {
     return (QUARAVIK.FontData**) Module1.AllocateElements(_Count, 4U);
   }
 
-  internal static unsafe QUARAVIK.Watermark** AllocateWatermarkPointers(NativeSwapHelperR* allocator, uint _Count)
+  internal static unsafe QUARAVIK.Watermark** AllocateWatermarkPointers(WatermarkAllocator* allocator, uint _Count)
   {
     return (QUARAVIK.Watermark**) Module1.AllocateElements(_Count, 4U);
   }
@@ -421,25 +421,25 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool ReserveIntVector(IntVector* b, uint _Capacity)
   {
-    return Module1.ReserveVector((void*) b, _Capacity, Module1.MaxSizeFs(b), 4U);
+    return Module1.ReserveVector((void*) b, _Capacity, Module1.GetIntVectorMaxSize(b), 4U);
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool ReserveAppearanceStateVector(AppearanceStateVector* b, uint _Capacity)
   {
-    return Module1.ReserveVector((void*) b, _Capacity, Module1.MaxSizeFt(b), 4U);
+    return Module1.ReserveVector((void*) b, _Capacity, Module1.GetAppearanceStateVectorMaxSize(b), 4U);
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool ReserveUIntVector(SpanSourceFu* b, uint _Capacity)
+  internal static unsafe bool ReserveUIntVector(UIntVector* b, uint _Capacity)
   {
-    return Module1.ReserveVector((void*) b, _Capacity, Module1.MaxSizeFu(b), 4U);
+    return Module1.ReserveVector((void*) b, _Capacity, Module1.GetUIntVectorMaxSize(b), 4U);
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool ReservePointVector(PointVector* b, uint _Capacity)
   {
-    return Module1.ReserveVector((void*) b, _Capacity, Module1.MaxSizeHg((AllocatorHg*) ((IntPtr) b + 8)), 8U);
+    return Module1.ReserveVector((void*) b, _Capacity, Module1.GetPointAllocatorMaxSize((PointAllocator*) ((IntPtr) b + 8)), 8U);
   }
 
   /// <summary>
@@ -458,28 +458,28 @@ internal partial class Module1
   internal static unsafe void ClearIntVector(IntVector* b)
   {
     int* first = (int*) *(int*) ((IntPtr) b + 12);
-    Module1.DestroyIntRange(first, (int*) *(int*) ((IntPtr) b + 16), (AllocatorGq*) ((IntPtr) b + 8));
+    Module1.DestroyIntRange(first, (int*) *(int*) ((IntPtr) b + 16), (IntAllocator*) ((IntPtr) b + 8));
     *(int*) ((IntPtr) b + 16) = (int) first;
   }
 
   internal static unsafe void ClearAppearanceStateVector(AppearanceStateVector* b)
   {
     QUARAVIK.AppearanceStateEnum* first = (QUARAVIK.AppearanceStateEnum*) *(int*) ((IntPtr) b + 12);
-    Module1.DestroyStateRange(first, (QUARAVIK.AppearanceStateEnum*) *(int*) ((IntPtr) b + 16), (AllocatorGu*) ((IntPtr) b + 8));
+    Module1.DestroyStateRange(first, (QUARAVIK.AppearanceStateEnum*) *(int*) ((IntPtr) b + 16), (AppearanceStateAllocator*) ((IntPtr) b + 8));
     *(int*) ((IntPtr) b + 16) = (int) first;
   }
 
-  internal static unsafe void ClearUIntVector(SpanSourceFu* b)
+  internal static unsafe void ClearUIntVector(UIntVector* b)
   {
     uint* first = (uint*) *(int*) ((IntPtr) b + 12);
-    Module1.DestroyUintRange(first, (uint*) *(int*) ((IntPtr) b + 16), (AllocatorGy*) ((IntPtr) b + 8));
+    Module1.DestroyUintRange(first, (uint*) *(int*) ((IntPtr) b + 16), (UIntAllocator*) ((IntPtr) b + 8));
     *(int*) ((IntPtr) b + 16) = (int) first;
   }
 
   internal static unsafe void ClearPointVector(PointVector* b)
   {
     QUARAVIK.Point* first = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
-    Module1.DestroyPointRange(first, (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16), (AllocatorHg*) ((IntPtr) b + 8));
+    Module1.DestroyPointRange(first, (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16), (PointAllocator*) ((IntPtr) b + 8));
     *(int*) ((IntPtr) b + 16) = (int) first;
   }
 
@@ -536,7 +536,7 @@ internal partial class Module1
   /// </summary>
   internal static unsafe PointVector* ConstructPointVectorCopy(PointVector* b, PointVector* _Right)
   {
-    Module1.AllocateAuxIa((AuxAllocatorIa*) b, (AllocatorHg*) ((IntPtr) _Right + 8));
+    Module1.AllocatePointAux((PointAuxAllocator*) b, (PointAllocator*) ((IntPtr) _Right + 8));
     if (Module1.ReservePointVector(b, Module1.GetPointVectorSize(_Right)))
       *(int*) ((IntPtr) b + 16) = (int) Module1.MovePointRangeAllocated(b, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 12), (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12));
     return b;
@@ -585,7 +585,7 @@ internal partial class Module1
   /// <summary>
   /// Destroys the 24-byte point vectors of [_First, _Last) in order.
   /// </summary>
-  internal static unsafe void DestroyFxRange(PointVector* _First, PointVector* _Last, AllocatorHk* _Al, _Nonscalar_ptr_iterator_tag tag)
+  internal static unsafe void DestroyPointVectorRange(PointVector* _First, PointVector* _Last, PointVectorAllocator* _Al, _Nonscalar_ptr_iterator_tag tag)
   {
     for (; _First != _Last; _First = (PointVector*) ((IntPtr) _First + 24))
       Module1.DestroyPointVector(_First);
@@ -606,7 +606,7 @@ internal partial class Module1
     int container = *leftAux;
     *leftAux = *rightAux;
     *rightAux = container;
-    if (Module1.AlwaysEqual((AllocatorHg*) ((IntPtr) _Left + 8), (AllocatorHg*) ((IntPtr) _Right + 8)))
+    if (Module1.AlwaysEqual((PointAllocator*) ((IntPtr) _Left + 8), (PointAllocator*) ((IntPtr) _Right + 8)))
     {
       Module1.SwapPointPointers((QUARAVIK.Point**) ((IntPtr) _Left + 12), (QUARAVIK.Point**) ((IntPtr) _Right + 12));
       Module1.SwapPointPointers((QUARAVIK.Point**) ((IntPtr) _Left + 16), (QUARAVIK.Point**) ((IntPtr) _Right + 16));
@@ -625,7 +625,7 @@ internal partial class Module1
 
   /// <summary>
   /// The page-range vector's aux block: 4 bytes pointing back at the vector, kept in its first
-  /// word (as AllocateAuxIa and its siblings do for the other vectors).
+  /// word (as AllocatePointAux and its siblings do for the other vectors).
   /// </summary>
   internal static unsafe void AllocateRangeVectorAux(RangeVector* b)
   {
@@ -670,14 +670,14 @@ internal partial class Module1
   /// <summary>
   /// vector::push_back for the 32-byte line attributes. With room left the value is copied to the
   /// end. Otherwise the storage grows by half (at least to one more element, at most to
-  /// MaxSizeFr), the old elements and then the value are copied over, and the old block is freed.
+  /// GetLineAttrVectorMaxSize), the old elements and then the value are copied over, and the old block is freed.
   /// The value is copied first in case it lies in the vector.
   /// </summary>
-  internal static unsafe void PushBackLineAttr(ChunkVector* b, QUARAVIK.Graphics.LineAttr* _Val)
+  internal static unsafe void PushBackLineAttr(LineAttrVector* b, QUARAVIK.Graphics.LineAttr* _Val)
   {
     int first = *(int*) ((IntPtr) b + 12);
     int last = *(int*) ((IntPtr) b + 16);
-    uint size = Module1.GetChunkCount(b);
+    uint size = Module1.GetLineAttrVectorSize(b);
     uint capacity = first == 0 ? 0U : (uint) (*(int*) ((IntPtr) b + 20) - first >> 5);
     if (size < capacity)
     {
@@ -687,7 +687,7 @@ internal partial class Module1
     }
     byte* value = stackalloc byte[32];
     Module1.memmove_s((void*) value, 32U, (void*) _Val, 32U);
-    uint maxSize = Module1.MaxSizeFr(b);
+    uint maxSize = Module1.GetLineAttrVectorMaxSize(b);
     if (maxSize - size < 1U)
       Module1.ThrowLengthError("vector<T> too long");
     capacity = maxSize - capacity / 2U < capacity ? 0U : capacity + capacity / 2U;
@@ -699,7 +699,7 @@ internal partial class Module1
     Module1.memmove_s((void*) (storage + (int) size * 32), 32U, (void*) value, 32U);
     if (first != 0)
     {
-      Module1.DestroyLineAttrRange((QUARAVIK.Graphics.LineAttr*) first, (QUARAVIK.Graphics.LineAttr*) last, (AllocatorGm*) ((IntPtr) b + 8));
+      Module1.DestroyLineAttrRange((QUARAVIK.Graphics.LineAttr*) first, (QUARAVIK.Graphics.LineAttr*) last, (LineAttrAllocator*) ((IntPtr) b + 8));
       Module1.delete((void*) first);
     }
     *(int*) ((IntPtr) b + 20) = storage + (int) capacity * 32;
@@ -719,7 +719,7 @@ internal partial class Module1
     *(int*) ((IntPtr) attributes + 8) = (int) QUARAVIK.Page.DefaultLineJoinStyle;
     *(float*) ((IntPtr) attributes + 12) = 10f;
     FloatVector* dashes = (FloatVector*) ((IntPtr) attributes + 16);
-    Module1.AllocateAuxHr((AuxAllocatorHr*) dashes, (FloatAllocator*) ((IntPtr) dashes + 8));
+    Module1.AllocateFloatAux((FloatAuxAllocator*) dashes, (FloatAllocator*) ((IntPtr) dashes + 8));
     Module1.ReserveFloatVector(dashes, 0U);
     *(float*) ((IntPtr) attributes + 40) = 0f;
     return attributes;
@@ -747,49 +747,49 @@ internal partial class Module1
     *(int*) ((IntPtr) iterator + 4) = (int) position;
   }
 
-  internal static unsafe FlagIterator* AdvanceFlagIterator(FlagIterator* self, int _Off)
+  internal static unsafe RegionConstIterator* AdvanceRegionConstIterator(RegionConstIterator* self, int _Off)
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 32);
     return self;
   }
 
-  internal static unsafe BlockIterator* AdvanceBlockIterator(BlockIterator* self, int _Off)
+  internal static unsafe PointVectorConstIterator* AdvancePointVectorConstIterator(PointVectorConstIterator* self, int _Off)
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 24);
     return self;
   }
 
-  internal static unsafe IteratorDf* AdvanceIteratorDf(IteratorDf* self, int _Off)
+  internal static unsafe PointConstIterator* AdvancePointConstIterator(PointConstIterator* self, int _Off)
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 8);
     return self;
   }
 
-  internal static unsafe IntIterator* AdvanceIntIterator(IntIterator* self, int _Off)
+  internal static unsafe IntConstIterator* AdvanceIntConstIterator(IntConstIterator* self, int _Off)
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 4);
     return self;
   }
 
-  internal static unsafe IteratorDp* AdvanceIteratorDp(IteratorDp* self, int _Off)
+  internal static unsafe AppearanceStateConstIterator* AdvanceAppearanceStateConstIterator(AppearanceStateConstIterator* self, int _Off)
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 4);
     return self;
   }
 
-  internal static unsafe IteratorDq* AdvanceIteratorDq(IteratorDq* self, int _Off)
+  internal static unsafe UIntConstIterator* AdvanceUIntConstIterator(UIntConstIterator* self, int _Off)
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 4);
     return self;
   }
 
-  internal static unsafe FloatIterator* AdvanceFloatIterator(FloatIterator* self, int _Off)
+  internal static unsafe FloatConstIterator* AdvanceFloatConstIterator(FloatConstIterator* self, int _Off)
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 4);
     return self;
   }
 
-  internal static unsafe po* AdvanceCheckedWatermarkIterator(po* self, int _Off)
+  internal static unsafe WatermarkConstIterator* AdvanceWatermarkConstIterator(WatermarkConstIterator* self, int _Off)
   {
     Module1.AdvanceCheckedIterator((void*) self, _Off, 4);
     return self;

@@ -7,7 +7,7 @@ using static QUARAVIK.nsPdfEditor.Interop.Utility;
 
 internal partial class Module1
 {
-    internal static unsafe void DestroyRange(std.pe *b, QUARAVIK.SearchData *_First, QUARAVIK.SearchData *_Last)
+    internal static unsafe void DestroyRange(std.SearchDataVector *b, QUARAVIK.SearchData *_First, QUARAVIK.SearchData *_Last)
     {
         // Elements are 64 bytes apart, so the pointer steps 64 bytes at a time. _Last must be
         // reachable from _First in 64-byte steps, or the loop never stops.
@@ -16,7 +16,7 @@ internal partial class Module1
             Module1.DestroySearchData(num);
         }
     }
-    internal static unsafe std.pl *AllocateAuxHolder(std.pl *b, std.NativeSwapHelperH *_Al)
+    internal static unsafe std.SearchDataAuxAllocator *AllocateAuxHolder(std.SearchDataAuxAllocator *b, std.SearchDataAllocator *_Al)
     {
         std._Aux_cont* num = null;
         // The 4-byte block holds a single back pointer to b.
@@ -28,7 +28,7 @@ internal partial class Module1
             // Callers must allow a null aux holder.
             if (ptr != null)
             {
-                *(std.pl**)ptr = b;
+                *(std.SearchDataAuxAllocator**)ptr = b;
                 num = (std._Aux_cont*)ptr;
                 flag = true;
             }
@@ -50,11 +50,11 @@ internal partial class Module1
         *(std._Aux_cont**)b = num;
         return b;
     }
-    internal static unsafe void FreeBlock(std.NativeSwapHelperH *b, QUARAVIK.SearchData *_Ptr, uint __unnamed001)
+    internal static unsafe void FreeBlock(std.SearchDataAllocator *b, QUARAVIK.SearchData *_Ptr, uint __unnamed001)
     {
         Module1.delete(_Ptr);
     }
-    internal static unsafe std.pd *MakeCheckedSearchIterator(std.pd *b, QUARAVIK.SearchData *_Ptr, std._Container_base_aux *_Pvector)
+    internal static unsafe std.SearchDataIterator *MakeSearchDataIterator(std.SearchDataIterator *b, QUARAVIK.SearchData *_Ptr, std._Container_base_aux *_Pvector)
     {
         *(int*)b = 0;
         // The pointer must lie within the range held at offsets 12 and 16 of the container, both
@@ -78,20 +78,20 @@ internal partial class Module1
         *(int*)b = 0;
         return b;
     }
-    internal static unsafe uint MaxElementCount(std.NativeSwapHelperH *b)
+    internal static unsafe uint MaxElementCount(std.SearchDataAllocator *b)
     {
         // 67108863 is 0xFFFFFFFF / 64, the most 64-byte SearchData elements whose total size fits
         // in a 32-bit byte count.
         return 67108863u;
     }
-    internal static unsafe void DestroyElements(QUARAVIK.SearchData *_First, QUARAVIK.SearchData *_Last, std.NativeSwapHelperH *_Al)
+    internal static unsafe void DestroyElements(QUARAVIK.SearchData *_First, QUARAVIK.SearchData *_Last, std.SearchDataAllocator *_Al)
     {
         for (QUARAVIK.SearchData *num = _First; num != _Last; num = (QUARAVIK.SearchData *)((byte *)num + 64))
         {
             Module1.DestroySearchData(num);
         }
     }
-    internal static unsafe std.AllocatorBaseIm *PassThroughAllocator(std.AllocatorBaseIm *b, std.NativeSwapHelperH *c)
+    internal static unsafe std.AuxContainerAllocator *PassThroughAllocator(std.AuxContainerAllocator *b, std.SearchDataAllocator *c)
     {
         return b;
     }
@@ -100,31 +100,31 @@ internal partial class Module1
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
-    internal static unsafe void DestroyElementsTagged(QUARAVIK.SearchData *_First, QUARAVIK.SearchData *_Last, std.NativeSwapHelperH *_Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    internal static unsafe void DestroyElementsTagged(QUARAVIK.SearchData *_First, QUARAVIK.SearchData *_Last, std.SearchDataAllocator *_Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         for (; _First != _Last; _First = (QUARAVIK.SearchData *)((byte *)_First + 64))
         {
             Module1.DestroySearchData(_First);
         }
     }
-    internal static unsafe void DestroyElement(std.NativeSwapHelperH *b, QUARAVIK.SearchData *_Ptr)
+    internal static unsafe void DestroyElement(std.SearchDataAllocator *b, QUARAVIK.SearchData *_Ptr)
     {
         Module1.DestroySearchData(_Ptr);
     }
-    internal static unsafe QUARAVIK.Regn *GetRegnIteratorTarget(std.FlagIterator *_It)
+    internal static unsafe QUARAVIK.Regn *GetRegnIteratorTarget(std.RegionConstIterator *_It)
     {
         return *(QUARAVIK.Regn**)((byte *)_It + 4);
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag DefaultRegnIteratorTag(std.FlagIterator *b, QUARAVIK.Regn **c)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag DefaultRegnIteratorTag(std.RegionConstIterator *b, QUARAVIK.Regn **c)
     {
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
     }
-    internal static unsafe QUARAVIK.SearchData *GetSearchIteratorTarget(std.pd *_It)
+    internal static unsafe QUARAVIK.SearchData *GetSearchIteratorTarget(std.SearchDataIterator *_It)
     {
         return *(QUARAVIK.SearchData**)((byte *)_It + 4);
     }
-    internal static unsafe std._Nonscalar_ptr_iterator_tag DefaultSearchIteratorTagAlt(std.pd *b, QUARAVIK.SearchData **c)
+    internal static unsafe std._Nonscalar_ptr_iterator_tag DefaultSearchIteratorTagAlt(std.SearchDataIterator *b, QUARAVIK.SearchData **c)
     {
         std._Nonscalar_ptr_iterator_tag result = default(std._Nonscalar_ptr_iterator_tag);
         return result;
@@ -144,7 +144,7 @@ internal partial class Module1
         }
         return (void *)b;
     }
-    internal static unsafe void ConstructAt(std.NativeSwapHelperH *b, QUARAVIK.SearchData *_Ptr, QUARAVIK.SearchData *_Val)
+    internal static unsafe void ConstructAt(std.SearchDataAllocator *b, QUARAVIK.SearchData *_Ptr, QUARAVIK.SearchData *_Val)
     {
         QUARAVIK.SearchData *b2;
         // The target is kept in a so that, if ConstructSearchData throws, the finally block can release the same
@@ -168,11 +168,11 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe QUARAVIK.Regn *GetRegnCheckedBase(std.FlagIterator *_It, std._Different_checked_iterator_base_type_tag __unnamed001)
+    internal static unsafe QUARAVIK.Regn *GetRegnCheckedBase(std.RegionConstIterator *_It, std._Different_checked_iterator_base_type_tag __unnamed001)
     {
         return *(QUARAVIK.Regn**)((byte *)_It + 4);
     }
-    internal static unsafe QUARAVIK.SearchData *GetSearchCheckedBase(std.pd *_It, std._Different_checked_iterator_base_type_tag __unnamed001)
+    internal static unsafe QUARAVIK.SearchData *GetSearchCheckedBase(std.SearchDataIterator *_It, std._Different_checked_iterator_base_type_tag __unnamed001)
     {
         return *(QUARAVIK.SearchData**)((byte *)_It + 4);
     }
@@ -197,11 +197,11 @@ internal partial class Module1
             }
         }
     }
-    internal static unsafe QUARAVIK.SearchData *GetSearchIteratorBase(std.pd *b)
+    internal static unsafe QUARAVIK.SearchData *GetSearchIteratorBase(std.SearchDataIterator *b)
     {
         return *(QUARAVIK.SearchData**)((byte *)b + 4);
     }
-    internal static unsafe QUARAVIK.Regn *GetRegnIteratorBase(std.FlagIterator *b)
+    internal static unsafe QUARAVIK.Regn *GetRegnIteratorBase(std.RegionConstIterator *b)
     {
         return *(QUARAVIK.Regn**)((byte *)b + 4);
     }
@@ -261,27 +261,27 @@ internal partial class Module1
     {
         return (QUARAVIK.WaterElementType)2;
     }
-    internal static unsafe std.pq *SetHeldPointer(std.pq *b, std.pp *_Ptr)
+    internal static unsafe std.pq *SetHeldPointer(std.pq *b, std.WatermarkVector *_Ptr)
     {
-        *(std.pp**)b = _Ptr;
+        *(std.WatermarkVector**)b = _Ptr;
         return b;
     }
-    internal static unsafe std.pp *GetHeldPointer(std.pq *b)
+    internal static unsafe std.WatermarkVector *GetHeldPointer(std.pq *b)
     {
-        return *(std.pp**)b;
+        return *(std.WatermarkVector**)b;
     }
-    internal static unsafe std.pp *ReadHeldPointer(std.pq *b)
+    internal static unsafe std.WatermarkVector *ReadHeldPointer(std.pq *b)
     {
-        return *(std.pp**)b;
+        return *(std.WatermarkVector**)b;
     }
     internal static unsafe void FreeHeldPointer(std.pv *b)
     {
         Module1.delete(*(void**)b);
     }
-    internal static unsafe std.nv *MakeBoundedSpanFront(std.lz *b, std.nv *c)
+    internal static unsafe std.ByteIterator *GetByteVectorBegin(std.ByteVector *b, std.ByteIterator *c)
     {
-        // The front pointer is read before the check. The span is only valid while front is not
-        // past the pointer at offset 16.
+        // The begin pointer is read before the check. The iterator is only valid while begin is not
+        // past the end pointer at offset 16.
         byte* num = *(byte**)((byte *)b + 12);
         *(int*)c = 0;
         if (num > *(byte**)((byte *)b + 16))
@@ -292,10 +292,10 @@ internal partial class Module1
         *(byte**)((byte *)c + 4) = num;
         return c;
     }
-    internal static unsafe std.nv *MakeBoundedSpanBack(std.lz *b, std.nv *c)
+    internal static unsafe std.ByteIterator *GetByteVectorEnd(std.ByteVector *b, std.ByteIterator *c)
     {
-        // The back span uses the pointer at offset 16 as its position, under the same ordering
-        // check as the front span.
+        // The end iterator uses the pointer at offset 16 as its position, under the same ordering
+        // check as the begin iterator.
         byte* num = *(byte**)((byte *)b + 16);
         *(int*)c = 0;
         if (*(byte**)((byte *)b + 12) > num)
@@ -306,7 +306,7 @@ internal partial class Module1
         *(byte**)((byte *)c + 4) = num;
         return c;
     }
-    internal static unsafe uint CountVectorElements(std.pp *b)
+    internal static unsafe uint CountVectorElements(std.WatermarkVector *b)
     {
         // A null begin pointer means no storage was ever reserved or it was released, so the count
         // is 0 without reading the other two pointers.
@@ -319,7 +319,7 @@ internal partial class Module1
         int num = (int)(*(QUARAVIK.Watermark***)((byte *)b + 16) - *(QUARAVIK.Watermark***)((byte *)b + 12));
         return (uint)num;
     }
-    internal static unsafe std.pw *GetVectorEndIterator(std.pp *b, std.pw *c)
+    internal static unsafe std.WatermarkIterator *GetVectorEndIterator(std.WatermarkVector *b, std.WatermarkIterator *c)
     {
         // The end iterator points at offset 16. The check makes sure begin does not lie after it.
         QUARAVIK.Watermark** ptr = *(QUARAVIK.Watermark***)((byte *)b + 16);
@@ -332,14 +332,14 @@ internal partial class Module1
         *(QUARAVIK.Watermark***)((byte *)c + 4) = ptr;
         return c;
     }
-    internal static unsafe uint GetVectorCapacity(std.pp *b)
+    internal static unsafe uint GetVectorCapacity(std.WatermarkVector *b)
     {
         // This measures begin up to the pointer at offset 20 that ReserveVectorStorage sets to
         // begin plus the capacity, not up to the end pointer at offset 16 that the end iterator uses.
         return (uint)(*(QUARAVIK.Watermark***)((byte *)b + 20) - *(QUARAVIK.Watermark***)((byte *)b + 12));
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal unsafe static bool ReserveVectorStorage(std.pp* b, uint _Capacity)
+    internal unsafe static bool ReserveVectorStorage(std.WatermarkVector* b, uint _Capacity)
     {
         *(int*)((byte *)b + 12) = 0;
         *(int*)((byte *)b + 16) = 0;
@@ -357,7 +357,7 @@ internal partial class Module1
             {
                 Module1.ThrowLengthError("vector<T> too long");
             }
-            QUARAVIK.Watermark** storage = Module1.AllocateWatermarkPointers((std.NativeSwapHelperR*)((byte *)b + 8), _Capacity);
+            QUARAVIK.Watermark** storage = Module1.AllocateWatermarkPointers((std.WatermarkAllocator*)((byte *)b + 8), _Capacity);
             *(QUARAVIK.Watermark***)((byte *)b + 12) = storage;
             *(QUARAVIK.Watermark***)((byte *)b + 16) = storage;
             *(QUARAVIK.Watermark***)((byte *)b + 20) = storage + _Capacity;
@@ -365,7 +365,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe void ReleaseVectorStorage(std.pp *b)
+    internal static unsafe void ReleaseVectorStorage(std.WatermarkVector *b)
     {
         // Only a non-null begin is passed to delete. All three pointers are then zeroed, so
         // calling this a second time does nothing harmful to the pointers.
@@ -378,7 +378,7 @@ internal partial class Module1
         *(int*)((byte *)b + 16) = 0;
         *(int*)((byte *)b + 20) = 0;
     }
-    internal static unsafe QUARAVIK.Watermark** FillWatermarkRange(std.pp *b, QUARAVIK.Watermark** _Ptr, uint _Count, QUARAVIK.Watermark** _Val)
+    internal static unsafe QUARAVIK.Watermark** FillWatermarkRange(std.WatermarkVector *b, QUARAVIK.Watermark** _Ptr, uint _Count, QUARAVIK.Watermark** _Val)
     {
         uint num = _Count;
         QUARAVIK.Watermark** ptr = _Ptr;
@@ -396,7 +396,7 @@ internal partial class Module1
         // _Ptr + 4. A zero count writes nothing and returns _Ptr.
         return _Ptr + _Count;
     }
-    internal static unsafe std.pv *AllocateVectorAux(std.pv *b, std.NativeSwapHelperR *_Al)
+    internal static unsafe std.pv *AllocateVectorAux(std.pv *b, std.WatermarkAllocator *_Al)
     {
         std._Aux_cont* num = null;
         void* ptr = Module1.@new(4u);
@@ -429,16 +429,16 @@ internal partial class Module1
     {
         Module1.delete(*(void**)b);
     }
-    internal static unsafe std.NativeSwapHelperR *PassThroughAllocatorRef(std.NativeSwapHelperR *b)
+    internal static unsafe std.WatermarkAllocator *PassThroughAllocatorRef(std.WatermarkAllocator *b)
     {
         return b;
     }
     [SpecialName]
-    internal static unsafe std.NativeSwapHelperR *PassThroughAllocatorPair(std.NativeSwapHelperR *b, std.NativeSwapHelperR *c)
+    internal static unsafe std.WatermarkAllocator *PassThroughAllocatorPair(std.WatermarkAllocator *b, std.WatermarkAllocator *c)
     {
         return b;
     }
-    internal static unsafe std.pw *GetVectorBeginIterator(std.pp *b, std.pw *c)
+    internal static unsafe std.WatermarkIterator *GetVectorBeginIterator(std.WatermarkVector *b, std.WatermarkIterator *c)
     {
         // The begin iterator takes the pointer at offset 12 and shares the container word at
         // offset 0 with the end iterator, so the two can be compared.
@@ -452,15 +452,15 @@ internal partial class Module1
         *(QUARAVIK.Watermark***)((byte *)c + 4) = ptr;
         return c;
     }
-    internal static unsafe uint MaxWatermarkCount(std.pp *b)
+    internal static unsafe uint MaxWatermarkCount(std.WatermarkVector *b)
     {
         // This is the same limit as in ReserveVectorStorage, counted in 4-byte pointers.
         return 1073741823u;
     }
-    internal unsafe static void NoOpRangeRelease(std.pp* b, QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last)
+    internal unsafe static void NoOpRangeRelease(std.WatermarkVector* b, QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last)
     {
     }
-    internal unsafe static std.px* AllocateBufferAux(std.px* b, std.NativeSwapHelperR* _Al)
+    internal unsafe static std.px* AllocateBufferAux(std.px* b, std.WatermarkAllocator* _Al)
     {
         std._Aux_cont* num = null;
         void* ptr = Module1.@new(4u);
@@ -489,11 +489,11 @@ internal partial class Module1
         *(std._Aux_cont**)b = num;
         return b;
     }
-    internal static unsafe void FreeWatermarkBlock(std.NativeSwapHelperR *b, QUARAVIK.Watermark** _Ptr, uint __unnamed001)
+    internal static unsafe void FreeWatermarkBlock(std.WatermarkAllocator *b, QUARAVIK.Watermark** _Ptr, uint __unnamed001)
     {
         Module1.delete(_Ptr);
     }
-    internal static unsafe std.pw *MakeWatermarkIterator(std.pw *b, QUARAVIK.Watermark** _Ptr, std._Container_base_aux *_Pvector)
+    internal static unsafe std.WatermarkIterator *MakeWatermarkIterator(std.WatermarkIterator *b, QUARAVIK.Watermark** _Ptr, std._Container_base_aux *_Pvector)
     {
         *(int*)b = 0;
         if (_Pvector == null || *(QUARAVIK.Watermark***)((byte *)_Pvector + 12) > _Ptr || _Ptr > *(QUARAVIK.Watermark***)((byte *)_Pvector + 16))
@@ -504,7 +504,7 @@ internal partial class Module1
         *(QUARAVIK.Watermark***)((byte *)b + 4) = _Ptr;
         return b;
     }
-    internal static unsafe int ComputeWatermarkDistance(std.po *b, std.po *_Right)
+    internal static unsafe int ComputeWatermarkDistance(std.WatermarkConstIterator *b, std.WatermarkConstIterator *_Right)
     {
         // Both iterators must carry the same non-zero container word. A zero word or words from
         // two different containers goes to the invalid-parameter handler before any subtraction.
@@ -517,16 +517,16 @@ internal partial class Module1
         // one at slot 5 and the right one at slot 2 give 3, and swapping them gives -3.
         return (int)(*(QUARAVIK.Watermark***)((byte *)b + 4) - *(QUARAVIK.Watermark***)((byte *)_Right + 4));
     }
-    internal static unsafe uint MaxWatermarkAllocCount(std.NativeSwapHelperR *b)
+    internal static unsafe uint MaxWatermarkAllocCount(std.WatermarkAllocator *b)
     {
         return 1073741823u;
     }
-    internal static unsafe std.pw *AdvanceWatermarkIterator(std.pw *b, int _Off)
+    internal static unsafe std.WatermarkIterator *AdvanceWatermarkIterator(std.WatermarkIterator *b, int _Off)
     {
-        Module1.AdvanceCheckedWatermarkIterator((std.po *)b, _Off);
+        Module1.AdvanceWatermarkConstIterator((std.WatermarkConstIterator *)b, _Off);
         return b;
     }
-    internal static unsafe std.po *MakeCheckedWatermarkIterator(std.po *b, QUARAVIK.Watermark** _Ptr, std._Container_base_aux *_Pvector)
+    internal static unsafe std.WatermarkConstIterator *MakeWatermarkConstIterator(std.WatermarkConstIterator *b, QUARAVIK.Watermark** _Ptr, std._Container_base_aux *_Pvector)
     {
         *(int*)b = 0;
         if (_Pvector == null || *(QUARAVIK.Watermark***)((byte *)_Pvector + 12) > _Ptr || _Ptr > *(QUARAVIK.Watermark***)((byte *)_Pvector + 16))
@@ -562,7 +562,7 @@ internal partial class Module1
     {
         return null == t;
     }
-    internal unsafe static void FillWatermarkPointers(QUARAVIK.Watermark** _First, uint _Count, QUARAVIK.Watermark** _Val, std.NativeSwapHelperR *_Al)
+    internal unsafe static void FillWatermarkPointers(QUARAVIK.Watermark** _First, uint _Count, QUARAVIK.Watermark** _Val, std.WatermarkAllocator *_Al)
     {
         // A count of zero writes nothing. Otherwise exactly _Count slots starting at _First are
         // overwritten, and there is no bound check.
@@ -572,10 +572,10 @@ internal partial class Module1
             _First++;
         }
     }
-    internal unsafe static void NoOpWatermarkRelease(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, std.NativeSwapHelperR *_Al)
+    internal unsafe static void NoOpWatermarkRelease(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, std.WatermarkAllocator *_Al)
     {
     }
-    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeForward(std.pp *b, QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Ptr)
+    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeForward(std.WatermarkVector *b, QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Ptr)
     {
         uint num = (uint)(_Last - _First);
         // The byte size is the element count times 4, the pointer size these offsets assume.
@@ -615,7 +615,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe std.AllocatorBaseIm *PassThroughAllocatorAlt(std.AllocatorBaseIm *b, std.NativeSwapHelperR *c)
+    internal static unsafe std.AuxContainerAllocator *PassThroughAllocatorAlt(std.AuxContainerAllocator *b, std.WatermarkAllocator *c)
     {
         return b;
     }
@@ -624,7 +624,7 @@ internal partial class Module1
         std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
         return result;
     }
-    internal unsafe static void FillWatermarkRangeTagged(QUARAVIK.Watermark** _First, uint _Count, QUARAVIK.Watermark** _Val, std.NativeSwapHelperR *__unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal unsafe static void FillWatermarkRangeTagged(QUARAVIK.Watermark** _First, uint _Count, QUARAVIK.Watermark** _Val, std.WatermarkAllocator *__unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         for (uint num = _Count; num > 0u; num -= 1u)
         {
@@ -632,10 +632,10 @@ internal partial class Module1
             _First++;
         }
     }
-    internal unsafe static void NoOpWatermarkReleaseTagged(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, std.NativeSwapHelperR *_Al, std._Scalar_ptr_iterator_tag __unnamed003)
+    internal unsafe static void NoOpWatermarkReleaseTagged(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, std.WatermarkAllocator *_Al, std._Scalar_ptr_iterator_tag __unnamed003)
     {
     }
-    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeTo(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Dest, std.NativeSwapHelperR *_Al)
+    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeTo(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Dest, std.WatermarkAllocator *_Al)
     {
         uint num = (uint)(_Last - _First);
         uint num2 = num * 4u;
@@ -684,16 +684,16 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe byte *GetByteIteratorBase(std.nv *_It)
+    internal static unsafe byte *GetByteIteratorBase(std.ByteIterator *_It)
     {
         return *(byte**)((byte *)_It + 4);
     }
-    internal static unsafe std._Scalar_ptr_iterator_tag DefaultScalarByteTag(std.nv *b, byte **c)
+    internal static unsafe std._Scalar_ptr_iterator_tag DefaultScalarByteTag(std.ByteIterator *b, byte **c)
     {
         std._Scalar_ptr_iterator_tag result = default(std._Scalar_ptr_iterator_tag);
         return result;
     }
-    internal static unsafe byte *CopyByteRangeForward(byte *_First, byte *_Last, byte *_Dest, std.NativeSwapHelperJ *__unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static unsafe byte *CopyByteRangeForward(byte *_First, byte *_Last, byte *_Dest, std.ByteAllocator *__unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         uint num = (uint)(_Last - _First);
         // Here the element size is one byte, so the count and the byte length are the same.
@@ -713,7 +713,7 @@ internal partial class Module1
             ptr++;
         }
     }
-    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeWithAlloc(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Dest, std.NativeSwapHelperR *_Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeWithAlloc(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Dest, std.WatermarkAllocator *_Al, std._Undefined_move_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         uint num = (uint)(_Last - _First);
         uint num2 = num * 4u;
@@ -739,7 +739,7 @@ internal partial class Module1
         }
         return result;
     }
-    internal static unsafe byte *GetByteCheckedBase(std.nv *_It, std._Different_checked_iterator_base_type_tag __unnamed001)
+    internal static unsafe byte *GetByteCheckedBase(std.ByteIterator *_It, std._Different_checked_iterator_base_type_tag __unnamed001)
     {
         return *(byte**)((byte *)_It + 4);
     }
@@ -756,7 +756,7 @@ internal partial class Module1
             ptr++;
         }
     }
-    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeAlloc(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Dest, std.NativeSwapHelperR *_Al)
+    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeAlloc(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Dest, std.WatermarkAllocator *_Al)
     {
         uint num = (uint)(_Last - _First);
         uint num2 = num * 4u;
@@ -767,7 +767,7 @@ internal partial class Module1
         }
         return (QUARAVIK.Watermark**)result;
     }
-    internal static unsafe byte *GetByteIteratorEnd(std.nv *b)
+    internal static unsafe byte *GetByteIteratorEnd(std.ByteIterator *b)
     {
         return *(byte**)((byte *)b + 4);
     }
@@ -784,7 +784,7 @@ internal partial class Module1
             while (_Count > 0u);
         }
     }
-    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeScalarChecked(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Dest, std.NativeSwapHelperR *__unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
+    internal static unsafe QUARAVIK.Watermark** CopyWatermarkRangeScalarChecked(QUARAVIK.Watermark** _First, QUARAVIK.Watermark** _Last, QUARAVIK.Watermark** _Dest, std.WatermarkAllocator *__unnamed003, std._Scalar_ptr_iterator_tag __unnamed004, std._Range_checked_iterator_tag __unnamed005)
     {
         uint num = (uint)(_Last - _First);
         uint num2 = num * 4u;
@@ -861,7 +861,7 @@ internal partial class Module1
         return _Iosbase;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    internal static unsafe bool IsSentryOk(std.ax.sentry *b)
+    internal static unsafe bool IsSentryOk(std.ostream.sentry *b)
     {
         // The byte at offset 4 of the sentry is the ok flag, and any non-zero value counts as
         // true.
@@ -872,7 +872,7 @@ internal partial class Module1
         *(sbyte*)b = _Ch;
         return b;
     }
-    internal static unsafe std.ax *WriteByteToStream(std.ax *_Ostr, byte _Ch)
+    internal static unsafe std.ostream *WriteByteToStream(std.ostream *_Ostr, byte _Ch)
     {
         // The byte is reinterpreted as a signed char with no change of value bits. For example,
         // 200 is passed as -56.
@@ -892,9 +892,9 @@ namespace std
         [SpecialName]
         public unsafe static void CopyFromHandle(NativeHandle* b, NativeHandle* c)
         {
-            // The copy goes through FacNodeAssign rather than a raw memory copy of the native
+            // The copy goes through AssignNativeHandle rather than a raw memory copy of the native
             // struct.
-            Module1.FacNodeAssign(b, c);
+            Module1.AssignNativeHandle(b, c);
         }
     }
 }

@@ -343,7 +343,7 @@ internal partial class Module1 {
   }
 
   [SpecialName]
-  internal static unsafe std.NativeHandle* FacNodeAssign(std.NativeHandle* node, std.NativeHandle* _Rhs) {
+  internal static unsafe std.NativeHandle* AssignNativeHandle(std.NativeHandle* node, std.NativeHandle* _Rhs) {
     return node;
   }
 
@@ -684,9 +684,9 @@ internal partial class Module1 {
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsStateModelDefault(QUARAVIK.AnnotStates* states) {
+  internal static unsafe bool IsAnnotStatesValid(QUARAVIK.AnnotStates* states) {
     int num;
-    // Returns false when the state model is 3 and true for every other value, despite the name.
+    // Returns false when the state model is 3 (Unknown) and true for every other value.
     if (*(int*) states == 3) {
       num = 0;
     } else {
@@ -696,7 +696,7 @@ internal partial class Module1 {
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static unsafe bool IsStateModelDefaultAlt(QUARAVIK.AnnotStates* states) {
+  internal static unsafe bool IsAnnotStatesValidAlt(QUARAVIK.AnnotStates* states) {
     int num;
     if (*(int*) states == 3) {
       num = 0;
@@ -811,7 +811,7 @@ internal partial class Module1 {
   {
     *(int*) style = *(int*) _Right;
     *(int*) ((IntPtr) style + 4) = *(int*) ((IntPtr) _Right + 4);
-    Module1.AssignUIntVector((std.SpanSourceFu*) ((IntPtr) style + 8), (std.SpanSourceFu*) ((IntPtr) _Right + 8));
+    Module1.AssignUIntVector((std.UIntVector*) ((IntPtr) style + 8), (std.UIntVector*) ((IntPtr) _Right + 8));
     *((sbyte*) ((int) style + 32)) = *((sbyte*) ((int) _Right + 32));
     return style;
   }

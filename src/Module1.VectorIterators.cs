@@ -26,7 +26,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.FloatIterator2* BuildFloatSpanFromSource(std.FloatVector* self, std.FloatIterator2* result)
+    internal static unsafe std.FloatIterator* GetFloatVectorBegin(std.FloatVector* self, std.FloatIterator* result)
     {
         float* value2 = *(float**)((byte*)self + 12);
         *(int*)result = 0;
@@ -37,9 +37,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint MaxSizeFq(std.FloatVector* self) => 1073741823;
+    internal static unsafe uint GetFloatVectorMaxSize(std.FloatVector* self) => 1073741823;
 
-    internal static unsafe std.AuxAllocatorHr* AllocateAuxHr(std.AuxAllocatorHr* self, std.FloatAllocator* _Al)
+    internal static unsafe std.FloatAuxAllocator* AllocateFloatAux(std.FloatAuxAllocator* self, std.FloatAllocator* _Al)
     {
         void* obj = @new(4U);
         std._Aux_cont* ptr = null;
@@ -52,9 +52,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe void FreeAuxContainer(std.AllocatorBaseIm* self, std._Aux_cont* _Ptr, uint __unnamed001) => delete((void*)_Ptr);
+    internal static unsafe void FreeAuxContainer(std.AuxContainerAllocator* self, std._Aux_cont* _Ptr, uint __unnamed001) => delete((void*)_Ptr);
 
-    internal static unsafe std.SpanLineAttr* BuildLineAttrSpan(std.ChunkVector* self, std.SpanLineAttr* result)
+    internal static unsafe std.LineAttrIterator* GetLineAttrVectorBegin(std.LineAttrVector* self, std.LineAttrIterator* result)
     {
         QUARAVIK.Graphics.LineAttr* value2 = *(QUARAVIK.Graphics.LineAttr**)((byte*)self + 12);
         *(int*)result = 0;
@@ -65,7 +65,7 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe std.SpanLineAttr* BuildReversedLineAttrSpan(std.ChunkVector* self, std.SpanLineAttr* result)
+    internal static unsafe std.LineAttrIterator* GetLineAttrVectorEnd(std.LineAttrVector* self, std.LineAttrIterator* result)
     {
         QUARAVIK.Graphics.LineAttr* value2 = *(QUARAVIK.Graphics.LineAttr**)((byte*)self + 16);
         *(int*)result = 0;
@@ -76,9 +76,9 @@ internal partial class Module1
         return result;
     }
 
-    internal static unsafe uint MaxSizeFr(std.ChunkVector* self) => 134217727;
+    internal static unsafe uint GetLineAttrVectorMaxSize(std.LineAttrVector* self) => 134217727;
 
-    internal static unsafe std.AuxAllocatorHs* AllocateAuxHs(std.AuxAllocatorHs* self, std.AllocatorGm* _Al)
+    internal static unsafe std.LineAttrAuxAllocator* AllocateLineAttrAux(std.LineAttrAuxAllocator* self, std.LineAttrAllocator* _Al)
     {
         void* obj = @new(4U);
         std._Aux_cont* ptr = null;
@@ -91,9 +91,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe uint MaxSizeFs(std.IntVector* self) => 1073741823;
+    internal static unsafe uint GetIntVectorMaxSize(std.IntVector* self) => 1073741823;
 
-    internal static unsafe std.AuxAllocatorHu* AllocateAuxHu(std.AuxAllocatorHu* self, std.AllocatorGq* _Al)
+    internal static unsafe std.IntAuxAllocator* AllocateIntAux(std.IntAuxAllocator* self, std.IntAllocator* _Al)
     {
         void* obj = @new(4U);
         std._Aux_cont* ptr = null;
@@ -106,9 +106,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe uint MaxSizeFt(std.AppearanceStateVector* self) => 1073741823;
+    internal static unsafe uint GetAppearanceStateVectorMaxSize(std.AppearanceStateVector* self) => 1073741823;
 
-    internal static unsafe std.AuxAllocatorHw* AllocateAuxHw(std.AuxAllocatorHw* self, std.AllocatorGu* _Al)
+    internal static unsafe std.AppearanceStateAuxAllocator* AllocateAppearanceStateAux(std.AppearanceStateAuxAllocator* self, std.AppearanceStateAllocator* _Al)
     {
         void* obj = @new(4U);
         std._Aux_cont* ptr = null;
@@ -121,9 +121,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe uint MaxSizeFu(std.SpanSourceFu* self) => 1073741823;
+    internal static unsafe uint GetUIntVectorMaxSize(std.UIntVector* self) => 1073741823;
 
-    internal static unsafe std.AuxAllocatorHy* AllocateAuxHy(std.AuxAllocatorHy* self, std.AllocatorGy* _Al)
+    internal static unsafe std.UIntAuxAllocator* AllocateUIntAux(std.UIntAuxAllocator* self, std.UIntAllocator* _Al)
     {
         void* obj = @new(4U);
         std._Aux_cont* ptr = null;
@@ -136,9 +136,9 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe uint MaxSizeFv(std.RegionVector* self) => 134217727;
+    internal static unsafe uint GetRegionVectorMaxSize(std.RegionVector* self) => 134217727;
 
-    internal static unsafe std.AuxAllocatorHz* AllocateAuxHz(std.AuxAllocatorHz* self, std.AllocatorHc* _Al)
+    internal static unsafe std.RegionAuxAllocator* AllocateRegionAux(std.RegionAuxAllocator* self, std.RegionAllocator* _Al)
     {
         void* obj = @new(4U);
         std._Aux_cont* ptr = null;
@@ -151,7 +151,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.AuxAllocatorIa* AllocateAuxIa(std.AuxAllocatorIa* self, std.AllocatorHg* _Al)
+    internal static unsafe std.PointAuxAllocator* AllocatePointAux(std.PointAuxAllocator* self, std.PointAllocator* _Al)
     {
         void* obj = @new(4U);
         std._Aux_cont* ptr = null;
@@ -164,11 +164,11 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe uint MaxSizeHg(std.AllocatorHg* self) => 536870911;
+    internal static unsafe uint GetPointAllocatorMaxSize(std.PointAllocator* self) => 536870911;
 
-    internal static unsafe uint MaxSizeFy(std.PointVectorList* self) => 178956970;
+    internal static unsafe uint GetPointVectorListMaxSize(std.PointVectorList* self) => 178956970;
 
-    internal static unsafe std.AuxAllocatorIb* AllocateAuxIb(std.AuxAllocatorIb* self, std.AllocatorHk* _Al)
+    internal static unsafe std.PointVectorAuxAllocator* AllocatePointVectorAux(std.PointVectorAuxAllocator* self, std.PointVectorAllocator* _Al)
     {
         void* obj = @new(4U);
         std._Aux_cont* ptr = null;
@@ -181,7 +181,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe int CountBetweenDn(std.IntIterator* self, std.IntIterator* _Right)
+    internal static unsafe int CountBetweenIntConstIterators(std.IntConstIterator* self, std.IntConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -189,7 +189,7 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4) >> 2;
     }
 
-    internal static unsafe int CountBetweenDq(std.IteratorDq* self, std.IteratorDq* _Right)
+    internal static unsafe int CountBetweenUIntConstIterators(std.UIntConstIterator* self, std.UIntConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -197,7 +197,7 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4) >> 2;
     }
 
-    internal static unsafe std.FlagIterator* MakeRegionIteratorDr(std.FlagIterator* self, QUARAVIK.Regn* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.RegionConstIterator* MakeRegionConstIterator(std.RegionConstIterator* self, QUARAVIK.Regn* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -207,7 +207,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe int CountBetweenDr(std.FlagIterator* self, std.FlagIterator* _Right)
+    internal static unsafe int CountBetweenRegionConstIterators(std.RegionConstIterator* self, std.RegionConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -215,7 +215,7 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4) >> 5;
     }
 
-    internal static unsafe std.BlockIterator* MakeIteratorDt(std.BlockIterator* self, std.PointVector* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.PointVectorConstIterator* MakePointVectorConstIterator(std.PointVectorConstIterator* self, std.PointVector* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -225,7 +225,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe int CountBetweenDt(std.BlockIterator* self, std.BlockIterator* _Right)
+    internal static unsafe int CountBetweenPointVectorConstIterators(std.PointVectorConstIterator* self, std.PointVectorConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -233,7 +233,7 @@ internal partial class Module1
         return (*(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4)) / 24;
     }
 
-    internal static unsafe int CountBetweenDf(std.IteratorDf* self, std.IteratorDf* _Right)
+    internal static unsafe int CountBetweenPointConstIterators(std.PointConstIterator* self, std.PointConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -241,7 +241,7 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4) >> 3;
     }
 
-    internal static unsafe std.FloatIterator* MakeFloatIteratorDm(std.FloatIterator* self, float* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.FloatConstIterator* MakeFloatConstIterator(std.FloatConstIterator* self, float* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -251,7 +251,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.IteratorHt* MakeIntIteratorHt(std.IteratorHt* self, int* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.IntIterator* MakeIntIterator(std.IntIterator* self, int* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -261,7 +261,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.IteratorHv* MakeStateIteratorHv(std.IteratorHv* self, QUARAVIK.AppearanceStateEnum* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.AppearanceStateIterator* MakeAppearanceStateIterator(std.AppearanceStateIterator* self, QUARAVIK.AppearanceStateEnum* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -271,7 +271,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe int CountBetweenDp(std.IteratorDp* self, std.IteratorDp* _Right)
+    internal static unsafe int CountBetweenAppearanceStateConstIterators(std.AppearanceStateConstIterator* self, std.AppearanceStateConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -279,7 +279,7 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) - *(int*)((byte*)_Right + 4) >> 2;
     }
 
-    internal static unsafe bool AreIteratorsEqualDp(std.IteratorDp* self, std.IteratorDp* _Right)
+    internal static unsafe bool IsAppearanceStateConstIteratorNotEqual(std.AppearanceStateConstIterator* self, std.AppearanceStateConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -287,7 +287,7 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
     }
 
-    internal static unsafe std.IteratorHx* MakeUintIteratorHx(std.IteratorHx* self, uint* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.UIntIterator* MakeUIntIterator(std.UIntIterator* self, uint* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -333,39 +333,39 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe uint MaxSizeGi(std.FloatAllocator* self) => 1073741823;
+    internal static unsafe uint GetFloatAllocatorMaxSize(std.FloatAllocator* self) => 1073741823;
 
-    internal static unsafe uint MaxSizeGm(std.AllocatorGm* self) => 134217727;
+    internal static unsafe uint GetLineAttrAllocatorMaxSize(std.LineAttrAllocator* self) => 134217727;
 
-    internal static unsafe uint MaxSizeGq(std.AllocatorGq* self) => 1073741823;
+    internal static unsafe uint GetIntAllocatorMaxSize(std.IntAllocator* self) => 1073741823;
 
-    internal static unsafe uint MaxSizeGu(std.AllocatorGu* self) => 1073741823;
+    internal static unsafe uint GetAppearanceStateAllocatorMaxSize(std.AppearanceStateAllocator* self) => 1073741823;
 
-    internal static unsafe uint MaxSizeGy(std.AllocatorGy* self) => 1073741823;
+    internal static unsafe uint GetUIntAllocatorMaxSize(std.UIntAllocator* self) => 1073741823;
 
-    internal static unsafe uint MaxSizeHc(std.AllocatorHc* self) => 134217727;
+    internal static unsafe uint GetRegionAllocatorMaxSize(std.RegionAllocator* self) => 134217727;
 
-    internal static unsafe uint MaxSizeHk(std.AllocatorHk* self) => 178956970;
+    internal static unsafe uint GetPointVectorAllocatorMaxSize(std.PointVectorAllocator* self) => 178956970;
 
-    internal static unsafe std.CursorFw* AdvanceCursorFw(std.CursorFw* self, int _Off)
+    internal static unsafe std.RegionIterator* AdvanceRegionIterator(std.RegionIterator* self, int _Off)
     {
-        AdvanceFlagIterator((std.FlagIterator*)self, _Off);
+        AdvanceRegionConstIterator((std.RegionConstIterator*)self, _Off);
         return self;
     }
 
-    internal static unsafe std.CursorFz* AdvanceCursorFz(std.CursorFz* self, int _Off)
+    internal static unsafe std.PointVectorIterator* AdvancePointVectorIterator(std.PointVectorIterator* self, int _Off)
     {
-        AdvanceBlockIterator((std.BlockIterator*)self, _Off);
+        AdvancePointVectorConstIterator((std.PointVectorConstIterator*)self, _Off);
         return self;
     }
 
-    internal static unsafe std.CursorDs* AdvanceCursorDs(std.CursorDs* self, int _Off)
+    internal static unsafe std.PointIterator* AdvancePointIterator(std.PointIterator* self, int _Off)
     {
-        AdvanceIteratorDf((std.IteratorDf*)self, _Off);
+        AdvancePointConstIterator((std.PointConstIterator*)self, _Off);
         return self;
     }
 
-    internal static unsafe bool AreIteratorsEqualDm(std.FloatIterator* self, std.FloatIterator* _Right)
+    internal static unsafe bool IsFloatConstIteratorNotEqual(std.FloatConstIterator* self, std.FloatConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -373,19 +373,19 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) != *(int*)((byte*)_Right + 4);
     }
 
-    internal static unsafe std.IteratorHt* AdvanceIteratorHt(std.IteratorHt* self, int _Off)
+    internal static unsafe std.IntIterator* AdvanceIntIterator(std.IntIterator* self, int _Off)
     {
-        AdvanceIntIterator((std.IntIterator*)self, _Off);
+        AdvanceIntConstIterator((std.IntConstIterator*)self, _Off);
         return self;
     }
 
-    internal static unsafe std.IteratorHv* AdvanceIteratorHv(std.IteratorHv* self, int _Off)
+    internal static unsafe std.AppearanceStateIterator* AdvanceAppearanceStateIterator(std.AppearanceStateIterator* self, int _Off)
     {
-        AdvanceIteratorDp((std.IteratorDp*)self, _Off);
+        AdvanceAppearanceStateConstIterator((std.AppearanceStateConstIterator*)self, _Off);
         return self;
     }
 
-    internal static unsafe std.IteratorDp* MakeStateIteratorDp(std.IteratorDp* self, QUARAVIK.AppearanceStateEnum* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.AppearanceStateConstIterator* MakeAppearanceStateConstIterator(std.AppearanceStateConstIterator* self, QUARAVIK.AppearanceStateEnum* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -395,7 +395,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe bool IsSameStateDp(std.IteratorDp* self, std.IteratorDp* _Right)
+    internal static unsafe bool IsAppearanceStateConstIteratorEqual(std.AppearanceStateConstIterator* self, std.AppearanceStateConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -403,23 +403,13 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
     }
 
-    internal static unsafe std.IteratorHx* AdvanceIteratorHx(std.IteratorHx* self, int _Off)
+    internal static unsafe std.UIntIterator* AdvanceUIntIterator(std.UIntIterator* self, int _Off)
     {
-        AdvanceIteratorDq((std.IteratorDq*)self, _Off);
+        AdvanceUIntConstIterator((std.UIntConstIterator*)self, _Off);
         return self;
     }
 
-    internal static unsafe std.FloatIterator2* MakeFloatSpanIterator(std.FloatIterator2* self, float* _Ptr, std._Container_base_aux* _Pvector)
-    {
-        *(int*)self = 0;
-        if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
-            _invalid_parameter_noinfo();
-        *(int*)self = *(int*)_Pvector;
-        *(int*)((byte*)self + 4) = (int)_Ptr;
-        return self;
-    }
-
-    internal static unsafe std.SpanLineAttr* MakeLineAttrIterator(std.SpanLineAttr* self, QUARAVIK.Graphics.LineAttr* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.FloatIterator* MakeFloatIterator(std.FloatIterator* self, float* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -429,7 +419,17 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe bool AreIteratorsEqualDv(std.IteratorDv* self, std.IteratorDv* _Right)
+    internal static unsafe std.LineAttrIterator* MakeLineAttrIterator(std.LineAttrIterator* self, QUARAVIK.Graphics.LineAttr* _Ptr, std._Container_base_aux* _Pvector)
+    {
+        *(int*)self = 0;
+        if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
+            _invalid_parameter_noinfo();
+        *(int*)self = *(int*)_Pvector;
+        *(int*)((byte*)self + 4) = (int)_Ptr;
+        return self;
+    }
+
+    internal static unsafe bool IsLineAttrConstIteratorNotEqual(std.LineAttrConstIterator* self, std.LineAttrConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -449,7 +449,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe bool IsSameFloatDm(std.FloatIterator* self, std.FloatIterator* _Right)
+    internal static unsafe bool IsFloatConstIteratorEqual(std.FloatConstIterator* self, std.FloatConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -457,7 +457,7 @@ internal partial class Module1
         return *(int*)((byte*)self + 4) == *(int*)((byte*)_Right + 4);
     }
 
-    internal static unsafe std.IteratorDv* MakeLineAttrIteratorDv(std.IteratorDv* self, QUARAVIK.Graphics.LineAttr* _Ptr, std._Container_base_aux* _Pvector)
+    internal static unsafe std.LineAttrConstIterator* MakeLineAttrConstIterator(std.LineAttrConstIterator* self, QUARAVIK.Graphics.LineAttr* _Ptr, std._Container_base_aux* _Pvector)
     {
         *(int*)self = 0;
         if (_Pvector == null || *(uint*)((byte*)_Pvector + 12) > (nuint)_Ptr || (nuint)_Ptr > *(uint*)((byte*)_Pvector + 16))
@@ -467,7 +467,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe bool IsSameLineAttrDv(std.IteratorDv* self, std.IteratorDv* _Right)
+    internal static unsafe bool IsLineAttrConstIteratorEqual(std.LineAttrConstIterator* self, std.LineAttrConstIterator* _Right)
     {
         uint num = *(uint*)self;
         if (num == 0U || num != *(uint*)_Right)
@@ -521,7 +521,7 @@ internal partial class Module1
         return self;
     }
 
-    internal static unsafe std.IteratorHolderDe* SetHolderFromSource(std.IteratorHolderDe* self, std.ChunkVector* _Cont)
+    internal static unsafe std.LineAttrBackInserter* SetHolderFromSource(std.LineAttrBackInserter* self, std.LineAttrVector* _Cont)
     {
         *(int*)self = (int)_Cont;
         return self;
@@ -566,7 +566,7 @@ internal partial class Module1
         return numPtr;
     }
 
-    internal static unsafe uint* MoveUintRangeAllocated(std.SpanSourceFu* self, uint* _First, uint* _Last, uint* _Ptr)
+    internal static unsafe uint* MoveUintRangeAllocated(std.UIntVector* self, uint* _First, uint* _Last, uint* _Ptr)
     {
         uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
         int n1 = 4 * (int)num;
@@ -576,12 +576,12 @@ internal partial class Module1
         return numPtr;
     }
 
-    internal static unsafe std.PointVector* MoveFxRangeForward(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest)
+    internal static unsafe std.PointVector* MovePointVectorRangeForward(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest)
     {
-        std.PointVector* fxPtr1 = (std.PointVector*)(((byte*)_Last - (byte*)_First) / 24 * 24 + (byte*)_Dest);
-        for (std.PointVector* fxPtr2 = _First; fxPtr2 != _Last; fxPtr2 = (std.PointVector*)((byte*)fxPtr2 + 24))
-            AssignPointVector((std.PointVector*)((byte*)_Dest + ((byte*)fxPtr2 - (byte*)_First)), fxPtr2);
-        return fxPtr1;
+        std.PointVector* pointVector1 = (std.PointVector*)(((byte*)_Last - (byte*)_First) / 24 * 24 + (byte*)_Dest);
+        for (std.PointVector* pointVector2 = _First; pointVector2 != _Last; pointVector2 = (std.PointVector*)((byte*)pointVector2 + 24))
+            AssignPointVector((std.PointVector*)((byte*)_Dest + ((byte*)pointVector2 - (byte*)_First)), pointVector2);
+        return pointVector1;
     }
 
     internal static unsafe void DestroyFloatRange(float* _First, float* _Last, std.FloatAllocator* _Al)
@@ -591,15 +591,15 @@ internal partial class Module1
     internal static unsafe void DestroyLineAttrRange(
       QUARAVIK.Graphics.LineAttr* _First,
       QUARAVIK.Graphics.LineAttr* _Last,
-      std.AllocatorGm* _Al)
+      std.LineAttrAllocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyIntRange(int* _First, int* _Last, std.AllocatorGq* _Al)
+    internal static unsafe void DestroyIntRange(int* _First, int* _Last, std.IntAllocator* _Al)
     {
     }
 
-    internal static unsafe void FillIntRange(int* _First, uint _Count, int* _Val, std.AllocatorGq* _Al)
+    internal static unsafe void FillIntRange(int* _First, uint _Count, int* _Val, std.IntAllocator* _Al)
     {
         for (uint index = _Count; index > 0U; --index)
         {
@@ -611,15 +611,15 @@ internal partial class Module1
     internal static unsafe void DestroyStateRange(
       QUARAVIK.AppearanceStateEnum* _First,
       QUARAVIK.AppearanceStateEnum* _Last,
-      std.AllocatorGu* _Al)
+      std.AppearanceStateAllocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyUintRange(uint* _First, uint* _Last, std.AllocatorGy* _Al)
+    internal static unsafe void DestroyUintRange(uint* _First, uint* _Last, std.UIntAllocator* _Al)
     {
     }
 
-    internal static unsafe void FillUintRange(uint* _First, uint _Count, uint* _Val, std.AllocatorGy* _Al)
+    internal static unsafe void FillUintRange(uint* _First, uint _Count, uint* _Val, std.UIntAllocator* _Al)
     {
         for (uint index = _Count; index > 0U; --index)
         {
@@ -628,19 +628,19 @@ internal partial class Module1
         }
     }
 
-    internal static unsafe void DestroyRegionRange(QUARAVIK.Regn* _First, QUARAVIK.Regn* _Last, std.AllocatorHc* _Al)
+    internal static unsafe void DestroyRegionRange(QUARAVIK.Regn* _First, QUARAVIK.Regn* _Last, std.RegionAllocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyPointRange(QUARAVIK.Point* _First, QUARAVIK.Point* _Last, std.AllocatorHg* _Al)
+    internal static unsafe void DestroyPointRange(QUARAVIK.Point* _First, QUARAVIK.Point* _Last, std.PointAllocator* _Al)
     {
     }
 
-    internal static unsafe void DestroyFxRange(std.PointVector* _First, std.PointVector* _Last, std.AllocatorHk* _Al) => DestroyFxRange(_First, _Last, _Al, new std._Nonscalar_ptr_iterator_tag());
+    internal static unsafe void DestroyPointVectorRange(std.PointVector* _First, std.PointVector* _Last, std.PointVectorAllocator* _Al) => DestroyPointVectorRange(_First, _Last, _Al, new std._Nonscalar_ptr_iterator_tag());
 
-    internal static unsafe std.AllocatorBaseIm* ReturnAllocatorIm(std.AllocatorBaseIm* self, std.FloatAllocator* allocator) => self;
+    internal static unsafe std.AuxContainerAllocator* RebindFloatAllocator(std.AuxContainerAllocator* self, std.FloatAllocator* allocator) => self;
 
-    internal static unsafe std.AllocatorBaseIm* ReturnAllocatorGmIm(std.AllocatorBaseIm* self, std.AllocatorGm* allocator) => self;
+    internal static unsafe std.AuxContainerAllocator* RebindLineAttrAllocator(std.AuxContainerAllocator* self, std.LineAttrAllocator* allocator) => self;
 
     internal static unsafe int* MoveIntRangeAllocatedFs(std.IntVector* self, int* _First, int* _Last, int* _Ptr)
     {
@@ -667,7 +667,7 @@ internal partial class Module1
         return _Dest1;
     }
 
-    internal static unsafe std.AllocatorBaseIm* ReturnAllocatorGqIm(std.AllocatorBaseIm* self, std.AllocatorGq* allocator) => self;
+    internal static unsafe std.AuxContainerAllocator* RebindIntAllocator(std.AuxContainerAllocator* self, std.IntAllocator* allocator) => self;
 
     internal static unsafe void FillStateRange(
       QUARAVIK.AppearanceStateEnum* _First,
@@ -692,9 +692,9 @@ internal partial class Module1
         return stateEnumPtr1;
     }
 
-    internal static unsafe std.AllocatorBaseIm* ReturnAllocatorGuIm(std.AllocatorBaseIm* self, std.AllocatorGu* allocator) => self;
+    internal static unsafe std.AuxContainerAllocator* RebindAppearanceStateAllocator(std.AuxContainerAllocator* self, std.AppearanceStateAllocator* allocator) => self;
 
-    internal static unsafe uint* MoveUintRangeAllocatedFu(std.SpanSourceFu* self, uint* _First, uint* _Last, uint* _Ptr)
+    internal static unsafe uint* MoveUintRangeAllocatedFu(std.UIntVector* self, uint* _First, uint* _Last, uint* _Ptr)
     {
         uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
         int n1 = 4 * (int)num;
@@ -719,9 +719,9 @@ internal partial class Module1
         return _Dest1;
     }
 
-    internal static unsafe std.AllocatorBaseIm* ReturnAllocatorGyIm(std.AllocatorBaseIm* self, std.AllocatorGy* allocator) => self;
+    internal static unsafe std.AuxContainerAllocator* RebindUIntAllocator(std.AuxContainerAllocator* self, std.UIntAllocator* allocator) => self;
 
-    internal static unsafe std.AllocatorBaseIm* ReturnAllocatorHcIm(std.AllocatorBaseIm* self, std.AllocatorHc* allocator) => self;
+    internal static unsafe std.AuxContainerAllocator* RebindRegionAllocator(std.AuxContainerAllocator* self, std.RegionAllocator* allocator) => self;
 
-    internal static unsafe std.AllocatorBaseIm* ReturnAllocatorHgIm(std.AllocatorBaseIm* self, std.AllocatorHg* allocator) => self;
+    internal static unsafe std.AuxContainerAllocator* RebindPointAllocator(std.AuxContainerAllocator* self, std.PointAllocator* allocator) => self;
 }

@@ -85,11 +85,11 @@ internal partial class Module1
 		return thisPtr;
 	}
 
-	internal unsafe static void DestroyPageRangeAllocated(std.NativeSwapHelperB* b, PageRange* _Ptr)
+	internal unsafe static void DestroyPageRangeAllocated(std.PageRangeAllocator* b, PageRange* _Ptr)
 	{
 	}
 
-	internal unsafe static void ConstructMergeInfo(std.NativeSwapHelperF* b, MergeFileInfoW* _Ptr, MergeFileInfoW* _Val)
+	internal unsafe static void ConstructMergeInfo(std.MergeFileInfoAllocator* b, MergeFileInfoW* _Ptr, MergeFileInfoW* _Val)
 	{
 		MergeFileInfoW* ptr = _Ptr;
 		void* ptr2 = (void*)_Ptr;
@@ -154,7 +154,7 @@ internal partial class Module1
 		return *_It;
 	}
 
-	internal unsafe static Page** MoveUninitializedPages(Page** _First, Page** _Last, Page** _Dest, std.NativeSwapHelperO* _Al, std._Undefined_move_tag _Tag, std._Range_checked_iterator_tag _Tag3)
+	internal unsafe static Page** MoveUninitializedPages(Page** _First, Page** _Last, Page** _Dest, std.PageAllocator* _Al, std._Undefined_move_tag _Tag, std._Range_checked_iterator_tag _Tag3)
 	{
 		// Copies num page pointers of 4 bytes each. memmove_s allows overlapping ranges. Returns
 		// the end of the copied range in the destination.
@@ -256,7 +256,7 @@ internal partial class Module1
 		return _Dest;
 	}
 
-	internal unsafe static Page** MovePagesAllocator(Page** _First, Page** _Last, Page** _Dest, std.NativeSwapHelperO* _Al)
+	internal unsafe static Page** MovePagesAllocator(Page** _First, Page** _Last, Page** _Dest, std.PageAllocator* _Al)
 	{
 		uint num = (uint)(int)(_Last - _First);
 		int v = (int)num * 4;
@@ -288,7 +288,7 @@ internal partial class Module1
 		}
 	}
 
-	internal unsafe static Page** MovePagesScalar(Page** _First, Page** _Last, Page** _Dest, std.NativeSwapHelperO* _Al, std._Scalar_ptr_iterator_tag _Tag1, std._Range_checked_iterator_tag _Tag2)
+	internal unsafe static Page** MovePagesScalar(Page** _First, Page** _Last, Page** _Dest, std.PageAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag1, std._Range_checked_iterator_tag _Tag2)
 	{
 		uint num = (uint)(int)(_Last - _First);
 		int v = (int)num * 4;
@@ -384,7 +384,7 @@ internal partial class Module1
 	/// Builds an iterator at the list's end, the word at +16. The invalid-parameter handler runs if
 	/// begin lies past end. The owner word is copied from the first word of the list.
 	/// </summary>
-	internal unsafe static std.FloatIterator2* CreateFloatIteratorFromVector(std.FloatVector* vector, std.FloatIterator2* _Result)
+	internal unsafe static std.FloatIterator* GetFloatVectorEnd(std.FloatVector* vector, std.FloatIterator* _Result)
 	{
 		float* ptr = *(float**)((byte*)vector + 16);
 		*((int*)_Result) = 0;
@@ -545,7 +545,7 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static float* GetFloatIteratorCurrent(std.FloatIterator2* _It)
+	internal unsafe static float* GetFloatIteratorCurrent(std.FloatIterator* _It)
 	{
 		return *(float**)((byte*)_It + 4);
 	}
@@ -573,7 +573,7 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static float* DifferentFloatIteratorCurrent(std.FloatIterator2* _It, std._Different_checked_iterator_base_type_tag _Tag)
+	internal unsafe static float* DifferentFloatIteratorCurrent(std.FloatIterator* _It, std._Different_checked_iterator_base_type_tag _Tag)
 	{
 		return *(float**)((byte*)_It + 4);
 	}
@@ -590,7 +590,7 @@ internal partial class Module1
 		return ptr;
 	}
 
-	internal unsafe static float* GetFloatIteratorTarget(std.FloatIterator2* _It)
+	internal unsafe static float* GetFloatIteratorTarget(std.FloatIterator* _It)
 	{
 		return *(float**)((byte*)_It + 4);
 	}
@@ -670,7 +670,7 @@ internal partial class Module1
 		{
 			ThrowLengthError("vector<T> too long");
 		}
-		FontData** ptr = AllocateFontDataPointers((std.NativeSwapHelperN*)((byte*)vector + 8), _Capacity);
+		FontData** ptr = AllocateFontDataPointers((std.FontDataAllocator*)((byte*)vector + 8), _Capacity);
 		*(FontData***)((byte*)vector + 12) = ptr;
 		*(FontData***)((byte*)vector + 16) = ptr;
 		*(FontData***)((byte*)vector + 20) = (FontData**)((byte*)ptr + (int)_Capacity * 4);
@@ -697,7 +697,7 @@ internal partial class Module1
 	/// Allocates a 4-byte cell that points back at holder and stores it in holder's first word. If
 	/// allocation returns null, the word becomes null. A throw frees the cell and rethrows.
 	/// </summary>
-	internal unsafe static std.FontDataPointerHolder* AllocatePointerHolder(std.FontDataPointerHolder* holder, std.NativeSwapHelperN* _Al)
+	internal unsafe static std.FontDataPointerHolder* AllocatePointerHolder(std.FontDataPointerHolder* holder, std.FontDataAllocator* _Al)
 	{
 		void* ptr = @new(4u);
 		std._Aux_cont* ptr2;
@@ -727,12 +727,12 @@ internal partial class Module1
 		delete((void*)(*(int*)b));
 	}
 
-	internal unsafe static std.NativeSwapHelperN* IdentityFontDataAllocator(std.NativeSwapHelperN* _This)
+	internal unsafe static std.FontDataAllocator* IdentityFontDataAllocator(std.FontDataAllocator* _This)
 	{
 		return _This;
 	}
 
-	internal unsafe static std.NativeSwapHelperN* AssignFontDataAllocator(std.NativeSwapHelperN* _This, std.NativeSwapHelperN* _Right)
+	internal unsafe static std.FontDataAllocator* AssignFontDataAllocator(std.FontDataAllocator* _This, std.FontDataAllocator* _Right)
 	{
 		return _This;
 	}
@@ -775,7 +775,7 @@ internal partial class Module1
 	{
 	}
 
-	internal unsafe static std.FontDataHolder* AllocateFontDataHolder(std.FontDataHolder* holder, std.NativeSwapHelperN* _Al)
+	internal unsafe static std.FontDataHolder* AllocateFontDataHolder(std.FontDataHolder* holder, std.FontDataAllocator* _Al)
 	{
 		void* ptr = @new(4u);
 		std._Aux_cont* ptr2;
@@ -800,7 +800,7 @@ internal partial class Module1
 		return holder;
 	}
 
-	internal unsafe static void DeallocateFontData(std.NativeSwapHelperN* _This, FontData** _Ptr, uint __unnamed001)
+	internal unsafe static void DeallocateFontData(std.FontDataAllocator* _This, FontData** _Ptr, uint __unnamed001)
 	{
 		delete((void*)_Ptr);
 	}
@@ -829,16 +829,16 @@ internal partial class Module1
 		return _Result;
 	}
 
-	internal unsafe static uint GetFontDataAllocatorMaxSize(std.NativeSwapHelperN* _This_max)
+	internal unsafe static uint GetFontDataAllocatorMaxSize(std.FontDataAllocator* _This_max)
 	{
 		return 1073741823u;
 	}
 
-	internal unsafe static void DestroyFontDataRangeAlloc(FontData** _First, FontData** _Last, std.NativeSwapHelperN* _Al)
+	internal unsafe static void DestroyFontDataRangeAlloc(FontData** _First, FontData** _Last, std.FontDataAllocator* _Al)
 	{
 	}
 
-	internal unsafe static std.AllocatorBaseIm* IdentityFontDataAllocatorRef(std.AllocatorBaseIm* allocator, std.NativeSwapHelperN* _Right)
+	internal unsafe static std.AuxContainerAllocator* IdentityFontDataAllocatorRef(std.AuxContainerAllocator* allocator, std.FontDataAllocator* _Right)
 	{
 		return allocator;
 	}
@@ -848,7 +848,7 @@ internal partial class Module1
 		return default(std._Scalar_ptr_iterator_tag);
 	}
 
-	internal unsafe static void DestroyFontDataRangeScalar(FontData** _First, FontData** _Last, std.NativeSwapHelperN* _Al, std._Scalar_ptr_iterator_tag _Tag1)
+	internal unsafe static void DestroyFontDataRangeScalar(FontData** _First, FontData** _Last, std.FontDataAllocator* _Al, std._Scalar_ptr_iterator_tag _Tag1)
 	{
 	}
 

@@ -719,7 +719,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "WriteChar", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.ax* WriteChar(std.ax* p0, sbyte p1);
+	public unsafe static extern std.ostream* WriteChar(std.ostream* p0, sbyte p1);
 
 	/// <summary>
 	/// The engine's copy constructor of a 64-byte search hit (p0 from p1).

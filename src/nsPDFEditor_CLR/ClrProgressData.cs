@@ -54,7 +54,7 @@ namespace nsPDFEditor_CLR
 		{
 			get
             {
-            	std.SpanSourceFu* pPages = (std.SpanSourceFu*)((byte*)GetReference() + 8);
+            	std.UIntVector* pPages = (std.UIntVector*)((byte*)GetReference() + 8);
 				// Computes the page count as the end offset minus the start offset divided by 4,
 				// the size of each int; for example (136-120)>>2 = 4 pages.
 				return (*(int*)((byte*)pPages + 16) - *(int*)((byte*)pPages + 12)) >> 2;

@@ -16,35 +16,35 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AllocatorBaseIm
+    public unsafe struct AuxContainerAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AllocatorGm
+    public unsafe struct LineAttrAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AllocatorGq
+    public unsafe struct IntAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AllocatorGu
+    public unsafe struct AppearanceStateAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AllocatorGy
+    public unsafe struct UIntAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AllocatorHc
+    public unsafe struct RegionAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AllocatorHg
+    public unsafe struct PointAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AllocatorHk
+    public unsafe struct PointVectorAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
@@ -60,55 +60,55 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AuxAllocatorHr
+    public unsafe struct FloatAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AuxAllocatorHs
+    public unsafe struct LineAttrAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AuxAllocatorHu
+    public unsafe struct IntAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AuxAllocatorHw
+    public unsafe struct AppearanceStateAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AuxAllocatorHy
+    public unsafe struct UIntAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AuxAllocatorHz
+    public unsafe struct RegionAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AuxAllocatorIa
+    public unsafe struct PointAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct AuxAllocatorIb
+    public unsafe struct PointVectorAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct BlockIterator
+    public unsafe struct PointVectorConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
-    public unsafe struct ChunkVector
+    public unsafe struct LineAttrVector
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct CursorDs
+    public unsafe struct PointIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct CursorFw
+    public unsafe struct RegionIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct CursorFz
+    public unsafe struct PointVectorIterator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
@@ -116,7 +116,7 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct FlagIterator
+    public unsafe struct RegionConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
@@ -124,11 +124,11 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct FloatIterator
+    public unsafe struct FloatConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct FloatIterator2
+    public unsafe struct FloatIterator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
@@ -224,7 +224,7 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct IntIterator
+    public unsafe struct IntConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
@@ -232,35 +232,35 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct IteratorDf
+    public unsafe struct PointConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct IteratorDp
+    public unsafe struct AppearanceStateConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct IteratorDq
+    public unsafe struct UIntConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct IteratorDv
+    public unsafe struct LineAttrConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
-    public unsafe struct IteratorHolderDe
+    public unsafe struct LineAttrBackInserter
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct IteratorHt
+    public unsafe struct IntIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct IteratorHv
+    public unsafe struct AppearanceStateIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct IteratorHx
+    public unsafe struct UIntIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
@@ -304,31 +304,31 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct NativeSwapHelperB
+    public unsafe struct PageRangeAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct NativeSwapHelperF
+    public unsafe struct MergeFileInfoAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct NativeSwapHelperH
+    public unsafe struct SearchDataAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct NativeSwapHelperJ
+    public unsafe struct ByteAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct NativeSwapHelperN
+    public unsafe struct FontDataAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct NativeSwapHelperO
+    public unsafe struct PageAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct NativeSwapHelperR
+    public unsafe struct WatermarkAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
@@ -368,11 +368,11 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct SpanLineAttr
+    public unsafe struct LineAttrIterator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct SpanSourceFu
+    public unsafe struct UIntVector
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
@@ -440,7 +440,7 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct ax
+    public unsafe struct ostream
     {
         [StructLayout(LayoutKind.Sequential), NativeCppClass]
         public unsafe struct sentry
@@ -460,11 +460,11 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct jd
+    public unsafe struct GraphicsPathPointAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct jh
+    public unsafe struct ClrPathPointAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
@@ -488,7 +488,7 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 20), NativeCppClass]
-    public unsafe struct lz
+    public unsafe struct ByteVector
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
@@ -504,19 +504,19 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct nv
+    public unsafe struct ByteIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct pd
+    public unsafe struct SearchDataIterator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct pe
+    public unsafe struct SearchDataVector
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
-    public unsafe struct pl
+    public unsafe struct SearchDataAuxAllocator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 4), NativeCppClass]
@@ -528,11 +528,11 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct po
+    public unsafe struct WatermarkConstIterator
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 24), NativeCppClass]
-    public unsafe struct pp
+    public unsafe struct WatermarkVector
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
@@ -544,7 +544,7 @@ namespace std
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 8), NativeCppClass]
-    public unsafe struct pw
+    public unsafe struct WatermarkIterator
     {
     }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
