@@ -1055,7 +1055,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe void DestroyBookmarkContent(BookmarkContent* self)
     {
-        DestroyFontBuffer((NativeFontBuffer*)((ulong)self + 28UL));
+        DestroyWideString((wstring*)((ulong)self + 28UL));
     }
 
     /// <summary>
@@ -1064,7 +1064,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* DeleteBookmarkContent(BookmarkContent* self, uint flags)
     {
-        DestroyFontBuffer((NativeFontBuffer*)((ulong)self + 28UL));
+        DestroyWideString((wstring*)((ulong)self + 28UL));
         if ((flags & 1U) != 0U)
         {
             delete(self);
@@ -1074,7 +1074,7 @@ internal partial class Module1
 
     internal unsafe static void DestroyBookmarkAttributes(BookmarkAttributes* self)
     {
-        DestroyFontBuffer((NativeFontBuffer*)((ulong)self + 28UL));
+        DestroyWideString((wstring*)((ulong)self + 28UL));
     }
 
     /// <summary>
@@ -1091,7 +1091,7 @@ internal partial class Module1
 
     internal static unsafe void DestroyWaterFont(WaterFont* self)
     {
-        DestroyFontBuffer((NativeFontBuffer*)self);
+        DestroyWideString((wstring*)self);
     }
 
     /// <summary>
@@ -1100,7 +1100,7 @@ internal partial class Module1
     /// </summary>
     internal static unsafe WaterFont* AssignWaterFont(WaterFont* self, WaterFont* source)
     {
-        AssignFontBuffer((NativeFontBuffer*)self, (NativeFontBuffer*)source);
+        AssignWideString((wstring*)self, (wstring*)source);
         *(int*)((ulong)self + 28UL) = *(int*)((ulong)source + 28UL);
         *(float*)((ulong)self + 32UL) = *(float*)((ulong)source + 32UL);
         return self;
@@ -1128,13 +1128,13 @@ internal partial class Module1
 
     internal static unsafe QUARAVIK.Document._MergeFileNameW* ResetMergeFileName(QUARAVIK.Document._MergeFileNameW* self)
     {
-        ConstructFontBuffer((NativeFontBuffer*)self);
+        ConstructWideString((wstring*)self);
         return self;
     }
 
     internal static unsafe void DestroyMergeFileName(QUARAVIK.Document._MergeFileNameW* self)
     {
-        DestroyFontBuffer((NativeFontBuffer*)self);
+        DestroyWideString((wstring*)self);
     }
 
     /// <summary>

@@ -661,9 +661,9 @@ internal partial class Module1
   /// </summary>
   internal static unsafe QUARAVIK.Document.MergeFileInfoW* ConstructMergeFileInfoCopy(QUARAVIK.Document.MergeFileInfoW* b, QUARAVIK.Document.MergeFileInfoW* _Right)
   {
-    Module1.ConstructFontBuffer((NativeFontBuffer*) b, (NativeFontBuffer*) _Right);
+    Module1.ConstructWideString((wstring*) b, (wstring*) _Right);
     Module1.ConstructRangeVectorCopy((RangeVector*) ((IntPtr) b + 28), (RangeVector*) ((IntPtr) _Right + 28));
-    Module1.ConstructFontBuffer((NativeFontBuffer*) ((IntPtr) b + 52), (NativeFontBuffer*) ((IntPtr) _Right + 52));
+    Module1.ConstructWideString((wstring*) ((IntPtr) b + 52), (wstring*) ((IntPtr) _Right + 52));
     return b;
   }
 

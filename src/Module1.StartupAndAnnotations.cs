@@ -869,11 +869,11 @@ internal partial class Module1 {
   }
 
   internal static unsafe void DestroyActionUri(QUARAVIK.ActionURI* action) {
-    Module1.DestroyFontBuffer((std.NativeFontBuffer*) action);
+    Module1.DestroyWideString((std.wstring*) action);
   }
 
   internal static unsafe QUARAVIK.ActionURI* AssignActionUri(QUARAVIK.ActionURI* action, QUARAVIK.ActionURI* _Right) {
-    Module1.AssignFontBuffer((std.NativeFontBuffer*) action, (std.NativeFontBuffer*) _Right);
+    Module1.AssignWideString((std.wstring*) action, (std.wstring*) _Right);
     *((sbyte*) ((int) action + 28)) = *((sbyte*) ((int) _Right + 28));
     return action;
   }
@@ -916,14 +916,14 @@ internal partial class Module1 {
   }
 
   internal static unsafe void* DestroyTextAttr(QUARAVIK.TextAttr* textAttr, uint flags) {
-    Module1.DestroyFontBuffer((std.NativeFontBuffer*) textAttr);
+    Module1.DestroyWideString((std.wstring*) textAttr);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) textAttr);
     return (void*) textAttr;
   }
 
   internal static unsafe void DestroyTextAttrNoFree(QUARAVIK.TextAttr* textAttr) {
-    Module1.DestroyFontBuffer((std.NativeFontBuffer*) textAttr);
+    Module1.DestroyWideString((std.wstring*) textAttr);
   }
 
   internal static unsafe void DestroyNotImplemented(QUARAVIK.FunctionNotImplementedException* exception) {
@@ -952,7 +952,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe void* DestroyActionUriAndFree(QUARAVIK.ActionURI* action, uint flags) {
-    Module1.DestroyFontBuffer((std.NativeFontBuffer*) action);
+    Module1.DestroyWideString((std.wstring*) action);
     if (((int) flags & 1) != 0)
       Module1.delete((void*) action);
     return (void*) action;

@@ -496,12 +496,12 @@ internal partial class Module1
         *_Right = auxCont;
     }
 
-    internal static unsafe void CopyStringToWide(string clrStr, std.NativeFontBuffer* wstr)
+    internal static unsafe void CopyStringToWide(string clrStr, std.wstring* wstr)
     {
         System.IntPtr hglobalUni = Marshal.StringToHGlobalUni(clrStr);
         try
         {
-            AssignFontBuffer(wstr, (char*)hglobalUni.ToPointer());
+            AssignWideString(wstr, (char*)hglobalUni.ToPointer());
         }
         finally
         {

@@ -246,10 +246,10 @@ internal partial class Module1
 			{
 				_Last = (MergeFileInfoW*)((byte*)_Last - 80);
 				_Dest = (MergeFileInfoW*)((byte*)_Dest - 80);
-				AssignFontBuffer((std.NativeFontBuffer*)_Dest, (std.NativeFontBuffer*)_Last);
+				AssignWideString((std.wstring*)_Dest, (std.wstring*)_Last);
 				MergeFileInfoW* ptr = ((_Last != null) ? ((MergeFileInfoW*)((byte*)_Last + 28)) : null);
 				AssignRangeVector((std.RangeVector*)((byte*)_Dest + 28), (std.RangeVector*)ptr);
-				AssignFontBuffer((std.NativeFontBuffer*)((byte*)_Dest + 52), (std.NativeFontBuffer*)((byte*)_Last + 52));
+				AssignWideString((std.wstring*)((byte*)_Dest + 52), (std.wstring*)((byte*)_Last + 52));
 			}
 			while (_First != _Last);
 		}

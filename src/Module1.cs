@@ -246,40 +246,40 @@ internal partial class Module1
 	[SuppressUnmanagedCodeSecurity]
 	public unsafe static extern std.StringBuffer* ConstructString(std.StringBuffer* p0, sbyte* p1);
 
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructFontBuffer", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructWideString", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.NativeFontBuffer* ConstructFontBuffer(std.NativeFontBuffer* p0);
+	public unsafe static extern std.wstring* ConstructWideString(std.wstring* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructFontBuffer", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructWideString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.NativeFontBuffer* ConstructFontBuffer(std.NativeFontBuffer* p0, char* p1);
+	public unsafe static extern std.wstring* ConstructWideString(std.wstring* p0, char* p1);
 
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructFontBufferCopy", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructWideStringCopy", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.NativeFontBuffer* ConstructFontBuffer(std.NativeFontBuffer* p0, std.NativeFontBuffer* p1);
+	public unsafe static extern std.wstring* ConstructWideString(std.wstring* p0, std.wstring* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyFontBuffer", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "DestroyWideString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void DestroyFontBuffer(std.NativeFontBuffer* p0);
+	public static extern unsafe void DestroyWideString(std.wstring* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AssignFontBuffer", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AssignWideString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.NativeFontBuffer* AssignFontBuffer(std.NativeFontBuffer* p0, std.NativeFontBuffer* p1);
+	public unsafe static extern std.wstring* AssignWideString(std.wstring* p0, std.wstring* p1);
 
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AssignFontBufferChars", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AssignWideStringChars", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.NativeFontBuffer* AssignFontBuffer(std.NativeFontBuffer* p0, char* p1);
+	public unsafe static extern std.wstring* AssignWideString(std.wstring* p0, char* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FontBufferData", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "WideStringData", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern char* FontBufferData(std.NativeFontBuffer* p0);
+	public unsafe static extern char* WideStringData(std.wstring* p0);
 
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "CopyExceptionList", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
@@ -385,7 +385,7 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "GetFileInformation", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint GetFileInformation(std.NativeFontBuffer* p0, QUARAVIK.FileInformation* p1);
+	public unsafe static extern uint GetFileInformation(std.wstring* p0, QUARAVIK.FileInformation* p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "CreateDocument", SetLastError = true)]
@@ -425,12 +425,12 @@ internal partial class Module1
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "CreateLogObject", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern QUARAVIK.LogObject* CreateLogObject(std.NativeFontBuffer* p0);
+	public unsafe static extern QUARAVIK.LogObject* CreateLogObject(std.wstring* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ConfigureLog", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern void ConfigureLog(std.NativeFontBuffer* p0);
+	public unsafe static extern void ConfigureLog(std.wstring* p0);
 
 	/// <summary>
 	/// A C++ bool is one byte. Without UnmanagedType.U1 the marshaller would read a four-byte Win32
@@ -488,51 +488,51 @@ internal partial class Module1
 	/// wchar_t is two bytes. U2 stops the char from being narrowed to a one-byte ANSI char, which
 	/// is the default for a DllImport with no CharSet.
 	/// </summary>
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructFontBuffer", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructWideString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe static extern std.NativeFontBuffer* ConstructFontBuffer(std.NativeFontBuffer* p0, uint p1, [MarshalAs(UnmanagedType.U2)] char p2);
+	public unsafe static extern std.wstring* ConstructWideString(std.wstring* p0, uint p1, [MarshalAs(UnmanagedType.U2)] char p2);
 
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "EraseFontBuffer", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "EraseWideString", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	public unsafe static extern std.NativeFontBuffer* EraseFontBuffer(std.NativeFontBuffer* p0, uint p1, uint p2);
-
-	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FontBufferCharAt", SetLastError = true)]
-	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe char* FontBufferCharAt(std.NativeFontBuffer* p0, uint p1);
+	public unsafe static extern std.wstring* EraseWideString(std.wstring* p0, uint p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FontBufferLength", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "WideStringCharAt", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint FontBufferLength(std.NativeFontBuffer* p0);
+	public static extern unsafe char* WideStringCharAt(std.wstring* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "TruncateFontBuffer", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "WideStringLength", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern unsafe void TruncateFontBuffer(std.NativeFontBuffer* p0, uint p1);
+	public unsafe static extern uint WideStringLength(std.wstring* p0);
+
+	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "TruncateWideString", SetLastError = true)]
+	[SuppressUnmanagedCodeSecurity]
+	public static extern unsafe void TruncateWideString(std.wstring* p0, uint p1);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[return: MarshalAs(UnmanagedType.U1)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FontBufferIsEmpty", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "WideStringIsEmpty", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern bool FontBufferIsEmpty(std.NativeFontBuffer* p0);
+	public unsafe static extern bool WideStringIsEmpty(std.wstring* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "FindWideChar", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern uint FindWideChar(std.NativeFontBuffer* p0, [MarshalAs(UnmanagedType.U2)] char p1, uint p2);
+	public unsafe static extern uint FindWideChar(std.wstring* p0, [MarshalAs(UnmanagedType.U2)] char p1, uint p2);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AppendString", SetLastError = true)]
 	public unsafe static extern std.StringBuffer* AppendString(std.StringBuffer* p0, sbyte* p1, uint p2);
 
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AppendFontBuffer", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "AppendWideString", SetLastError = true)]
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[SuppressUnmanagedCodeSecurity]
-	public unsafe static extern std.NativeFontBuffer* AppendFontBuffer(std.NativeFontBuffer* p0, char* p1, uint p2);
+	public unsafe static extern std.wstring* AppendWideString(std.wstring* p0, char* p1, uint p2);
 
 	/// <summary>
 	/// For this ANSI call, p2 is the buffer size in bytes. The return is the length copied without

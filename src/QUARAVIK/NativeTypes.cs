@@ -92,7 +92,7 @@ namespace QUARAVIK
     [StructLayout(LayoutKind.Sequential, Size = 56), NativeCppClass]
     public unsafe struct TextAttr
     {
-        public std.NativeFontBuffer fontName;
+        public std.wstring fontName;
         public Element.FontStyle fontStyle;
         public float fontSize;
         public Color color;

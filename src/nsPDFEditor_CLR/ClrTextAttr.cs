@@ -20,12 +20,12 @@ namespace nsPDFEditor_CLR
             {
                 // Reinterprets the attribute pointer as the font-name buffer. This relies on the
                 // buffer sitting at the start of the native struct.
-                Module1.CopyStringToWide(value, (NativeFontBuffer*)mTextAttr);
+                Module1.CopyStringToWide(value, (wstring*)mTextAttr);
             }
             get
             {
-                NativeFontBuffer* str = (NativeFontBuffer*)mTextAttr;
-                return new string(Module1.FontBufferData(str));
+                wstring* str = (wstring*)mTextAttr;
+                return new string(Module1.WideStringData(str));
             }
         }
 
@@ -71,7 +71,7 @@ namespace nsPDFEditor_CLR
                 {
                     // The font buffer is destroyed before the struct is deleted, because the
                     // buffer is held inside that struct.
-                    Module1.DestroyFontBuffer((NativeFontBuffer*)attr);
+                    Module1.DestroyWideString((wstring*)attr);
                     Module1.delete(attr);
                 }
                     

@@ -17,7 +17,7 @@ namespace nsPDFEditor_CLR
             {
                 // Copies the native characters into a new managed string, so later edits to the
                 // returned string never reach the annotation.
-                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 272)));
+                return new string(Module1.WideStringData((std.wstring*)((byte*)mIns + 272)));
             }
         }
         public unsafe long CreateDate
@@ -36,7 +36,7 @@ namespace nsPDFEditor_CLR
         {
             get
             {
-                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 312)));
+                return new string(Module1.WideStringData((std.wstring*)((byte*)mIns + 312)));
             }
         }
         public unsafe float Opacity
@@ -87,7 +87,7 @@ namespace nsPDFEditor_CLR
         {
             get
             {
-                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 428)));
+                return new string(Module1.WideStringData((std.wstring*)((byte*)mIns + 428)));
             }
         }
         //标注关系
@@ -560,7 +560,7 @@ namespace nsPDFEditor_CLR
             {
                 QUARAVIK.ActionURI* source = value.op_Implicit();
                 QUARAVIK.ActionURI* target = (QUARAVIK.ActionURI*)((byte*)mIns + 316);
-                Module1.AssignFontBuffer((std.NativeFontBuffer*)target, (std.NativeFontBuffer*)source);
+                Module1.AssignWideString((std.wstring*)target, (std.wstring*)source);
                 *((byte*)target + 28) = *((byte*)source + 28);
             }
         }
@@ -579,7 +579,7 @@ namespace nsPDFEditor_CLR
         {
             get
             {
-                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 472)));
+                return new string(Module1.WideStringData((std.wstring*)((byte*)mIns + 472)));
             }
         }
         //文本的对齐方式
@@ -612,7 +612,7 @@ namespace nsPDFEditor_CLR
         {
             get
             {
-                return new string(Module1.FontBufferData((std.NativeFontBuffer*)((byte*)mIns + 508)));
+                return new string(Module1.WideStringData((std.wstring*)((byte*)mIns + 508)));
             }
         }
         //色线末端线条符号

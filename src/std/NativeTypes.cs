@@ -8,7 +8,7 @@ using Microsoft.VisualC;
 namespace std
 {
     [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
-    public unsafe struct NativeFontBuffer
+    public unsafe struct wstring
     {
     }
     [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]

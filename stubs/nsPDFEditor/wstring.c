@@ -1,4 +1,4 @@
-/* Stand-in for the x86 Visual C++ std::wstring (std.NativeFontBuffer on the managed side): 28
+/* Stand-in for the x86 Visual C++ std::wstring (std.wstring on the managed side): 28
  * bytes, a proxy word at 0, 16 bytes at 4 that hold 8 UTF-16 units inline or a heap pointer, the
  * size at 20 and the capacity at 24. Inline while the capacity is below 8, so an all-zero string
  * reads as "". Heap text comes from the stand-in's operator new. */
@@ -29,7 +29,7 @@ static void tidy(wstring *s)
     s->bx.buf[0] = 0;
 }
 
-wstring *ConstructFontBuffer(wstring *s)
+wstring *ConstructWideString(wstring *s)
 {
     s->proxy = 0;
     s->capacity = 7;
@@ -38,9 +38,9 @@ wstring *ConstructFontBuffer(wstring *s)
     return s;
 }
 
-void DestroyFontBuffer(wstring *s) { tidy(s); }
+void DestroyWideString(wstring *s) { tidy(s); }
 
-uint16_t *FontBufferData(wstring *s) { return text(s); }
+uint16_t *WideStringData(wstring *s) { return text(s); }
 
 /* Copes with chars that point into s itself: the new text is in place before the old is freed. */
 static wstring *assign(wstring *s, const uint16_t *chars, uint32_t count)
@@ -66,7 +66,7 @@ static wstring *assign(wstring *s, const uint16_t *chars, uint32_t count)
     return s;
 }
 
-wstring *AssignFontBufferChars(wstring *s, const uint16_t *chars)
+wstring *AssignWideStringChars(wstring *s, const uint16_t *chars)
 {
     uint32_t count = 0;
     while (chars[count] != 0)
@@ -74,7 +74,7 @@ wstring *AssignFontBufferChars(wstring *s, const uint16_t *chars)
     return assign(s, chars, count);
 }
 
-wstring *AssignFontBuffer(wstring *s, wstring *other)
+wstring *AssignWideString(wstring *s, wstring *other)
 {
     return s == other ? s : assign(s, text(other), other->size);
 }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using QUARAVIK.nsPdfEditor.Interop;
 using Xunit;
-using NFB = std.NativeFontBuffer;
 
 namespace nsPDFEditor_CLR.Tests
 {
@@ -94,12 +93,12 @@ namespace nsPDFEditor_CLR.Tests
         public void TextAttributes_FontNameIsTheNativeWideString()
         {
             QUARAVIK.TextAttr* native = (QUARAVIK.TextAttr*)Native.Alloc(56);
-            Module1.ConstructFontBuffer((NFB*)native);
+            Module1.ConstructWideString((std.wstring*)native);
             ClrTextAttr attr = new ClrTextAttr(native, true);
             attr.FontName = "Arial";
             Assert.Equal("Arial", attr.FontName);
             attr.FontName = "Times New Roman Bold Italic";
-            Assert.Equal("Times New Roman Bold Italic", new string(Module1.FontBufferData((NFB*)native)));
+            Assert.Equal("Times New Roman Bold Italic", new string(Module1.WideStringData((std.wstring*)native)));
             attr.Style = ClrFontStyle.Bold;
             attr.FontSize = 12;
             native->color.R = 1;
@@ -186,7 +185,7 @@ namespace nsPDFEditor_CLR.Tests
             ClrLinkAnnot.ClrTarget target = link.Target;
             Assert.Equal((7u, 2.5f), (target.mPage, target.position.Y));
             link.ActionURI = new ClrActionURI((QUARAVIK.ActionURI*)source);
-            Assert.Equal("https://example.org/a/long/path", new string(Module1.FontBufferData((NFB*)link.ActionURI.op_Implicit())));
+            Assert.Equal("https://example.org/a/long/path", new string(Module1.WideStringData((std.wstring*)link.ActionURI.op_Implicit())));
             Assert.Equal((1, 2, 1), (*(int*)(a + 272), *(int*)(a + 276), (int)a[316 + 28]));
         }
 

@@ -16,9 +16,9 @@ namespace nsPDFEditor_CLR.Tests
             return p;
         }
 
-        public static std.NativeFontBuffer* Text(byte* at, string value)
+        public static std.wstring* Text(byte* at, string value)
         {
-            std.NativeFontBuffer* s = Module1.ConstructFontBuffer((std.NativeFontBuffer*)at);
+            std.wstring* s = Module1.ConstructWideString((std.wstring*)at);
             Module1.CopyStringToWide(value, s);
             return s;
         }

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using QUARAVIK.nsPdfEditor.Interop;
 using Xunit;
-using NFB = std.NativeFontBuffer;
 
 namespace nsPDFEditor_CLR.Tests
 {
@@ -58,7 +57,7 @@ namespace nsPDFEditor_CLR.Tests
             attr.FontName = "Courier";
             attr.Dispose();
             Assert.True((QUARAVIK.TextAttr*)attr == native);
-            Assert.Equal("Courier", new string(Module1.FontBufferData((NFB*)native)));
+            Assert.Equal("Courier", new string(Module1.WideStringData((std.wstring*)native)));
         }
 
         [Fact]
