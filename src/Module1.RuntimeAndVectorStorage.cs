@@ -121,16 +121,16 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void UninitializeDefaultDomain()
   {
-    if (Module1.IsStartupComplete())
+    if (Module1.IsDefaultDomainEntered())
       Module1.DoCallBackInDefaultDomain(&ExitCallbackCleanup, null);
   }
 
   internal static unsafe void InitializeVtables(CrtImplementationDetails.LanguageSupport* support)
   {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during vtable initialization.\n");
-    Module1.PendingState = CrtImplementationDetails.Progress.State.Started;
+    Module1.InitializedVtables = CrtImplementationDetails.Progress.State.Started;
     Module1._initterm_m(Module1.VtableInitializers);
-    Module1.PendingState = CrtImplementationDetails.Progress.State.Finished;
+    Module1.InitializedVtables = CrtImplementationDetails.Progress.State.Finished;
   }
 
   /// <summary>
@@ -146,31 +146,31 @@ internal partial class Module1
       Module1._amsg_exit(31);
     if (Module1.__native_startup_state != __enative_startup_state.__uninitialized)
       return;
-    Module1.PreviousState = CrtImplementationDetails.Progress.State.Started;
+    Module1.InitializedNative = CrtImplementationDetails.Progress.State.Started;
     Module1.__native_startup_state = __enative_startup_state.__initializing;
     Module1._initterm_m(Module1.NativeInitializers);
     Module1.__native_startup_state = __enative_startup_state.__initialized;
     Module1.NativeInitializedHere = true;
-    Module1.PreviousState = CrtImplementationDetails.Progress.State.Finished;
+    Module1.InitializedNative = CrtImplementationDetails.Progress.State.Finished;
   }
 
   internal static unsafe void InitializePerProcess(CrtImplementationDetails.LanguageSupport* support)
   {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during process initialization.\n");
-    Module1.FinalState = CrtImplementationDetails.Progress.State.Started;
+    Module1.InitializedPerProcess = CrtImplementationDetails.Progress.State.Started;
     Module1._initatexit_m();
     Module1._initterm_m(Module1.PerProcessInitializers);
-    Module1.FinalState = CrtImplementationDetails.Progress.State.Finished;
+    Module1.InitializedPerProcess = CrtImplementationDetails.Progress.State.Finished;
     Module1.PerProcessInitialized = true;
   }
 
   internal static unsafe void InitializePerAppDomain(CrtImplementationDetails.LanguageSupport* support)
   {
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during appdomain initialization.\n");
-    Module1.CurrentState = CrtImplementationDetails.Progress.State.Started;
+    Module1.InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Started;
     Module1._initatexit_app_domain();
     Module1._initterm_m(Module1.PerAppDomainInitializers);
-    Module1.CurrentState = CrtImplementationDetails.Progress.State.Finished;
+    Module1.InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Finished;
   }
 
   /// <summary>
@@ -181,8 +181,8 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void InitializeLanguageSupport(CrtImplementationDetails.LanguageSupport* support)
   {
-    Module1.IsRunning = AppDomain.CurrentDomain.IsDefaultAppDomain();
-    if (Module1.IsRunning)
+    Module1.IsDefaultDomain = AppDomain.CurrentDomain.IsDefaultAppDomain();
+    if (Module1.IsDefaultDomain)
       Module1.DefaultDomainEntered = true;
     IntPtr fiber = new IntPtr(Module1._getFiberPtrId());
     bool nested = false;
@@ -201,7 +201,7 @@ internal partial class Module1
         Module1.Sleep(1000U);
       }
       Module1.InitializeVtables(support);
-      if (Module1.IsRunning)
+      if (Module1.IsDefaultDomain)
       {
         Module1.InitializeNative(support);
         Module1.InitializePerProcess(support);
@@ -215,19 +215,19 @@ internal partial class Module1
         Interlocked.Exchange(ref Module1.__native_startup_lock, IntPtr.Zero);
     }
     Module1.InitializePerAppDomain(support);
-    Module1.StepCount = 1;
+    Module1.Initialized = 1;
     Module1.OnUnloadRegistrationFailed(support);
   }
 
   /// <summary>
-  /// The lock object of the exit lists sits behind a GCHandle whose value FiberHandle keeps: the
+  /// The lock object of the exit lists sits behind a GCHandle whose value LockHandle keeps: the
   /// first set allocates the handle, later ones retarget it.
   /// </summary>
   internal static unsafe void SetLockObject(object value)
   {
-    ValueType handle = Module1.GetPinnedValue();
+    ValueType handle = Module1.GetLockHandle();
     if (handle == null)
-      Module1.FiberHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
+      Module1.LockHandle = GCHandle.ToIntPtr(GCHandle.Alloc(value)).ToPointer();
     else
     {
       GCHandle allocated = (GCHandle) handle;
@@ -237,17 +237,17 @@ internal partial class Module1
 
   internal static object GetLockObject()
   {
-    ValueType handle = Module1.GetPinnedValue();
+    ValueType handle = Module1.GetLockHandle();
     return handle != null ? ((GCHandle) handle).Target : null;
   }
 
   internal static unsafe void FreeLockObject()
   {
-    ValueType handle = Module1.GetPinnedValue();
+    ValueType handle = Module1.GetLockHandle();
     if (handle == null)
       return;
     ((GCHandle) handle).Free();
-    Module1.FiberHandle = null;
+    Module1.LockHandle = null;
   }
 
   /// <summary>
@@ -268,7 +268,7 @@ internal partial class Module1
     if (function == null)
       return -1;
     bool registered = false;
-    if (Module1.TryLockPinned())
+    if (Module1.TryEnterLock())
     {
       try
       {
@@ -290,7 +290,7 @@ internal partial class Module1
       }
       finally
       {
-        Module1.TryUnlockPinned();
+        Module1.TryExitLock();
       }
     }
     return registered ? 0 : -1;

@@ -88,36 +88,36 @@ internal partial class Module1 {
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool IsStartupComplete() {
+  internal static bool IsDefaultDomainEntered() {
     return Module1.DefaultDomainEntered;
   }
 
-  internal static void ClearExitRequested() {
-    Module1.StepCount = 0;
+  internal static void ClearInitialized() {
+    Module1.Initialized = 0;
   }
 
   internal static void ClearExitGuard() {
-    Module1.ProgressIndex = 0;
+    Module1.ExitGuard = 0;
   }
 
-  internal static void ClearAppDomainFlag() {
-    Module1.IsRunning = false;
+  internal static void ClearIsDefaultDomain() {
+    Module1.IsDefaultDomain = false;
   }
 
-  internal static void ResetProgressV() {
-    Module1.PreviousState = CrtImplementationDetails.Progress.State.Uninitialized;
+  internal static void ResetInitializedNative() {
+    Module1.InitializedNative = CrtImplementationDetails.Progress.State.Uninitialized;
   }
 
-  internal static void ResetProgressQ() {
-    Module1.PendingState = CrtImplementationDetails.Progress.State.Uninitialized;
+  internal static void ResetInitializedVtables() {
+    Module1.InitializedVtables = CrtImplementationDetails.Progress.State.Uninitialized;
   }
 
-  internal static void ResetProgressY() {
-    Module1.FinalState = CrtImplementationDetails.Progress.State.Uninitialized;
+  internal static void ResetInitializedPerProcess() {
+    Module1.InitializedPerProcess = CrtImplementationDetails.Progress.State.Uninitialized;
   }
 
-  internal static void ResetProgressL() {
-    Module1.CurrentState = CrtImplementationDetails.Progress.State.Uninitialized;
+  internal static void ResetInitializedPerAppDomain() {
+    Module1.InitializedPerAppDomain = CrtImplementationDetails.Progress.State.Uninitialized;
   }
 
   internal static unsafe void OnDefaultAppDomainLoadFailed(CrtImplementationDetails.LanguageSupport* support) {
@@ -152,9 +152,9 @@ internal partial class Module1 {
   [PrePrepareMethod]
   [ReliabilityContract(Consistency.WillNotCorruptState, Cer.Success)]
   internal static void OnDomainUnload(object source, EventArgs arguments) {
-    // Runs only when exit was requested and only once: the exchange sets the guard to 1, so a
-    // second unload event returns without running the exit callbacks again.
-    if (Module1.StepCount == 0 || Interlocked.Exchange(ref Module1.ProgressIndex, 1) != 0)
+    // Runs only when the module finished initialising here, and only once: the exchange sets the
+    // guard to 1, so a second unload event returns without running the exit callbacks again.
+    if (Module1.Initialized == 0 || Interlocked.Exchange(ref Module1.ExitGuard, 1) != 0)
       return;
     // The counter is decremented before the callback so the last owner is known even if the
     // callback throws; UninitializeDefaultDomain runs only when this call brought the count to zero.
@@ -348,23 +348,23 @@ internal partial class Module1 {
   }
 
   [DebuggerStepThrough]
-  internal static unsafe ValueType GetPinnedValue() {
-    if (Module1.FiberHandle != null) {
-      IntPtr hglobal = new IntPtr((void*) Module1.FiberHandle);
+  internal static unsafe ValueType GetLockHandle() {
+    if (Module1.LockHandle != null) {
+      IntPtr hglobal = new IntPtr((void*) Module1.LockHandle);
       return (ValueType) GCHandle.FromIntPtr(hglobal);
     }
     return (ValueType) null;
   }
 
   [DebuggerStepThrough]
-  internal static unsafe void SetPinnedValue(object value) {
-    Module1.FiberHandle = null;
+  internal static unsafe void ResetLockObject(object value) {
+    Module1.LockHandle = null;
     Module1.SetLockObject(value);
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   [DebuggerStepThrough]
-  internal static bool HasPinnedValue() {
+  internal static bool HasLockObject() {
     int num;
     if (Module1.GetLockObject() == null) {
       num = 0;
@@ -378,42 +378,42 @@ internal partial class Module1 {
   internal static unsafe void AcquireLockScope() {
     // The first scope creates the lock object and resets the count; nested scopes only raise the
     // count.
-    if (!Module1.HasPinnedValue()) {
+    if (!Module1.HasLockObject()) {
       object obj = new object();
-      Module1.FiberHandle = null;
+      Module1.LockHandle = null;
       Module1.SetLockObject(obj);
-      Module1.FlagValue = 0;
+      Module1.LockCount = 0;
     }
-    ++Module1.FlagValue;
+    ++Module1.LockCount;
   }
 
   [DebuggerStepThrough]
   internal static void ReleaseLockScope() {
-    --Module1.FlagValue;
+    --Module1.LockCount;
     // The lock object is released only when the last scope is left; unbalanced calls drive the
     // count below zero.
-    if (Module1.FlagValue != 0)
+    if (Module1.LockCount != 0)
       return;
     Module1.FreeLockObject();
   }
 
   [DebuggerStepThrough]
-  internal static void LockPinned() {
+  internal static void EnterLock() {
     Monitor.Enter(Module1.GetLockObject());
   }
 
   [DebuggerStepThrough]
-  internal static void UnlockPinned() {
+  internal static void ExitLock() {
     Monitor.Exit(Module1.GetLockObject());
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   [DebuggerStepThrough]
-  internal static bool TryLockPinned() {
+  internal static bool TryEnterLock() {
     bool flag = false;
     // Does nothing and returns false when no lock object exists, so callers must pair it with
-    // TryUnlockPinned using the returned flag.
-    if (Module1.HasPinnedValue()) {
+    // TryExitLock using the returned flag.
+    if (Module1.HasLockObject()) {
       Monitor.Enter(Module1.GetLockObject());
       flag = true;
     }
@@ -422,9 +422,9 @@ internal partial class Module1 {
 
   [return: MarshalAs(UnmanagedType.U1)]
   [DebuggerStepThrough]
-  internal static bool TryUnlockPinned() {
+  internal static bool TryExitLock() {
     bool flag = false;
-    if (Module1.HasPinnedValue()) {
+    if (Module1.HasLockObject()) {
       Monitor.Exit(Module1.GetLockObject());
       flag = true;
     }
@@ -433,15 +433,15 @@ internal partial class Module1 {
 
   [DebuggerStepThrough]
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool EnsurePinnedInitialized() {
+  internal static bool EnsureLockInitialized() {
     Module1.AcquireLockScope();
-    return Module1.HasPinnedValue();
+    return Module1.HasLockObject();
   }
 
   [DebuggerStepThrough]
   internal static void DecrementLockScope() {
-    --Module1.FlagValue;
-    if (Module1.FlagValue != 0)
+    --Module1.LockCount;
+    if (Module1.LockCount != 0)
       return;
     Module1.FreeLockObject();
   }
@@ -450,7 +450,7 @@ internal partial class Module1 {
   internal static unsafe int _initatexit_m() {
     bool flag = true;
     int num = 0;
-    if (Module1.EnsurePinnedInitialized() == flag) {
+    if (Module1.EnsureLockInitialized() == flag) {
       // 128 bytes hold 32 four-byte entries, which is why the list size is set to 32; begin and
       // end start equal, meaning an empty list.
       IntPtr hglobal = Marshal.AllocHGlobal(128);
@@ -465,7 +465,7 @@ internal partial class Module1 {
   [DebuggerStepThrough]
   internal static unsafe int _initatexit_app_domain() {
     bool flag = true;
-    if (Module1.EnsurePinnedInitialized() == flag) {
+    if (Module1.EnsureLockInitialized() == flag) {
       IntPtr hglobal = Marshal.AllocHGlobal(128);
       Module1.__onexitbegin_app_domain = (delegate*<void>*) Module1._encode_pointer(hglobal.ToPointer());
       Module1.__onexitend_app_domain = Module1.__onexitbegin_app_domain;

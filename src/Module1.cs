@@ -12,25 +12,25 @@ internal partial class Module1
 	/// gives no such guarantee.
 	/// </summary>
 	[FixedAddressValueType]
-	internal static int ProgressIndex;
+	internal static int ExitGuard;
 
 	[FixedAddressValueType]
-	internal static CrtImplementationDetails.Progress.State CurrentState;
+	internal static CrtImplementationDetails.Progress.State InitializedPerAppDomain;
 
 	[FixedAddressValueType]
-	internal static bool IsRunning;
+	internal static bool IsDefaultDomain;
 
 	[FixedAddressValueType]
-	internal static CrtImplementationDetails.Progress.State PendingState;
+	internal static CrtImplementationDetails.Progress.State InitializedVtables;
 
 	[FixedAddressValueType]
-	internal static int StepCount;
+	internal static int Initialized;
 
 	[FixedAddressValueType]
-	internal static CrtImplementationDetails.Progress.State PreviousState;
+	internal static CrtImplementationDetails.Progress.State InitializedNative;
 
 	[FixedAddressValueType]
-	internal static CrtImplementationDetails.Progress.State FinalState;
+	internal static CrtImplementationDetails.Progress.State InitializedPerProcess;
 
 	[FixedAddressValueType]
 	internal static uint __exit_list_size_app_domain;
@@ -51,10 +51,10 @@ internal partial class Module1
 	/// to.
 	/// </summary>
 	[FixedAddressValueType]
-	internal unsafe static void* FiberHandle;
+	internal unsafe static void* LockHandle;
 
 	[FixedAddressValueType]
-	internal static int FlagValue;
+	internal static int LockCount;
 
 	/// <summary>
 	/// The native body lives in this assembly. PreserveSig keeps the signature exactly as declared,
