@@ -285,12 +285,12 @@ internal partial class Module1 {
     bool flag = false;
     RuntimeHelpers.PrepareConstrainedRegions();
     try {
-      // The counter taken by ReportErrorCode is only released if the finally block above completed, tracked by
-      // the flag.
+      // The lock taken by AcquireLibraryLock is only released if the finally block above completed,
+      // tracked by the flag.
       RuntimeHelpers.PrepareConstrainedRegions();
       try {
       } finally {
-        Module1.ReportErrorCode(num);
+        Module1.AcquireLibraryLock(num);
         flag = true;
       }
       // Pops nodes one at a time, reading the next pointer from the first field before the node is
@@ -302,7 +302,7 @@ internal partial class Module1 {
       }
     } finally {
       if (flag)
-        Module1.ReportStatusCode(num);
+        Module1.ReleaseLibraryLock(num);
     }
   }
 

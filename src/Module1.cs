@@ -186,14 +186,14 @@ internal partial class Module1
 	public unsafe static extern void DeleteArray(void* p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ReportErrorCode", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "AcquireLibraryLock", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ReportErrorCode(int p0);
+	public static extern void AcquireLibraryLock(int p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
-	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ReportStatusCode", SetLastError = true)]
+	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.Cdecl, EntryPoint = "ReleaseLibraryLock", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
-	public static extern void ReportStatusCode(int p0);
+	public static extern void ReleaseLibraryLock(int p0);
 
 	[MethodImpl(MethodImplOptions.Unmanaged)]
 	[DllImport("nsPDFEditor", CallingConvention = CallingConvention.ThisCall, EntryPoint = "ConstructException", SetLastError = true)]
