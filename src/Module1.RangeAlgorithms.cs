@@ -1051,7 +1051,7 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// Only the member at offset 28 is handed to crx. Nothing else here is released.
+    /// Only the member at offset 28 is handed to DestroyWideString. Nothing else here is released.
     /// </summary>
     internal static unsafe void DestroyBookmarkContent(BookmarkContent* self)
     {
@@ -1095,8 +1095,8 @@ internal partial class Module1
     }
 
     /// <summary>
-    /// The buffer at offset 0 is assigned through cry first. Then the int at offset 28 and the
-    /// float at offset 32 are copied directly.
+    /// The string at offset 0 is assigned through AssignWideString first. Then the int at offset 28
+    /// and the float at offset 32 are copied directly.
     /// </summary>
     internal static unsafe WaterFont* AssignWaterFont(WaterFont* self, WaterFont* source)
     {

@@ -796,7 +796,7 @@ internal partial class Module1
   }
 
   // ---------------------------------------------------------------------------------------------
-  // The dash pattern and the base annotation, on the jobs' paths.
+  // The dash pattern and the base annotation.
   // ---------------------------------------------------------------------------------------------
 
   /// <summary>

@@ -887,8 +887,8 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Copies the four leading fields one by one, then the dash list through cci. The float at slot
-	/// 6 of the pattern is copied separately because it sits outside the float list.
+	/// Copies the four leading fields one by one, then the dash list through AssignFloatVector. The
+	/// float at slot 6 of the pattern is copied separately because it sits outside the float list.
 	/// </summary>
 	internal unsafe static GenericAttributes* CopyGenericAttributes(GenericAttributes* target, GenericAttributes* _Right)
 	{

@@ -11,10 +11,6 @@ namespace std
     public unsafe struct wstring
     {
     }
-    [StructLayout(LayoutKind.Sequential, Size = 28), NativeCppClass]
-    public unsafe struct am
-    {
-    }
     [StructLayout(LayoutKind.Sequential), NativeCppClass]
     public unsafe struct AuxContainerAllocator
     {

@@ -7,7 +7,7 @@ using Xunit;
 namespace nsPDFEditor_CLR.Tests
 {
     /// <summary>
-    /// The rules and branches the jobs rest on.
+    /// The rules and branches that those uses rest on.
     /// </summary>
     public unsafe class RuleTests
     {

@@ -7,10 +7,10 @@ using Xunit;
 namespace nsPDFEditor_CLR.Tests
 {
     /// <summary>
-    /// One test a job of the public classes, over native memory laid out as the engine hands it
-    /// over.
+    /// One test for each use of the public classes, over native memory laid out as the engine hands
+    /// it over.
     /// </summary>
-    public unsafe class JobTests
+    public unsafe class UsageTests
     {
         [Fact]
         public void Geometry_PointRectAndRegionConvertToNative()
