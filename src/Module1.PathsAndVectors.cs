@@ -621,8 +621,7 @@ internal partial class Module1
   {
     // Comparing iterators requires a non-zero owner word on the first iterator and the same owner
     // word on both. Otherwise the parameter handler is invoked.
-    int num = !(*(int*) b == 0) ? 1 : 0;
-    if (num == 0 || *(int*) b != *(int*) _Right)
+    if (*(int*) b == 0 || *(int*) b != *(int*) _Right)
       Module1._invalid_parameter_noinfo();
     return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
   }
@@ -630,8 +629,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsUIntConstIteratorNotEqual(UIntConstIterator* b, UIntConstIterator* _Right)
   {
-    int num = !(*(int*) b == 0) ? 1 : 0;
-    if (num == 0 || *(int*) b != *(int*) _Right)
+    if (*(int*) b == 0 || *(int*) b != *(int*) _Right)
       Module1._invalid_parameter_noinfo();
     return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
   }
@@ -653,8 +651,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsRegionConstIteratorNotEqual(RegionConstIterator* b, RegionConstIterator* _Right)
   {
-    int num = !(*(int*) b == 0) ? 1 : 0;
-    if (num == 0 || *(int*) b != *(int*) _Right)
+    if (*(int*) b == 0 || *(int*) b != *(int*) _Right)
       Module1._invalid_parameter_noinfo();
     return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
   }
@@ -662,8 +659,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsPointVectorConstIteratorNotEqual(PointVectorConstIterator* b, PointVectorConstIterator* _Right)
   {
-    int num = !(*(int*) b == 0) ? 1 : 0;
-    if (num == 0 || *(int*) b != *(int*) _Right)
+    if (*(int*) b == 0 || *(int*) b != *(int*) _Right)
       Module1._invalid_parameter_noinfo();
     return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
   }
@@ -671,8 +667,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsPointConstIteratorNotEqual(PointConstIterator* b, PointConstIterator* _Right)
   {
-    int num = !(*(int*) b == 0) ? 1 : 0;
-    if (num == 0 || *(int*) b != *(int*) _Right)
+    if (*(int*) b == 0 || *(int*) b != *(int*) _Right)
       Module1._invalid_parameter_noinfo();
     return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
   }
@@ -778,8 +773,7 @@ internal partial class Module1
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsAnnotationIteratorNotEqual(AnnotationIterator* b, AnnotationIterator* _Right)
   {
-    int num = !(*(int*) b == 0) ? 1 : 0;
-    if (num == 0 || *(int*) b != *(int*) _Right)
+    if (*(int*) b == 0 || *(int*) b != *(int*) _Right)
       Module1._invalid_parameter_noinfo();
     return *(int*) ((IntPtr) b + 4) != *(int*) ((IntPtr) _Right + 4);
   }

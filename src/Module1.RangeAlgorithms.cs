@@ -854,21 +854,12 @@ internal partial class Module1
     [return: MarshalAs(UnmanagedType.U1)]
     internal unsafe static bool CompareHandleIndex(HandleHolder* self, HandleHolder* rhs)
     {
-        int num;
         IntPtr intPtr = new IntPtr(*(int*)self);
         GCHandle gchandle = (GCHandle)intPtr;
         object target = gchandle.Target;
         IntPtr intPtr2 = new IntPtr(*(int*)rhs);
         GCHandle gchandle2 = (GCHandle)intPtr2;
-        if (target == gchandle2.Target && *(int*)((ulong)self + 4UL) == *(int*)((ulong)rhs + 4UL))
-        {
-            num = 1;
-        }
-        else
-        {
-            num = 0;
-        }
-        return (byte)num != 0;
+        return target == gchandle2.Target && *(int*)((ulong)self + 4UL) == *(int*)((ulong)rhs + 4UL);
     }
 
     internal unsafe static float* GetPointXForReader(PointReader* self, Point* pt)
@@ -975,16 +966,7 @@ internal partial class Module1
     internal unsafe static int GetFloatIteratorDistance(FloatIterator* self, FloatConstIterator* _Right)
     {
         uint num = *(uint*)self;
-        bool flag;
-        if (num == 0U)
-        {
-            flag = false;
-        }
-        else
-        {
-            flag = true;
-        }
-        if (!flag || num != *(uint*)_Right)
+        if (num == 0U || num != *(uint*)_Right)
         {
             _invalid_parameter_noinfo();
         }
@@ -999,16 +981,7 @@ internal partial class Module1
     internal unsafe static int GetFloatConstIteratorDistance(FloatConstIterator* self, FloatConstIterator* _Right)
     {
         uint num = *(uint*)self;
-        bool flag;
-        if (num == 0U)
-        {
-            flag = false;
-        }
-        else
-        {
-            flag = true;
-        }
-        if (!flag || num != *(uint*)_Right)
+        if (num == 0U || num != *(uint*)_Right)
         {
             _invalid_parameter_noinfo();
         }

@@ -142,7 +142,7 @@ internal partial class Module1
     Module1.SetNativeHandleMessage((NativeHandle*) support, "The C++ module failed to load during native initialization.\n");
     Module1.__security_init_cookie();
     Module1.NativeInitialized = true;
-    if (!Module1.IsNativeStateUnset() || Module1.__native_startup_state == __enative_startup_state.__initializing)
+    if (!Module1.IsSafeForManagedCode() || Module1.__native_startup_state == __enative_startup_state.__initializing)
       Module1._amsg_exit(31);
     if (Module1.__native_startup_state != __enative_startup_state.__uninitialized)
       return;

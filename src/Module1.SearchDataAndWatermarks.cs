@@ -251,15 +251,15 @@ internal partial class Module1
     {
         // The element kinds are fixed: text is 0, file is 1 and image is 2. Any code that switches
         // on WaterElementType depends on these values.
-        return 0;
+        return QUARAVIK.WaterElementType.Text;
     }
     internal static unsafe QUARAVIK.WaterElementType GetFileElementType(QUARAVIK.WaterFile *b)
     {
-        return (QUARAVIK.WaterElementType)1;
+        return QUARAVIK.WaterElementType.File;
     }
     internal static unsafe QUARAVIK.WaterElementType GetImageElementType(QUARAVIK.WaterImage *b)
     {
-        return (QUARAVIK.WaterElementType)2;
+        return QUARAVIK.WaterElementType.Image;
     }
     internal static unsafe std.pq *SetHeldPointer(std.pq *b, std.WatermarkVector *_Ptr)
     {
@@ -508,8 +508,7 @@ internal partial class Module1
     {
         // Both iterators must carry the same non-zero container word. A zero word or words from
         // two different containers goes to the invalid-parameter handler before any subtraction.
-        bool flag = *(int*)b != 0;
-        if (!flag || *(int*)b != *(int*)_Right)
+        if (*(int*)b == 0 || *(int*)b != *(int*)_Right)
         {
             Module1._invalid_parameter_noinfo();
         }

@@ -9,63 +9,33 @@ using std;
 internal partial class Module1 {
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool IsDllMainReasonSet() {
-    int num;
-    // The reason value 4294967295 (all bits set) marks "not yet recorded".
-    if (Module1.__native_dllmain_reason == 4294967295U) {
-      num = 0;
-    } else {
-      num = 1;
-    }
-    return (byte) num != 0;
+    // The reason value uint.MaxValue (all bits set) marks "not yet recorded".
+    return Module1.__native_dllmain_reason != uint.MaxValue;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool IsDllMainProcessAttach() {
-    return (byte) ((Module1.__native_dllmain_reason == 1U) ? 1 : 0) != 0;
+    return Module1.__native_dllmain_reason == 1U;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool IsDllMainProcessDetach() {
-    return (byte) ((Module1.__native_dllmain_reason == 0U) ? 1 : 0) != 0;
+    return Module1.__native_dllmain_reason == 0U;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool IsVcclritReasonSet() {
-    int num;
-    if (Module1.__native_vcclrit_reason == 4294967295U) {
-      num = 0;
-    } else {
-      num = 1;
-    }
-    return (byte) num != 0;
+    return Module1.__native_vcclrit_reason != uint.MaxValue;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
-  internal static bool IsNativeStateUnset() {
-    int num1;
-    if (Module1.__native_dllmain_reason == 4294967295U) {
-      num1 = 0;
-    } else {
-      num1 = 1;
-    }
-    if ((byte) num1 == (byte) 0)
+  internal static bool IsSafeForManagedCode() {
+    if (Module1.__native_dllmain_reason == uint.MaxValue)
       return true;
-    int num2;
-    if (Module1.__native_vcclrit_reason == 4294967295U) {
-      num2 = 0;
-    } else {
-      num2 = 1;
-    }
-    if ((byte) num2 != (byte) 0)
+    if (Module1.__native_vcclrit_reason != uint.MaxValue)
       return true;
-    int num3;
     // True when a reason was recorded but it is neither process attach (1) nor process detach (0).
-    if ((byte) ((Module1.__native_dllmain_reason == 1U) ? 1 : 0) == (byte) 0 && (byte) ((Module1.__native_dllmain_reason == 0U) ? 1 : 0) == (byte) 0) {
-      num3 = 1;
-    } else {
-      num3 = 0;
-    }
-    return (byte) num3 != 0;
+    return Module1.__native_dllmain_reason != 1U && Module1.__native_dllmain_reason != 0U;
   }
 
   internal static unsafe int KeepAliveCallback(void* cookie) {
@@ -76,15 +46,9 @@ internal partial class Module1 {
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static bool ShouldRunNativeStartup() {
-    int num;
     // Start-up is needed when the first condition holds and PerProcessInitialized is not yet set, or when the second
     // holds, NativeInitialized is not yet set and native start-up has not begun.
-    if (Module1.HasPerProcessInitializers() && !Module1.PerProcessInitialized || Module1.HasNativeInitializers() && !Module1.NativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized) {
-      num = 1;
-    } else {
-      num = 0;
-    }
-    return (byte) num != 0;
+    return Module1.HasPerProcessInitializers() && !Module1.PerProcessInitialized || Module1.HasNativeInitializers() && !Module1.NativeInitialized && Module1.__native_startup_state == __enative_startup_state.__uninitialized;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
@@ -365,13 +329,7 @@ internal partial class Module1 {
   [return: MarshalAs(UnmanagedType.U1)]
   [DebuggerStepThrough]
   internal static bool HasLockObject() {
-    int num;
-    if (Module1.GetLockObject() == null) {
-      num = 0;
-    } else {
-      num = 1;
-    }
-    return (byte) num != 0;
+    return Module1.GetLockObject() != null;
   }
 
   [DebuggerStepThrough]
@@ -530,18 +488,12 @@ internal partial class Module1 {
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IteratorBaseAuxEquals(std._Iterator_base_aux* iterator, std._Iterator_base_aux* _Other) {
-    return (byte) ((*(int*) iterator == *(int*) _Other) ? 1 : 0) != 0;
+    return *(int*) iterator == *(int*) _Other;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IteratorBaseAuxIsValid(std._Iterator_base_aux* iterator) {
-    int num;
-    if (*(int*) iterator == 0) {
-      num = 0;
-    } else {
-      num = 1;
-    }
-    return (byte) num != 0;
+    return *(int*) iterator != 0;
   }
 
   internal static unsafe void ClearAttributesDashPattern(QUARAVIK.Graphics.Attributes* attributes) {
@@ -576,15 +528,9 @@ internal partial class Module1 {
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsAlphaVisible(QUARAVIK.AnnotColor.Alpha* alpha) {
-    int num;
     // Alpha counts as visible only when it is marked valid and its value is not within 0.00001 of
     // zero; for example 0.000005 is treated as transparent.
-    if (*((sbyte*) alpha) != (sbyte) 0 && !(Math.Abs(*(double*) ((IntPtr) alpha + 8)) < 0.00001)) {
-      num = 1;
-    } else {
-      num = 0;
-    }
-    return (byte) num != 0;
+    return *((sbyte*) alpha) != (sbyte) 0 && !(Math.Abs(*(double*) ((IntPtr) alpha + 8)) < 0.00001);
   }
 
   internal static unsafe void SetAlphaValid(QUARAVIK.AnnotColor.Alpha* alpha) {
@@ -612,20 +558,9 @@ internal partial class Module1 {
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsAnnotColorVisible(QUARAVIK.AnnotColor* color) {
-    int num = 0;
     // Visible needs both the color's own valid flag at offset 56 and a visible alpha at offset 40.
-    if (*((sbyte*) ((int) color + 56)) != (sbyte) 0) {
-      int num1;
-      if (*((sbyte*) ((int) color + 40)) != (sbyte) 0 && !(Math.Abs(*(double*) ((IntPtr) color + 40 + 8)) < 0.00001)) {
-        num1 = 1;
-      } else {
-        num1 = 0;
-      }
-      if ((byte) num1 != 0) {
-        num = 1;
-      }
-    }
-    return (byte) num != 0;
+    return *((sbyte*) ((int) color + 56)) != (sbyte) 0
+      && *((sbyte*) ((int) color + 40)) != (sbyte) 0 && !(Math.Abs(*(double*) ((IntPtr) color + 40 + 8)) < 0.00001);
   }
 
   internal static unsafe void EnableAnnotColorValid(QUARAVIK.AnnotColor* color) {
@@ -685,25 +620,13 @@ internal partial class Module1 {
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsAnnotStatesValid(QUARAVIK.AnnotStates* states) {
-    int num;
-    // Returns false when the state model is 3 (Unknown) and true for every other value.
-    if (*(int*) states == 3) {
-      num = 0;
-    } else {
-      num = 1;
-    }
-    return (byte) num != 0;
+    // Returns false when the state model is Unknown and true for every other value.
+    return *(QUARAVIK.StateModelEnum*) states != QUARAVIK.StateModelEnum.Unknown;
   }
 
   [return: MarshalAs(UnmanagedType.U1)]
   internal static unsafe bool IsAnnotStatesValidAlt(QUARAVIK.AnnotStates* states) {
-    int num;
-    if (*(int*) states == 3) {
-      num = 0;
-    } else {
-      num = 1;
-    }
-    return (byte) num != 0;
+    return *(QUARAVIK.StateModelEnum*) states != QUARAVIK.StateModelEnum.Unknown;
   }
 
   internal static unsafe QUARAVIK.BorderEffect* InitBorderEffect(
@@ -788,7 +711,7 @@ internal partial class Module1 {
   }
 
   internal static unsafe QUARAVIK.AnnotTypesEnum GetAnnotationType(QUARAVIK.Annotation* annotation) {
-    // The annotation type is read from offset 264; ValidateAnnotSubtype accepts only type 12
+    // The annotation type is read from offset 264; ValidateAnnotSubtype accepts only Popup
     // there.
     return (QUARAVIK.AnnotTypesEnum) (*(int*) ((IntPtr) annotation + 264));
   }
@@ -912,7 +835,7 @@ internal partial class Module1 {
 
   internal static unsafe int ValidateAnnotSubtype(QUARAVIK.AnnotationValidator* validator, QUARAVIK.Annotation* pAnnot) {
     // A null annotation fails validation (-1) instead of being dereferenced.
-    return pAnnot != null && *(int*) ((IntPtr) pAnnot + 264) == 12 ? 0 : -1;
+    return pAnnot != null && *(QUARAVIK.AnnotTypesEnum*) ((IntPtr) pAnnot + 264) == QUARAVIK.AnnotTypesEnum.Popup ? 0 : -1;
   }
 
   internal static unsafe void* DestroyTextAttr(QUARAVIK.TextAttr* textAttr, uint flags) {

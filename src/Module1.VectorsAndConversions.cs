@@ -114,8 +114,7 @@ internal partial class Module1
 		// and that word must not be zero. Otherwise the invalid-parameter handler runs before the
 		// positions at +4 are compared.
 		uint num = (uint)(*(int*)b);
-		bool num2 = num != 0;
-		if (!num2 || num != (uint)(*(int*)_Right))
+		if (num == 0 || num != (uint)(*(int*)_Right))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -126,8 +125,7 @@ internal partial class Module1
 	internal unsafe static bool IsRangeIteratorEqual(std.RangeIterator* b, std.RangeIterator* _Right)
 	{
 		uint num = (uint)(*(int*)b);
-		bool num2 = num != 0;
-		if (!num2 || num != (uint)(*(int*)_Right))
+		if (num == 0 || num != (uint)(*(int*)_Right))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -637,8 +635,7 @@ internal partial class Module1
 	internal unsafe static bool IsFontDataIteratorNotEqual(std.FontDataIteratorBase* b, std.FontDataIteratorBase* _Right)
 	{
 		uint num = (uint)(*(int*)b);
-		bool num2 = num != 0;
-		if (!num2 || num != (uint)(*(int*)_Right))
+		if (num == 0 || num != (uint)(*(int*)_Right))
 		{
 			_invalid_parameter_noinfo();
 		}
@@ -741,8 +738,7 @@ internal partial class Module1
 	internal unsafe static bool IsFontDataIteratorEqual(std.FontDataIteratorBase* b, std.FontDataIteratorBase* _Right)
 	{
 		uint num = (uint)(*(int*)b);
-		bool num2 = num != 0;
-		if (!num2 || num != (uint)(*(int*)_Right))
+		if (num == 0 || num != (uint)(*(int*)_Right))
 		{
 			_invalid_parameter_noinfo();
 		}
