@@ -66,13 +66,13 @@ internal partial class Module1
   {
     // The low 3 bits give the point type: 0 starts a figure, 1 is a line and 3 is a Bézier point.
     // Any other type adds no segment, but its close flag is still honoured below.
-    int num1 = (int) *((byte*) val + 8) & 7;
-    int num2;
+    int pointType = (int) *((byte*) val + 8) & 7;
+    int count;
     IntPtr ptr;
     GCHandle gcHandle1;
     GCHandle gcHandle2;
     PointF pointF1;
-    switch (num1)
+    switch (pointType)
     {
       // A move starts a new figure. The point becomes the current point, and the count is reset to
       // 1 so later lines and curves start from it.
@@ -121,9 +121,9 @@ internal partial class Module1
             PointF val1 = *(PointF*) val;
             // The count doubles as the slot index. Count 1 writes to +8 and count 2 writes to +16,
             // since each slot is 8 bytes.
-            num2 = *(int*) ((IntPtr) b + 24);
-            *(PointF*) ((IntPtr) b + num2 * 8) = val1;
-            *(int*) ((IntPtr) b + 24) = num2 + 1;
+            count = *(int*) ((IntPtr) b + 24);
+            *(PointF*) ((IntPtr) b + count * 8) = val1;
+            *(int*) ((IntPtr) b + 24) = count + 1;
             break;
         }
         break;
@@ -210,49 +210,49 @@ internal partial class Module1
     // also free the source data.
     if ((IntPtr) b != (IntPtr) _Right)
     {
-      int num1 = *(int*) ((IntPtr) _Right + 16);
-      int num2 = *(int*) ((IntPtr) _Right + 12);
-      int num3 = num1 - num2 >> 2;
+      int rightLast = *(int*) ((IntPtr) _Right + 16);
+      int rightFirst = *(int*) ((IntPtr) _Right + 12);
+      int count = rightLast - rightFirst >> 2;
       // An empty source only empties the target, through the helper, without copying anything.
-      if (num3 == 0)
+      if (count == 0)
       {
         Module1.ClearIntVector(b);
       }
       else
       {
-        int num4 = *(int*) ((IntPtr) b + 12);
-        int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 2;
+        int begin = *(int*) ((IntPtr) b + 12);
+        int size = *(int*) ((IntPtr) b + 16) - begin >> 2;
         // The source fits within the target's current size, so it is copied over the existing
         // elements and the end is moved back. For example, 3 source ints into 5 gives end = begin
         // + 12.
-        if ((uint) num3 <= (uint) num7)
+        if ((uint) count <= (uint) size)
         {
-          Module1.MoveIntRangeForward((int*) num2, (int*) num1, (int*) num4);
+          Module1.MoveIntRangeForward((int*) rightFirst, (int*) rightLast, (int*) begin);
           *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2) * 4 + *(int*) ((IntPtr) b + 12);
         }
         else
         {
-          int num5;
-          if (num4 == 0)
-            num5 = 0;
+          int capacity;
+          if (begin == 0)
+            capacity = 0;
           else
-            num5 = *(int*) ((IntPtr) b + 20) - num4 >> 2;
+            capacity = *(int*) ((IntPtr) b + 20) - begin >> 2;
           // The source fits within the capacity but is longer than the current size. The first
-          // num7 elements are copied over the existing ones, and the rest are appended after the
+          // size elements are copied over the existing ones, and the rest are appended after the
           // old end.
-          if ((uint) num3 <= (uint) num5)
+          if ((uint) count <= (uint) capacity)
           {
-            int num6 = *(int*) ((IntPtr) _Right + 12);
-            int* num8 = (int*) (num7 * 4 + num6);
-            Module1.MoveIntRangeForward((int*) num6, num8, (int*) num4);
-            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveIntRangeAllocated(b, num8, (int*) *(int*) ((IntPtr) _Right + 16), (int*) *(int*) ((IntPtr) b + 16));
+            int first = *(int*) ((IntPtr) _Right + 12);
+            int* middle = (int*) (size * 4 + first);
+            Module1.MoveIntRangeForward((int*) first, middle, (int*) begin);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveIntRangeAllocated(b, middle, (int*) *(int*) ((IntPtr) _Right + 16), (int*) *(int*) ((IntPtr) b + 16));
           }
           else
           {
             // The capacity is too small. The old buffer is freed before allocating so that both
             // never exist at once, and the copy is skipped if the allocation reports failure.
-            if (num4 != 0)
-              Module1.delete((void*) (int*) num4);
+            if (begin != 0)
+              Module1.delete((void*) (int*) begin);
             uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
             if (Module1.ReserveIntVector(b, _Capacity))
               *(int*) ((IntPtr) b + 16) = (int) Module1.MoveIntRangeAllocated(b, (int*) *(int*) ((IntPtr) _Right + 12), (int*) *(int*) ((IntPtr) _Right + 16), (int*) *(int*) ((IntPtr) b + 12));
@@ -280,12 +280,12 @@ internal partial class Module1
 
   internal static unsafe IntConstIterator* GetIntVectorEnd(IntVector* b, IntConstIterator* c)
   {
-    int* models1 = (int*) *(int*) ((IntPtr) b + 16);
+    int* last = (int*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
-    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) models1)
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) last)
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) models1;
+    *(int*) ((IntPtr) c + 4) = (int) last;
     return c;
   }
 
@@ -311,40 +311,40 @@ internal partial class Module1
   {
     if ((IntPtr) b != (IntPtr) _Right)
     {
-      int num1 = *(int*) ((IntPtr) _Right + 16);
-      int num2 = *(int*) ((IntPtr) _Right + 12);
-      int num3 = num1 - num2 >> 2;
-      if (num3 == 0)
+      int rightLast = *(int*) ((IntPtr) _Right + 16);
+      int rightFirst = *(int*) ((IntPtr) _Right + 12);
+      int count = rightLast - rightFirst >> 2;
+      if (count == 0)
       {
         Module1.ClearAppearanceStateVector(b);
       }
       else
       {
-        int num4 = *(int*) ((IntPtr) b + 12);
-        int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 2;
-        if ((uint) num3 <= (uint) num7)
+        int begin = *(int*) ((IntPtr) b + 12);
+        int size = *(int*) ((IntPtr) b + 16) - begin >> 2;
+        if ((uint) count <= (uint) size)
         {
-          Module1.MoveStateRangeForward((AppearanceStateEnum*) num2, (AppearanceStateEnum*) num1, (AppearanceStateEnum*) num4);
+          Module1.MoveStateRangeForward((AppearanceStateEnum*) rightFirst, (AppearanceStateEnum*) rightLast, (AppearanceStateEnum*) begin);
           *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2) * 4 + *(int*) ((IntPtr) b + 12);
         }
         else
         {
-          int num5;
-          if (num4 == 0)
-            num5 = 0;
+          int capacity;
+          if (begin == 0)
+            capacity = 0;
           else
-            num5 = *(int*) ((IntPtr) b + 20) - num4 >> 2;
-          if ((uint) num3 <= (uint) num5)
+            capacity = *(int*) ((IntPtr) b + 20) - begin >> 2;
+          if ((uint) count <= (uint) capacity)
           {
-            int num6 = *(int*) ((IntPtr) _Right + 12);
-            AppearanceStateEnum* models2 = (AppearanceStateEnum*) (num7 * 4 + num6);
-            Module1.MoveStateRangeForward((AppearanceStateEnum*) num6, models2, (AppearanceStateEnum*) num4);
-            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveStateRangeAllocated(b, models2, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 16));
+            int first = *(int*) ((IntPtr) _Right + 12);
+            AppearanceStateEnum* middle = (AppearanceStateEnum*) (size * 4 + first);
+            Module1.MoveStateRangeForward((AppearanceStateEnum*) first, middle, (AppearanceStateEnum*) begin);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveStateRangeAllocated(b, middle, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 16));
           }
           else
           {
-            if (num4 != 0)
-              Module1.delete((void*) num4);
+            if (begin != 0)
+              Module1.delete((void*) begin);
             uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
             if (Module1.ReserveAppearanceStateVector(b, _Capacity))
               *(int*) ((IntPtr) b + 16) = (int) Module1.MoveStateRangeAllocated(b, (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 12), (AppearanceStateEnum*) *(int*) ((IntPtr) _Right + 16), (AppearanceStateEnum*) *(int*) ((IntPtr) b + 12));
@@ -374,40 +374,40 @@ internal partial class Module1
   {
     if ((IntPtr) b != (IntPtr) _Right)
     {
-      int num1 = *(int*) ((IntPtr) _Right + 16);
-      int num2 = *(int*) ((IntPtr) _Right + 12);
-      int num3 = num1 - num2 >> 2;
-      if (num3 == 0)
+      int rightLast = *(int*) ((IntPtr) _Right + 16);
+      int rightFirst = *(int*) ((IntPtr) _Right + 12);
+      int count = rightLast - rightFirst >> 2;
+      if (count == 0)
       {
         Module1.ClearUIntVector(b);
       }
       else
       {
-        int num4 = *(int*) ((IntPtr) b + 12);
-        int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 2;
-        if ((uint) num3 <= (uint) num7)
+        int begin = *(int*) ((IntPtr) b + 12);
+        int size = *(int*) ((IntPtr) b + 16) - begin >> 2;
+        if ((uint) count <= (uint) size)
         {
-          Module1.MoveUintRangeForward((uint*) num2, (uint*) num1, (uint*) num4);
+          Module1.MoveUintRangeForward((uint*) rightFirst, (uint*) rightLast, (uint*) begin);
           *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2) * 4 + *(int*) ((IntPtr) b + 12);
         }
         else
         {
-          int num5;
-          if (num4 == 0)
-            num5 = 0;
+          int capacity;
+          if (begin == 0)
+            capacity = 0;
           else
-            num5 = *(int*) ((IntPtr) b + 20) - num4 >> 2;
-          if ((uint) num3 <= (uint) num5)
+            capacity = *(int*) ((IntPtr) b + 20) - begin >> 2;
+          if ((uint) count <= (uint) capacity)
           {
-            int num6 = *(int*) ((IntPtr) _Right + 12);
-            uint* _First = (uint*) (num7 * 4 + num6);
-            Module1.MoveUintRangeForward((uint*) num6, _First, (uint*) num4);
-            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveUintRangeAllocated(b, _First, (uint*) *(int*) ((IntPtr) _Right + 16), (uint*) *(int*) ((IntPtr) b + 16));
+            int first = *(int*) ((IntPtr) _Right + 12);
+            uint* middle = (uint*) (size * 4 + first);
+            Module1.MoveUintRangeForward((uint*) first, middle, (uint*) begin);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.MoveUintRangeAllocated(b, middle, (uint*) *(int*) ((IntPtr) _Right + 16), (uint*) *(int*) ((IntPtr) b + 16));
           }
           else
           {
-            if (num4 != 0)
-              Module1.delete((void*) (uint*) num4);
+            if (begin != 0)
+              Module1.delete((void*) (uint*) begin);
             uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 2);
             if (Module1.ReserveUIntVector(b, _Capacity))
               *(int*) ((IntPtr) b + 16) = (int) Module1.MoveUintRangeAllocated(b, (uint*) *(int*) ((IntPtr) _Right + 12), (uint*) *(int*) ((IntPtr) _Right + 16), (uint*) *(int*) ((IntPtr) b + 12));
@@ -431,12 +431,12 @@ internal partial class Module1
 
   internal static unsafe UIntConstIterator* GetUIntVectorEnd(UIntVector* b, UIntConstIterator* c)
   {
-    uint* models3 = (uint*) *(int*) ((IntPtr) b + 16);
+    uint* last = (uint*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
-    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) models3)
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) last)
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) models3;
+    *(int*) ((IntPtr) c + 4) = (int) last;
     return c;
   }
 
@@ -482,40 +482,40 @@ internal partial class Module1
   {
     if ((IntPtr) b != (IntPtr) _Right)
     {
-      int num1 = *(int*) ((IntPtr) _Right + 16);
-      int num2 = *(int*) ((IntPtr) _Right + 12);
-      int num3 = num1 - num2 >> 3;
-      if (num3 == 0)
+      int rightLast = *(int*) ((IntPtr) _Right + 16);
+      int rightFirst = *(int*) ((IntPtr) _Right + 12);
+      int count = rightLast - rightFirst >> 3;
+      if (count == 0)
       {
         Module1.ClearPointVector(b);
       }
       else
       {
-        int num4 = *(int*) ((IntPtr) b + 12);
-        int num7 = *(int*) ((IntPtr) b + 16) - num4 >> 3;
-        if ((uint) num3 <= (uint) num7)
+        int begin = *(int*) ((IntPtr) b + 12);
+        int size = *(int*) ((IntPtr) b + 16) - begin >> 3;
+        if ((uint) count <= (uint) size)
         {
-          Module1.MovePointRangeForward((QUARAVIK.Point*) num2, (QUARAVIK.Point*) num1, (QUARAVIK.Point*) num4);
+          Module1.MovePointRangeForward((QUARAVIK.Point*) rightFirst, (QUARAVIK.Point*) rightLast, (QUARAVIK.Point*) begin);
           *(int*) ((IntPtr) b + 16) = (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 3) * 8 + *(int*) ((IntPtr) b + 12);
         }
         else
         {
-          int num5;
-          if (num4 == 0)
-            num5 = 0;
+          int capacity;
+          if (begin == 0)
+            capacity = 0;
           else
-            num5 = *(int*) ((IntPtr) b + 20) - num4 >> 3;
-          if ((uint) num3 <= (uint) num5)
+            capacity = *(int*) ((IntPtr) b + 20) - begin >> 3;
+          if ((uint) count <= (uint) capacity)
           {
-            int num6 = *(int*) ((IntPtr) _Right + 12);
-            QUARAVIK.Point* _First = (QUARAVIK.Point*) (num7 * 8 + num6);
-            Module1.MovePointRangeForward((QUARAVIK.Point*) num6, _First, (QUARAVIK.Point*) num4);
-            *(int*) ((IntPtr) b + 16) = (int) Module1.MovePointRangeAllocated(b, _First, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16));
+            int first = *(int*) ((IntPtr) _Right + 12);
+            QUARAVIK.Point* middle = (QUARAVIK.Point*) (size * 8 + first);
+            Module1.MovePointRangeForward((QUARAVIK.Point*) first, middle, (QUARAVIK.Point*) begin);
+            *(int*) ((IntPtr) b + 16) = (int) Module1.MovePointRangeAllocated(b, middle, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16));
           }
           else
           {
-            if (num4 != 0)
-              Module1.delete((void*) num4);
+            if (begin != 0)
+              Module1.delete((void*) begin);
             uint _Capacity = (uint) (*(int*) ((IntPtr) _Right + 16) - *(int*) ((IntPtr) _Right + 12) >> 3);
             if (Module1.ReservePointVector(b, _Capacity))
               *(int*) ((IntPtr) b + 16) = (int) Module1.MovePointRangeAllocated(b, (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 12), (QUARAVIK.Point*) *(int*) ((IntPtr) _Right + 16), (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12));
@@ -528,45 +528,45 @@ internal partial class Module1
 
   internal static unsafe PointIterator* GetPointVectorBegin(PointVector* b, PointIterator* c)
   {
-    QUARAVIK.Point* models4 = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
+    QUARAVIK.Point* first = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
-    if ((uint) models4 > (uint) *(int*) ((IntPtr) b + 16))
+    if ((uint) first > (uint) *(int*) ((IntPtr) b + 16))
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) models4;
+    *(int*) ((IntPtr) c + 4) = (int) first;
     return c;
   }
 
   internal static unsafe PointConstIterator* GetPointVectorBegin(PointVector* b, PointConstIterator* c)
   {
-    QUARAVIK.Point* reg = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
+    QUARAVIK.Point* first = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
-    if ((uint) reg > (uint) *(int*) ((IntPtr) b + 16))
+    if ((uint) first > (uint) *(int*) ((IntPtr) b + 16))
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) reg;
+    *(int*) ((IntPtr) c + 4) = (int) first;
     return c;
   }
 
   internal static unsafe PointIterator* GetPointVectorEnd(PointVector* b, PointIterator* c)
   {
-    QUARAVIK.Point* models5 = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16);
+    QUARAVIK.Point* last = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
-    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) models5)
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) last)
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) models5;
+    *(int*) ((IntPtr) c + 4) = (int) last;
     return c;
   }
 
   internal static unsafe PointConstIterator* GetPointVectorEnd(PointVector* b, PointConstIterator* c)
   {
-    QUARAVIK.Point* reg = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16);
+    QUARAVIK.Point* last = (QUARAVIK.Point*) *(int*) ((IntPtr) b + 16);
     *(int*) c = 0;
-    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) reg)
+    if ((uint) *(int*) ((IntPtr) b + 12) > (uint) last)
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) reg;
+    *(int*) ((IntPtr) c + 4) = (int) last;
     return c;
   }
 
@@ -681,8 +681,8 @@ internal partial class Module1
   {
     IntPtr ptr = new IntPtr(*(int*) r);
     GCHandle gcHandle = (GCHandle) ptr;
-    GCHandle index = GCHandle.Alloc(gcHandle.Target);
-    *(int*) b = (int) (IntPtr) index;
+    GCHandle copy = GCHandle.Alloc(gcHandle.Target);
+    *(int*) b = (int) (IntPtr) copy;
     return b;
   }
 
@@ -709,9 +709,9 @@ internal partial class Module1
   internal static unsafe ClrPathPointList* InitGraphicsPathHolder(ClrPathPointList* b, GraphicsPath path)
   {
     *(int*) ((IntPtr) b + 24) = 0;
-    IntPtr index = (IntPtr) b + 28;
-    IntPtr int32 = (IntPtr) GCHandle.Alloc((object) path);
-    *(int*) index = (int) int32;
+    IntPtr slot = (IntPtr) b + 28;
+    IntPtr handle = (IntPtr) GCHandle.Alloc((object) path);
+    *(int*) slot = (int) handle;
     return b;
   }
 
@@ -733,9 +733,9 @@ internal partial class Module1
   internal static unsafe GraphicsPathPointList* InitPathBuilderHolder(GraphicsPathPointList* b, GraphicsPath path)
   {
     *(int*) ((IntPtr) b + 24) = 0;
-    IntPtr index = (IntPtr) b + 28;
-    IntPtr int32 = (IntPtr) GCHandle.Alloc((object) path);
-    *(int*) index = (int) int32;
+    IntPtr slot = (IntPtr) b + 28;
+    IntPtr handle = (IntPtr) GCHandle.Alloc((object) path);
+    *(int*) slot = (int) handle;
     return b;
   }
 
@@ -750,12 +750,12 @@ internal partial class Module1
 
   internal static unsafe AnnotationIterator* GetAnnotationVectorBegin(AnnotationVector* b, AnnotationIterator* c)
   {
-    Annotation** pReg = (Annotation**) *(int*) ((IntPtr) b + 12);
+    Annotation** first = (Annotation**) *(int*) ((IntPtr) b + 12);
     *(int*) c = 0;
-    if ((uint) pReg > (uint) *(int*) ((IntPtr) b + 16))
+    if ((uint) first > (uint) *(int*) ((IntPtr) b + 16))
       Module1._invalid_parameter_noinfo();
     *(int*) c = *(int*) b;
-    *(int*) ((IntPtr) c + 4) = (int) pReg;
+    *(int*) ((IntPtr) c + 4) = (int) first;
     return c;
   }
 
@@ -837,10 +837,10 @@ internal partial class Module1
     // to the length-error helper instead of allocating.
     if (1073741823U < _Capacity)
       Module1.ThrowLengthError("vector<T> too long");
-    float* index = Module1.AllocateFloats((FloatAllocator*) ((IntPtr) b + 8), _Capacity);
-    *(int*) ((IntPtr) b + 12) = (int) index;
-    *(int*) ((IntPtr) b + 16) = (int) index;
-    *(int*) ((IntPtr) b + 20) = (int) _Capacity * 4 + (int) index;
+    float* storage = Module1.AllocateFloats((FloatAllocator*) ((IntPtr) b + 8), _Capacity);
+    *(int*) ((IntPtr) b + 12) = (int) storage;
+    *(int*) ((IntPtr) b + 16) = (int) storage;
+    *(int*) ((IntPtr) b + 20) = (int) _Capacity * 4 + (int) storage;
     return true;
   }
 
@@ -854,9 +854,9 @@ internal partial class Module1
   /// </summary>
   internal static unsafe void ReleaseFloatVector(FloatVector* b)
   {
-    int obj = *(int*) ((IntPtr) b + 12);
-    if (obj != 0)
-      Module1.delete((void*) obj);
+    int begin = *(int*) ((IntPtr) b + 12);
+    if (begin != 0)
+      Module1.delete((void*) begin);
     *(int*) ((IntPtr) b + 12) = 0;
     *(int*) ((IntPtr) b + 16) = 0;
     *(int*) ((IntPtr) b + 20) = 0;

@@ -314,8 +314,8 @@ internal partial class Module1 {
   [DebuggerStepThrough]
   internal static unsafe ValueType GetLockHandle() {
     if (Module1.LockHandle != null) {
-      IntPtr hglobal = new IntPtr((void*) Module1.LockHandle);
-      return (ValueType) GCHandle.FromIntPtr(hglobal);
+      IntPtr handle = new IntPtr((void*) Module1.LockHandle);
+      return (ValueType) GCHandle.FromIntPtr(handle);
     }
     return (ValueType) null;
   }
@@ -337,9 +337,9 @@ internal partial class Module1 {
     // The first scope creates the lock object and resets the count; nested scopes only raise the
     // count.
     if (!Module1.HasLockObject()) {
-      object obj = new object();
+      object lockObject = new object();
       Module1.LockHandle = null;
-      Module1.SetLockObject(obj);
+      Module1.SetLockObject(lockObject);
       Module1.LockCount = 0;
     }
     ++Module1.LockCount;

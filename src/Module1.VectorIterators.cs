@@ -28,12 +28,12 @@ internal partial class Module1
 
     internal static unsafe std.FloatIterator* GetFloatVectorBegin(std.FloatVector* self, std.FloatIterator* result)
     {
-        float* value2 = *(float**)((byte*)self + 12);
+        float* first = *(float**)((byte*)self + 12);
         *(int*)result = 0;
-        if ((nuint)value2 > *(uint*)((byte*)self + 16))
+        if ((nuint)first > *(uint*)((byte*)self + 16))
             _invalid_parameter_noinfo();
         *(int*)result = *(int*)self;
-        *(int*)((byte*)result + 4) = (int)value2;
+        *(int*)((byte*)result + 4) = (int)first;
         return result;
     }
 
@@ -41,12 +41,12 @@ internal partial class Module1
 
     internal static unsafe std.FloatAuxAllocator* AllocateFloatAux(std.FloatAuxAllocator* self, std.FloatAllocator* _Al)
     {
-        void* obj = @new(4U);
+        void* aux = @new(4U);
         std._Aux_cont* ptr = null;
-        if (obj != null)
+        if (aux != null)
         {
-            *(int*)obj = (int)self;
-            ptr = (std._Aux_cont*)obj;
+            *(int*)aux = (int)self;
+            ptr = (std._Aux_cont*)aux;
         }
         *(std._Aux_cont**)self = ptr;
         return self;
@@ -56,23 +56,23 @@ internal partial class Module1
 
     internal static unsafe std.LineAttrIterator* GetLineAttrVectorBegin(std.LineAttrVector* self, std.LineAttrIterator* result)
     {
-        QUARAVIK.Graphics.LineAttr* value2 = *(QUARAVIK.Graphics.LineAttr**)((byte*)self + 12);
+        QUARAVIK.Graphics.LineAttr* first = *(QUARAVIK.Graphics.LineAttr**)((byte*)self + 12);
         *(int*)result = 0;
-        if ((nuint)value2 > *(uint*)((byte*)self + 16))
+        if ((nuint)first > *(uint*)((byte*)self + 16))
             _invalid_parameter_noinfo();
         *(int*)result = *(int*)self;
-        *(int*)((byte*)result + 4) = (int)value2;
+        *(int*)((byte*)result + 4) = (int)first;
         return result;
     }
 
     internal static unsafe std.LineAttrIterator* GetLineAttrVectorEnd(std.LineAttrVector* self, std.LineAttrIterator* result)
     {
-        QUARAVIK.Graphics.LineAttr* value2 = *(QUARAVIK.Graphics.LineAttr**)((byte*)self + 16);
+        QUARAVIK.Graphics.LineAttr* last = *(QUARAVIK.Graphics.LineAttr**)((byte*)self + 16);
         *(int*)result = 0;
-        if (*(uint*)((byte*)self + 12) > (nuint)value2)
+        if (*(uint*)((byte*)self + 12) > (nuint)last)
             _invalid_parameter_noinfo();
         *(int*)result = *(int*)self;
-        *(int*)((byte*)result + 4) = (int)value2;
+        *(int*)((byte*)result + 4) = (int)last;
         return result;
     }
 
@@ -80,12 +80,12 @@ internal partial class Module1
 
     internal static unsafe std.LineAttrAuxAllocator* AllocateLineAttrAux(std.LineAttrAuxAllocator* self, std.LineAttrAllocator* _Al)
     {
-        void* obj = @new(4U);
+        void* aux = @new(4U);
         std._Aux_cont* ptr = null;
-        if (obj != null)
+        if (aux != null)
         {
-            *(int*)obj = (int)self;
-            ptr = (std._Aux_cont*)obj;
+            *(int*)aux = (int)self;
+            ptr = (std._Aux_cont*)aux;
         }
         *(std._Aux_cont**)self = ptr;
         return self;
@@ -95,12 +95,12 @@ internal partial class Module1
 
     internal static unsafe std.IntAuxAllocator* AllocateIntAux(std.IntAuxAllocator* self, std.IntAllocator* _Al)
     {
-        void* obj = @new(4U);
+        void* aux = @new(4U);
         std._Aux_cont* ptr = null;
-        if (obj != null)
+        if (aux != null)
         {
-            *(int*)obj = (int)self;
-            ptr = (std._Aux_cont*)obj;
+            *(int*)aux = (int)self;
+            ptr = (std._Aux_cont*)aux;
         }
         *(std._Aux_cont**)self = ptr;
         return self;
@@ -110,12 +110,12 @@ internal partial class Module1
 
     internal static unsafe std.AppearanceStateAuxAllocator* AllocateAppearanceStateAux(std.AppearanceStateAuxAllocator* self, std.AppearanceStateAllocator* _Al)
     {
-        void* obj = @new(4U);
+        void* aux = @new(4U);
         std._Aux_cont* ptr = null;
-        if (obj != null)
+        if (aux != null)
         {
-            *(int*)obj = (int)self;
-            ptr = (std._Aux_cont*)obj;
+            *(int*)aux = (int)self;
+            ptr = (std._Aux_cont*)aux;
         }
         *(std._Aux_cont**)self = ptr;
         return self;
@@ -125,12 +125,12 @@ internal partial class Module1
 
     internal static unsafe std.UIntAuxAllocator* AllocateUIntAux(std.UIntAuxAllocator* self, std.UIntAllocator* _Al)
     {
-        void* obj = @new(4U);
+        void* aux = @new(4U);
         std._Aux_cont* ptr = null;
-        if (obj != null)
+        if (aux != null)
         {
-            *(int*)obj = (int)self;
-            ptr = (std._Aux_cont*)obj;
+            *(int*)aux = (int)self;
+            ptr = (std._Aux_cont*)aux;
         }
         *(std._Aux_cont**)self = ptr;
         return self;
@@ -140,12 +140,12 @@ internal partial class Module1
 
     internal static unsafe std.RegionAuxAllocator* AllocateRegionAux(std.RegionAuxAllocator* self, std.RegionAllocator* _Al)
     {
-        void* obj = @new(4U);
+        void* aux = @new(4U);
         std._Aux_cont* ptr = null;
-        if (obj != null)
+        if (aux != null)
         {
-            *(int*)obj = (int)self;
-            ptr = (std._Aux_cont*)obj;
+            *(int*)aux = (int)self;
+            ptr = (std._Aux_cont*)aux;
         }
         *(std._Aux_cont**)self = ptr;
         return self;
@@ -153,12 +153,12 @@ internal partial class Module1
 
     internal static unsafe std.PointAuxAllocator* AllocatePointAux(std.PointAuxAllocator* self, std.PointAllocator* _Al)
     {
-        void* obj = @new(4U);
+        void* aux = @new(4U);
         std._Aux_cont* ptr = null;
-        if (obj != null)
+        if (aux != null)
         {
-            *(int*)obj = (int)self;
-            ptr = (std._Aux_cont*)obj;
+            *(int*)aux = (int)self;
+            ptr = (std._Aux_cont*)aux;
         }
         *(std._Aux_cont**)self = ptr;
         return self;
@@ -170,12 +170,12 @@ internal partial class Module1
 
     internal static unsafe std.PointVectorAuxAllocator* AllocatePointVectorAux(std.PointVectorAuxAllocator* self, std.PointVectorAllocator* _Al)
     {
-        void* obj = @new(4U);
+        void* aux = @new(4U);
         std._Aux_cont* ptr = null;
-        if (obj != null)
+        if (aux != null)
         {
-            *(int*)obj = (int)self;
-            ptr = (std._Aux_cont*)obj;
+            *(int*)aux = (int)self;
+            ptr = (std._Aux_cont*)aux;
         }
         *(std._Aux_cont**)self = ptr;
         return self;
@@ -529,21 +529,21 @@ internal partial class Module1
 
     internal static unsafe int* MoveIntRangeForward(int* _First, int* _Last, int* _Dest)
     {
-        int n1 = 4 * (int)((byte*)_Last - (byte*)_First >> 2);
-        int* d_ptr = (int*)((byte*)_Dest + n1);
-        if (n1 > 0)
-            memmove_s((void*)_Dest, (uint)n1, (void*)_First, (uint)n1);
-        return d_ptr;
+        int byteCount = 4 * (int)((byte*)_Last - (byte*)_First >> 2);
+        int* end = (int*)((byte*)_Dest + byteCount);
+        if (byteCount > 0)
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        return end;
     }
 
     internal static unsafe int* MoveIntRangeAllocated(std.IntVector* self, int* _First, int* _Last, int* _Ptr)
     {
         uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
-        int n1 = 4 * (int)num;
-        int* d_ptr = (int*)((byte*)_Ptr + n1);
+        int byteCount = 4 * (int)num;
+        int* end = (int*)((byte*)_Ptr + byteCount);
         if (num > 0U)
-            memmove_s((void*)_Ptr, (uint)n1, (void*)_First, (uint)n1);
-        return d_ptr;
+            memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
+        return end;
     }
 
     internal static unsafe QUARAVIK.AppearanceStateEnum* MoveStateRangeForward(
@@ -559,21 +559,21 @@ internal partial class Module1
 
     internal static unsafe uint* MoveUintRangeForward(uint* _First, uint* _Last, uint* _Dest)
     {
-        int n1 = 4 * (int)((byte*)_Last - (byte*)_First >> 2);
-        uint* numPtr = (uint*)((byte*)_Dest + n1);
-        if (n1 > 0)
-            memmove_s((void*)_Dest, (uint)n1, (void*)_First, (uint)n1);
-        return numPtr;
+        int byteCount = 4 * (int)((byte*)_Last - (byte*)_First >> 2);
+        uint* end = (uint*)((byte*)_Dest + byteCount);
+        if (byteCount > 0)
+            memmove_s((void*)_Dest, (uint)byteCount, (void*)_First, (uint)byteCount);
+        return end;
     }
 
     internal static unsafe uint* MoveUintRangeAllocated(std.UIntVector* self, uint* _First, uint* _Last, uint* _Ptr)
     {
         uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
-        int n1 = 4 * (int)num;
-        uint* numPtr = (uint*)((byte*)_Ptr + n1);
+        int byteCount = 4 * (int)num;
+        uint* end = (uint*)((byte*)_Ptr + byteCount);
         if (num > 0U)
-            memmove_s((void*)_Ptr, (uint)n1, (void*)_First, (uint)n1);
-        return numPtr;
+            memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
+        return end;
     }
 
     internal static unsafe std.PointVector* MovePointVectorRangeForward(std.PointVector* _First, std.PointVector* _Last, std.PointVector* _Dest)
@@ -645,11 +645,11 @@ internal partial class Module1
     internal static unsafe int* MoveIntRangeAllocatedFs(std.IntVector* self, int* _First, int* _Last, int* _Ptr)
     {
         uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
-        int n1 = 4 * (int)num;
-        int* d_ptr = (int*)((byte*)_Ptr + n1);
+        int byteCount = 4 * (int)num;
+        int* end = (int*)((byte*)_Ptr + byteCount);
         if (num > 0U)
-            memmove_s((void*)_Ptr, (uint)n1, (void*)_First, (uint)n1);
-        return d_ptr;
+            memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
+        return end;
     }
 
     internal static unsafe void FillIntRangeWithValue(int* _First, int* _Last, int* _Val)
@@ -660,11 +660,11 @@ internal partial class Module1
 
     internal static unsafe int* MoveIntRangeBackward(int* _First, int* _Last, int* _Dest)
     {
-        int n1 = 4 * (int)((byte*)_Last - (byte*)_First >> 2);
-        int* _Dest1 = (int*)((byte*)_Dest - n1);
-        if (n1 > 0)
-            memmove_s((void*)_Dest1, (uint)n1, (void*)_First, (uint)n1);
-        return _Dest1;
+        int byteCount = 4 * (int)((byte*)_Last - (byte*)_First >> 2);
+        int* start = (int*)((byte*)_Dest - byteCount);
+        if (byteCount > 0)
+            memmove_s((void*)start, (uint)byteCount, (void*)_First, (uint)byteCount);
+        return start;
     }
 
     internal static unsafe std.AuxContainerAllocator* RebindIntAllocator(std.AuxContainerAllocator* self, std.IntAllocator* allocator) => self;
@@ -697,11 +697,11 @@ internal partial class Module1
     internal static unsafe uint* MoveUintRangeAllocatedFu(std.UIntVector* self, uint* _First, uint* _Last, uint* _Ptr)
     {
         uint num = (uint)(int)((byte*)_Last - (byte*)_First >> 2);
-        int n1 = 4 * (int)num;
-        uint* numPtr = (uint*)((byte*)_Ptr + n1);
+        int byteCount = 4 * (int)num;
+        uint* end = (uint*)((byte*)_Ptr + byteCount);
         if (num > 0U)
-            memmove_s((void*)_Ptr, (uint)n1, (void*)_First, (uint)n1);
-        return numPtr;
+            memmove_s((void*)_Ptr, (uint)byteCount, (void*)_First, (uint)byteCount);
+        return end;
     }
 
     internal static unsafe void FillUintRangeWithValue(uint* _First, uint* _Last, uint* _Val)
@@ -712,11 +712,11 @@ internal partial class Module1
 
     internal static unsafe uint* MoveUintRangeBackward(uint* _First, uint* _Last, uint* _Dest)
     {
-        int n1 = 4 * (int)((byte*)_Last - (byte*)_First >> 2);
-        uint* _Dest1 = (uint*)((byte*)_Dest - n1);
-        if (n1 > 0)
-            memmove_s((void*)_Dest1, (uint)n1, (void*)_First, (uint)n1);
-        return _Dest1;
+        int byteCount = 4 * (int)((byte*)_Last - (byte*)_First >> 2);
+        uint* start = (uint*)((byte*)_Dest - byteCount);
+        if (byteCount > 0)
+            memmove_s((void*)start, (uint)byteCount, (void*)_First, (uint)byteCount);
+        return start;
     }
 
     internal static unsafe std.AuxContainerAllocator* RebindUIntAllocator(std.AuxContainerAllocator* self, std.UIntAllocator* allocator) => self;

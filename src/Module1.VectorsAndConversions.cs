@@ -19,62 +19,62 @@ internal partial class Module1
 	{
 		if (thisPtr != _Right)
 		{
-			int v = *(int*)((byte*)_Right + 16);
-			int num = *(int*)((byte*)_Right + 12);
-			int num2 = v - num >> 3;
+			int rightLast = *(int*)((byte*)_Right + 16);
+			int rightFirst = *(int*)((byte*)_Right + 12);
+			int count = rightLast - rightFirst >> 3;
 			// An empty source clears the target rather than copying.
-			if (num2 == 0)
+			if (count == 0)
 			{
 				ClearRangeVector(thisPtr);
 			}
 			else
 			{
-				int num3 = *(int*)((byte*)thisPtr + 12);
-				int num4 = *(int*)((byte*)thisPtr + 16) - num3 >> 3;
-				uint num5 = (uint)num2;
+				int begin = *(int*)((byte*)thisPtr + 12);
+				int size = *(int*)((byte*)thisPtr + 16) - begin >> 3;
+				uint unsignedCount = (uint)count;
 				// When the source fits in the target's current count, the elements are copied over
 				// the existing ones and the end is moved to begin plus count times 8. Example: 2
 				// source ranges give an end 16 bytes past begin.
-				if (num5 <= (uint)num4)
+				if (unsignedCount <= (uint)size)
 				{
-					MovePageRangeForward((PageRange*)num, (PageRange*)v, (PageRange*)num3);
+					MovePageRangeForward((PageRange*)rightFirst, (PageRange*)rightLast, (PageRange*)begin);
 					*(int*)((byte*)thisPtr + 16) = (*(int*)((byte*)_Right + 16) - *(int*)((byte*)_Right + 12) >> 3) * 8 + *(int*)((byte*)thisPtr + 12);
 				}
 				else
 				{
-					int num6;
+					int capacity;
 					// No storage (begin of 0) counts as zero capacity. Otherwise capacity is (word
 					// at +20 minus begin) shifted right by 3.
-					if (num3 == 0)
+					if (begin == 0)
 					{
-						num6 = 0;
+						capacity = 0;
 					}
 					else
 					{
-						int num7 = *(int*)((byte*)thisPtr + 20);
-						num6 = num7 - num3 >> 3;
+						int capacityEnd = *(int*)((byte*)thisPtr + 20);
+						capacity = capacityEnd - begin >> 3;
 					}
 					// When the source fits in capacity but not in the current count, the first
-					// num4 elements are copied over the existing ones and the rest are appended
+					// size elements are copied over the existing ones and the rest are appended
 					// after the old end.
-					if ((uint)num2 <= (uint)num6)
+					if ((uint)count <= (uint)capacity)
 					{
-						int num8 = *(int*)((byte*)_Right + 12);
-						PageRange* pointer = (PageRange*)(num4 * 8 + num8);
-						MovePageRangeForward((PageRange*)num8, pointer, (PageRange*)num3);
-						*(int*)((byte*)thisPtr + 16) = (int)MovePageRangeAllocated(thisPtr, pointer, (PageRange*)(*(int*)((byte*)_Right + 16)), (PageRange*)(*(int*)((byte*)thisPtr + 16)));
+						int first = *(int*)((byte*)_Right + 12);
+						PageRange* middle = (PageRange*)(size * 8 + first);
+						MovePageRangeForward((PageRange*)first, middle, (PageRange*)begin);
+						*(int*)((byte*)thisPtr + 16) = (int)MovePageRangeAllocated(thisPtr, middle, (PageRange*)(*(int*)((byte*)_Right + 16)), (PageRange*)(*(int*)((byte*)thisPtr + 16)));
 					}
 					else
 					{
 						// The source does not fit, so the old storage is freed before new storage
-						// for v2 elements is requested. The copy only happens if ReserveRangeVector reports
+						// for newCapacity elements is requested. The copy only happens if ReserveRangeVector reports
 						// success.
-						if (num3 != 0)
+						if (begin != 0)
 						{
-							delete((void*)num3);
+							delete((void*)begin);
 						}
-						uint v2 = (uint)(*(int*)((byte*)_Right + 16) - *(int*)((byte*)_Right + 12) >> 3);
-						if (ReserveRangeVector(thisPtr, v2))
+						uint newCapacity = (uint)(*(int*)((byte*)_Right + 16) - *(int*)((byte*)_Right + 12) >> 3);
+						if (ReserveRangeVector(thisPtr, newCapacity))
 						{
 							*(int*)((byte*)thisPtr + 16) = (int)MovePageRangeAllocated(thisPtr, (PageRange*)(*(int*)((byte*)_Right + 12)), (PageRange*)(*(int*)((byte*)_Right + 16)), (PageRange*)(*(int*)((byte*)thisPtr + 12)));
 						}
