@@ -710,7 +710,7 @@ internal partial class Module1
   {
     *(int*) ((IntPtr) b + 24) = 0;
     IntPtr slot = (IntPtr) b + 28;
-    IntPtr handle = (IntPtr) GCHandle.Alloc((object) path);
+    IntPtr handle = (IntPtr) GCHandle.Alloc(path);
     *(int*) slot = (int) handle;
     return b;
   }
@@ -734,7 +734,7 @@ internal partial class Module1
   {
     *(int*) ((IntPtr) b + 24) = 0;
     IntPtr slot = (IntPtr) b + 28;
-    IntPtr handle = (IntPtr) GCHandle.Alloc((object) path);
+    IntPtr handle = (IntPtr) GCHandle.Alloc(path);
     *(int*) slot = (int) handle;
     return b;
   }

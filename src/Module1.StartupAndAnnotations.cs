@@ -40,7 +40,7 @@ internal partial class Module1 {
 
   internal static unsafe int KeepAliveCallback(void* cookie) {
     // Keeps a reference alive across the callback; the callback itself reports 0 as success.
-    GC.KeepAlive((object) int.MaxValue);
+    GC.KeepAlive(int.MaxValue);
     return 0;
   }
 
@@ -145,7 +145,7 @@ internal partial class Module1 {
       // is lost.
       Module1.ThrowNestedModuleLoadException(innerException, ex1);
     } catch {
-      Module1.ThrowNestedModuleLoadException(innerException, (Exception) null);
+      Module1.ThrowNestedModuleLoadException(innerException, null);
     }
   }
 
@@ -175,8 +175,8 @@ internal partial class Module1 {
       Module1.ThrowModuleLoadException(Module1.GetNativeHandleMessage((NativeHandle*) support), ex1);
     } catch {
       if (flag)
-        Module1.HandleUnloadException(support, (Exception) null);
-      Module1.ThrowModuleLoadException(Module1.GetNativeHandleMessage((NativeHandle*) support), (Exception) null);
+        Module1.HandleUnloadException(support, null);
+      Module1.ThrowModuleLoadException(Module1.GetNativeHandleMessage((NativeHandle*) support), null);
     }
   }
 
@@ -191,7 +191,7 @@ internal partial class Module1 {
 
   [DebuggerStepThrough]
   internal static unsafe NativeHandle* AllocNativeHandle(NativeHandle* handle) {
-    IntPtr intPtr = (IntPtr) GCHandle.Alloc((object) null);
+    IntPtr intPtr = (IntPtr) GCHandle.Alloc(null);
     *(int*) handle = (int) intPtr.ToPointer();
     return handle;
   }
@@ -317,7 +317,7 @@ internal partial class Module1 {
       IntPtr handle = new IntPtr((void*) Module1.LockHandle);
       return (ValueType) GCHandle.FromIntPtr(handle);
     }
-    return (ValueType) null;
+    return null;
   }
 
   [DebuggerStepThrough]

@@ -85,7 +85,7 @@ namespace nsPDFEditor_CLR
         {
             return (float)(b / 255d);
         }
-        private byte AlphatToByte(float c)
+        private byte AlphaToByte(float c)
         {
             return (byte)(((uint)(c * 255d)) & 0xff);
         }
