@@ -848,14 +848,16 @@ internal partial class Module1
     {
         Module1.DeleteArray(buf);
     }
-    internal static unsafe std.ios_base *ApplyIosDefaultFlags(std.ios_base *_Iosbase)
+    internal static unsafe std.ios_base *SetHexBase(std.ios_base *_Iosbase)
     {
-        // The second argument is applied as the mask that selects which format bits are replaced.
+        // std::hex: the hex flag (2048) set under the basefield mask (3584, dec|oct|hex), which
+        // selects the format bits that are replaced.
         Module1.SetStreamFlags(_Iosbase, 2048, 3584);
         return _Iosbase;
     }
-    internal static unsafe std.ios_base *ApplyIosFlagAlt(std.ios_base *_Iosbase)
+    internal static unsafe std.ios_base *SetUppercase(std.ios_base *_Iosbase)
     {
+        // std::uppercase: sets the uppercase flag (4).
         Module1.SetStreamFlags(_Iosbase, 4);
         return _Iosbase;
     }

@@ -180,12 +180,12 @@ internal partial class Module1 {
     }
   }
 
-  internal static unsafe CrtImplementationDetails.LanguageSupport* PinNativeHandle(CrtImplementationDetails.LanguageSupport* support) {
+  internal static unsafe CrtImplementationDetails.LanguageSupport* ConstructLanguageSupport(CrtImplementationDetails.LanguageSupport* support) {
     Module1.AllocNativeHandle((NativeHandle*) support);
     return support;
   }
 
-  internal static unsafe void ReleaseNativeHandle(CrtImplementationDetails.LanguageSupport* support) {
+  internal static unsafe void DestroyLanguageSupport(CrtImplementationDetails.LanguageSupport* support) {
     Module1.FreeNativeHandle((NativeHandle*) support);
   }
 
